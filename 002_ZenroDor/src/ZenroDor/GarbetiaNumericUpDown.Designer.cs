@@ -1,0 +1,6 @@
+namespace ZenroDor {
+    internal class GarbetiaNumericUpDown : System.Windows.Forms.NumericUpDown {
+        public GarbetiaNumericUpDown() {
+        }
+    }
+}
