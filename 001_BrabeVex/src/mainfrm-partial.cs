@@ -233,7 +233,7 @@ namespace BrabeVex
         private void MainFrm_Shown(object sender, System.EventArgs e)
         {
             formW_dpiMulti = this.CurrentAutoScaleDimensions.Width;
-            currentDPI_X = BrabeVex.User32.GetDpiForWindow(this);
+            currentDPI_X = App.Controls.WindowDpiHelper.GetFormDpi(this);
             currentFormFactor = currentDPI_X / 96F;
             currentFont = setUIFont;
             apply_scaleup();
@@ -276,13 +276,13 @@ namespace BrabeVex
         {
             base.WndProc(ref m);
 
-            if (!BrabeVex.User32.IsPerMonitorDpiAware())
+            if (!App.Controls.WindowDpiHelper.IsWindows8Point1OrGreater())
                 return;
 
             // 0x2E0 is WM_DPICHANGED. Its wParam low word carries the new horizontal DPI.
             if (m.Msg == 0x2E0)
             {
-                short newdpi = BrabeVex.User32.LOWORD(m.WParam.ToInt32());
+                short newdpi = App.Controls.WindowDpiHelper.GetLowWord(m.WParam.ToInt32());
                 currentDPI_X = newdpi;
                 // formW_dpiMulti holds the DPI the form was last scaled for, so an unchanged value
                 // needs no rescale.
@@ -313,7 +313,7 @@ namespace BrabeVex
         {
             try
             {
-                BrabeVex.User32.apply_scaleup(ref currentFormFactor, ref currentFont, ref formW_dpiMulti, ref currentDPI_X, ref currentScaleF);
+                App.Controls.WindowDpiHelper.ApplyScaleFactor(ref currentFormFactor, ref currentFont, ref formW_dpiMulti, ref currentDPI_X, ref currentScaleF);
                 Font = currentFont;
                 this.menuStrip1.Font = new System.Drawing.Font(Font.Name, Font.Size);
 
@@ -343,7 +343,7 @@ namespace BrabeVex
         {
             if (m_blnSizeChanged)
             {
-                if (BrabeVex.User32.ShouldSystemUseDpi(this, formW_dpiMulti, currentDPI_X))
+                if (App.Controls.WindowDpiHelper.TryResizeKeepingRatio(this, formW_dpiMulti, currentDPI_X))
                 {
                     // The flag is cleared first so later Move events do not scale the form again.
                     m_blnSizeChanged = false;

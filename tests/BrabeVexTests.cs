@@ -1,0 +1,86 @@
+using System;
+using System.Globalization;
+using System.IO;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Tests
+{
+    public class BrabeVexTests
+    {
+        [Fact]
+        public void CommandLineOpensOneTabPerFileWithTheLibrarysReport()
+        {
+            using (var form = new BrabeVex.MainFrm())
+            {
+                // The shape MainFrm_Shown hands on: the command line with the executable first.
+                string[] argv = { "BrabeVex.exe", Media.Video, Media.Audio, "/no/such/file.mkv" };
+                int num = 0;
+                foreach (string arg in argv)
+                {
+                    object[] args = { arg, argv, num, 0 };
+                    Media.Call(form, "combineToTabPage", args);
+                    num = (int)args[2];
+                }
+                var tabs = Media.Field<TabControl>(form, "tabControl1");
+                Assert.Equal(3, tabs.TabPages.Count);
+                string video = tabs.TabPages[0].Controls[0].Text;
+                Assert.Contains("AVC", video);
+                Assert.Contains("AAC", video);
+                Assert.Contains("Detail information", video.Replace("자세한 정보", "Detail information"));
+                Assert.Contains("PCM", tabs.TabPages[1].Controls[0].Text);
+                // A path that does not exist gets a tab without a report.
+                Assert.DoesNotContain("Complete name", tabs.TabPages[2].Controls[0].Text);
+                Assert.Equal(4, num);
+            }
+        }
+
+        [Fact]
+        public void OpenMenuBuildsEveryPickedFileIntoATab()
+        {
+            using (var form = new BrabeVex.MainFrm())
+            {
+                string[] picked = { Media.Audio, Media.Video };
+                int num = 0;
+                foreach (string file in picked)
+                {
+                    object[] args = { file, picked, num, -1 };
+                    Media.Call(form, "combineToTabPage", args);
+                    num = (int)args[2];
+                }
+                var tabs = Media.Field<TabControl>(form, "tabControl1");
+                Assert.Equal(2, tabs.TabPages.Count);
+                Assert.Equal(2, num);
+                Assert.Contains("PCM", tabs.TabPages[0].Controls[0].Text);
+                Assert.Contains("AVC", tabs.TabPages[1].Controls[0].Text);
+            }
+        }
+
+        [Fact]
+        public void LoadReadsCultureAndFontFromZenroDorsSettingsFile()
+        {
+            string folder = Path.Combine(Application.StartupPath, "..", "settings");
+            string file = Path.Combine(folder, "shanaapp.xml");
+            Directory.CreateDirectory(folder);
+            string saved = File.Exists(file) ? File.ReadAllText(file) : null;
+            CultureInfo ui = Thread.CurrentThread.CurrentUICulture;
+            try
+            {
+                File.WriteAllText(file, "<AppSettings><CurrentUICultureName>ko-KR</CurrentUICultureName><setUIFont>DejaVu Sans, 11pt</setUIFont></AppSettings>");
+                using (var form = new BrabeVex.MainFrm())
+                {
+                    Media.Call(form, "MainFrm_Load", form, EventArgs.Empty);
+                    Assert.Equal("ko-KR", Thread.CurrentThread.CurrentUICulture.Name);
+                    Assert.Equal(11f, BrabeVex.MainFrm.setUIFont.Size);
+                    Assert.Equal("열기", Media.Field<MenuStrip>(form, "menuStrip1").Items[0].Text);
+                }
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentUICulture = ui;
+                if (saved == null) File.Delete(file); else File.WriteAllText(file, saved);
+            }
+        }
+    }
+}
