@@ -73,21 +73,21 @@ namespace ZenroDor
                 }
 
                 //initial dec_InputVideoFormatProfile
-                DecodeProfiles.EncodePixFmtProfileInfo dec_InputVideoFormatProfile = DecodeProfiles.EncodePixFmtProfileInfo.None;
+                CodecDefinitions.HwAccelMode dec_InputVideoFormatProfile = CodecDefinitions.HwAccelMode.None;
 
                 // Matching is by substring, so "yuv420p10le" also maps to yuv420p. The first match
                 // wins, and text matching none of the three leaves the profile as None.
                 if (dec_InputVideoFormat.Contains("yuv420"))
                 {
-                    dec_InputVideoFormatProfile = DecodeProfiles.EncodePixFmtProfileInfo.yuv420p;
+                    dec_InputVideoFormatProfile = CodecDefinitions.HwAccelMode.yuv420p;
                 }
                 else if (dec_InputVideoFormat.Contains("yuv422"))
                 {
-                    dec_InputVideoFormatProfile = DecodeProfiles.EncodePixFmtProfileInfo.yuv422p;
+                    dec_InputVideoFormatProfile = CodecDefinitions.HwAccelMode.yuv422p;
                 }
                 else if (dec_InputVideoFormat.Contains("yuv444"))
                 {
-                    dec_InputVideoFormatProfile = DecodeProfiles.EncodePixFmtProfileInfo.yuv444p;
+                    dec_InputVideoFormatProfile = CodecDefinitions.HwAccelMode.yuv444p;
                 }
 
                 //SourceVideoHeight formatting
@@ -137,22 +137,22 @@ namespace ZenroDor
                         (dec_InputVideoCodecName.Contains("vc1") && dec_vc1 == "HW(QSV)") ||
                         (dec_InputVideoCodecName.Contains("h264") && dec_h264 == "HW(QSV)"))
                     {
-                        DecodeProfiles.CuvidAcceleratedDxEngine dec_cuvidengine =
-                            DecodeProfiles.CuvidAcceleratedDxEngine.None;
+                        CodecDefinitions.VideoCodec dec_cuvidengine =
+                            CodecDefinitions.VideoCodec.None;
 
                         // The engine is picked by the first codec name that matches, in the order
                         // mpeg2video, vc1, h264. It is handed to both the NVDEC and QSV probes.
                         if (dec_InputVideoCodecName.Contains("mpeg2video"))
                         {
-                            dec_cuvidengine = DecodeProfiles.CuvidAcceleratedDxEngine.MPEG2_NV_V1;
+                            dec_cuvidengine = CodecDefinitions.VideoCodec.MPEG2_NV_V1;
                         }
                         else if (dec_InputVideoCodecName.Contains("vc1"))
                         {
-                            dec_cuvidengine = DecodeProfiles.CuvidAcceleratedDxEngine.VC1_NV_V1;
+                            dec_cuvidengine = CodecDefinitions.VideoCodec.VC1_NV_V1;
                         }
                         else if (dec_InputVideoCodecName.Contains("h264"))
                         {
-                            dec_cuvidengine = DecodeProfiles.CuvidAcceleratedDxEngine.H264_NV_V1;
+                            dec_cuvidengine = CodecDefinitions.VideoCodec.H264_NV_V1;
                         }
 
                         // NVDEC is probed before QSV. In AUTO mode, QSV is tried only if no GPU

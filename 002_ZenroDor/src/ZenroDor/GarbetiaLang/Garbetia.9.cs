@@ -13,7 +13,7 @@ namespace ZenroDor.GarbetiaLang
     /// Holds every dialog text as a static property; a property's name is the Key that fills it
     /// from the language XML.
     /// </summary>
-    public class Garbetia
+    public partial class Garbetia
     {
         public static string subtitlefrm_cancelbutton { get; set; }
         public static string subtitlefrm_defbutton { get; set; }

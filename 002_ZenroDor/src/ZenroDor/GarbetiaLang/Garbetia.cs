@@ -8,125 +8,31 @@ namespace ZenroDor.GarbetiaLang
         /// initializer, so each stays null until something assigns it. Code that reads a field
         /// before then gets null, not empty text.
         /// </summary>
-        private static string aboutNewver;
-        private static string aboutNewverChk;
-        private static string aboutNewverFail;
-        private static string aboutNowver;
-        private static string aboutGarbetiaTheme;
-        private static string aboutGarbetiaThemeAdmin;
-        private static string aboutfrmAllText;
-        private static string aboutfrmInfoButton;
-        private static string aboutfrmLicenseButton;
-        private static string aboutfrmNameLabel;
-        private static string aboutfrmOkButton;
         /// <summary>
         /// Fields starting with "afaddfrm" belong to one dialog and sit together in this list. Keep
         /// new entries for that dialog next to them so the prefix grouping stays intact.
         /// </summary>
-        private static string afaddfrmAfButton;
-        private static string afaddfrmHelpLabel;
-        private static string afaddfrmGarbetiaTheme;
         /// <summary>
         /// The "afterencoding" fields come in two sets, frm0 and frm1, each with the same three
         /// members. Add any new member to both sets so neither lacks a caption the other has.
         /// </summary>
-        private static string afterencodingRemainTime;
-        private static string afterencodingSec;
-        private static string afterencodingfrm0CancelButton;
-        private static string afterencodingfrm0InfoLabel;
-        private static string afterencodingfrm0GarbetiaTheme;
-        private static string afterencodingfrm1CancelButton;
-        private static string afterencodingfrm1InfoLabel;
-        private static string afterencodingfrm1GarbetiaTheme;
-        private static string audiodelayfrmCancelButton;
-        private static string audiodelayfrmDelayLabel;
-        private static string audiodelayfrmInfoLabel;
-        private static string audiodelayfrmLoopCancelButton;
-        private static string audiodelayfrmOkButton;
-        private static string audiodelayfrmGarbetiaTheme;
-        private static string concatenateNotice;
-        private static string concatenateSaveChk;
-        private static string concatenatefrmCancelButton;
-        private static string concatenatefrmEncButton;
-        private static string concatenatefrmNameLabel;
-        private static string concatenatefrmNoticeLabel;
-        private static string concatenatefrmGarbetiaTheme;
-        private static string decoderfrmCancelButton;
-        private static string decoderfrmDefButton;
-        private static string decoderfrmOkButton;
-        private static string decoderfrmGarbetiaTheme;
         /// <summary>
         /// The "edit" fields without "frm" come before the "editfrm" ones. Both groups roughly
         /// follow alphabetical order, so place new entries by prefix to keep the list easy to scan.
         /// </summary>
-        private static string editAnvncopyLabel;
-        private static string editAudioBitChg;
-        private static string editAudioSampleChg;
-        private static string editCcCaution;
-        private static string editCcSn;
         /// <summary>
         /// The four editChangedParam fields and the four editDeprecatedParam fields share the same
         /// suffixes: Chg/Dep, Info, Ori and Save. Add or rename them as matching sets.
         /// </summary>
-        private static string editChangedParamChgMsg;
-        private static string editChangedParamInfoMsg;
-        private static string editChangedParamOriMsg;
-        private static string editChangedParamSaveMsg;
-        private static string editCopy;
-        private static string editDeprecatedParamChgMsg;
-        private static string editDeprecatedParamDepMsg;
-        private static string editDeprecatedParamInfoMsg;
-        private static string editDeprecatedParamSaveMsg;
-        private static string editExtenCaution;
-        private static string editFdkhev2aacChk;
-        private static string editNeedASample;
-        private static string editNone;
-        private static string editNotice;
-        private static string editPass2Caution;
-        private static string editPrefixCaution;
-        private static string editRelimit;
-        private static string editSampleChk;
-        private static string editSetsarChg;
-        private static string editVideoBitrate;
-        private static string editVideoQuality;
-        private static string editVideoQuantizer;
-        private static string editVorbisMono;
-        private static string editfrmAcodecLabel;
-        private static string editfrmAcOriginalRadioButton;
-        private static string editfrmAdvSubButton;
-        private static string editfrmAlternativeFontButton;
-        private static string editfrmAresampleCheckBox;
         /// <summary>
         /// editfrmAspect0, 1 and 2 are told apart only by the trailing digit. Keep the numbering
         /// without gaps if another entry is added.
         /// </summary>
-        private static string editfrmAspect0;
-        private static string editfrmAspect1;
-        private static string editfrmAspect2;
-        private static string editfrmAspectLabel;
-        private static string editfrmAssScaledBasCheckBox;
-        private static string editfrmAssForceStyleCheckBox;
-        private static string editfrmAssForceStyleCheckBox2;
-        private static string editfrmAudioBitrateLabel;
-        private static string editfrmAudioButton;
-        private static string editfrmAudioModeLabel;
         /// <summary>
         /// The encoder label fields follow a codec-then-backend pattern, such as Av1Amf, Av1Nvenc,
         /// H264Qsv and HevcQsv. Each set has its own members, so the sets do not all carry the same
         /// suffixes.
         /// </summary>
-        private static string editfrmAv1AmfCloseLabel;
-        private static string editfrmAv1AmfLevelLabel;
-        private static string editfrmAv1AmfProfileLabel;
-        private static string editfrmAv1AmfQualityLabel;
-        private static string editfrmAv1NvencCloseLabel;
-        private static string editfrmAv1NvencLevelLabel;
-        private static string editfrmAv1NvencPresetLabel;
-        private static string editfrmAv1NvencTuneLabel;
-        private static string editfrmAv1QsvCloseLabel;
-        private static string editfrmAv1QsvPresetLabel;
-        private static string editfrmAv1QsvProfileLabel;
-        private static string editfrmBackLabel2;
         private static string editfrmBitonlylabel;
         private static string editfrmBitrateradioButton;
         private static string editfrmBitrateradioButton2;
@@ -542,101 +448,10 @@ namespace ZenroDor.GarbetiaLang
         private static string pAboveNormalMenuItem;
         private static string paramMenuItem;
         private static string pBelowNormalMenuItem;
-        private static string mainfrmPHighToolStripMenuItem;
-        private static string mainfrmPIdleToolStripMenuItem;
-        private static string mainfrmPlayToolStripMenuItem;
-        private static string mainfrmPNormalToolStripMenuItem;
-        private static string mainfrmPresetMenuButton;
-        private static string mainfrmPreventSleepAndTurnOffDisplayToolStripMenuItem;
-        private static string mainfrmPreventSleepToolStripMenuItem;
-        private static string mainfrmPreviewSDLRendererOnlyToolStripMenuItem;
-        private static string mainfrmPreviewToolStripMenuItem;
-        private static string mainfrmProcPriorityToolStripMenuItem;
-        private static string mainfrmQsetToolStripMenuItem;
-        private static string mainfrmRButton;
-        private static string mainfrmRemoveToolStripMenuItem;
-        private static string mainfrmRenderSubtitleAttachedFontsToolStripMenuItem;
-        private static string mainfrmScreenToolStripMenuItem;
-        private static string mainfrmSearchToolStripMenuItem;
-        private static string mainfrmSegmentToolStripMenuItem;
-        private static string mainfrmSelallToolStripMenuItem;
-        private static string mainfrmSelfilterToolStripMenuItem;
-        private static string mainfrmSelnewsaveToolStripMenuItem;
-        private static string mainfrmSelparamToolStripMenuItem;
-        private static string mainfrmSelsettingsToolStripMenuItem;
-        private static string mainfrmSetchangeToolStripMenuItem;
-        private static string mainfrmSettingsButton;
-        private static string mainfrmShutdownCheckBox;
-        private static string mainfrmSkinStartButtonToolStripMenuItem;
-        private static string mainfrmSleepCheckBox;
-        private static string mainfrmStartButton;
-        private static string mainfrmStreamSelectionToolStripMenuItem;
-        private static string mainfrmSubdelayToolStripMenuItem;
-        private static string mainfrmSubtitleSelToolStripMenuItem;
-        private static string mainfrmTitleBarTextTopToolStripMenuItem;
-        private static string mainfrmTrayToolStripMenuItem;
-        private static string mainfrmUIFontToolStripMenuItem;
-        private static string mainfrmUnchkallToolStripMenuItem;
-        private static string mainfrmUnselallToolStripMenuItem;
-        private static string mainfrmUseKeyFrameNavigationToolStripMenuItem;
-        private static string mainfrmVideoRendererToolStripMenuItem;
-        private static string mainfrmViewHelpToolStripMenuItem;
-        private static string mainfrmX6464bitToolStripMenuItem;
-        private static string mainfrmX8632bitToolStripMenuItem;
-        private static string mainfrmX86x64ToolStripMenuItem;
         /// <summary>
         /// Dialog groups resume here with their own prefixes: openclfrm, openfrm, parameterfrm,
         /// segment, segmentfrm and setdeffrm.
         /// </summary>
-        private static string openclfrmGpuLabel;
-        private static string openclfrmOkButton;
-        private static string openclfrmOpenclLabel;
-        private static string openclfrmGarbetiaTheme;
-        private static string openfrmAdd;
-        private static string openfrmCancel;
-        private static string openfrmFileAddLabel;
-        private static string parameterfrmCancelButton;
-        private static string parameterfrmEncsLabel;
-        private static string parameterfrmExtensLabel;
-        private static string parameterfrmFilterParamsLabel;
-        private static string parameterfrmHelpButton;
-        private static string parameterfrmInputsLabel;
-        private static string parameterfrmOkButton;
-        private static string parameterfrmPrefixsLabel;
-        private static string parameterfrmGarbetiaTheme;
-        private static string parameterfrmX264RoLabel;
-        private static string segmentEndErr;
-        private static string segmentNotice;
-        private static string segmentStartErr;
-        private static string segmentfrmAutoCropDetectCheckBox;
-        private static string segmentfrmBottomLabel;
-        private static string segmentfrmCancelButton;
-        private static string segmentfrmCopyToolStripMenuItem;
-        private static string segmentfrmCropTabPage;
-        private static string segmentfrmEndTimeCheckBox;
-        private static string segmentfrmInfoLabel;
-        private static string segmentfrmLeftLabel;
-        private static string segmentfrmLoopCancelButton;
-        private static string segmentfrmOkButton;
-        private static string segmentfrmPpButton;
-        private static string segmentfrmRightLabel;
-        private static string segmentfrmSdnButton;
-        private static string segmentfrmSeekingToolStripMenuItem;
-        private static string segmentfrmSegmentTabPage;
-        private static string segmentfrmSetEndTimeToolStripMenuItem;
-        private static string segmentfrmSetStartTimeToolStripMenuItem;
-        private static string segmentfrmSetTime;
-        private static string segmentfrmGarbetiaTheme;
-        private static string segmentfrmShortcutKeyInfo;
-        private static string segmentfrmShortcutsButton;
-        private static string segmentfrmSizeLabel;
-        private static string segmentfrmSTimeCheckBox;
-        private static string segmentfrmSupButton;
-        private static string segmentfrmTopLabel;
-        private static string setdeffrmCancelButton;
-        private static string setdeffrmDefButton;
-        private static string setdeffrmDefLabel;
-        private static string setdeffrmEncCheckBox;
         /// <summary>
         /// Starting with the setdeffrm filter checkbox, most names end in "Value". The setdeffrm
         /// Cancel, Def, DefLabel and Enc fields just above do not. Keep the suffix that each group
