@@ -96,8 +96,8 @@ class GarbetiaThemeResize : Control {
 					// steps run only when the flag is set, so the style is only touched when
 					// asked.
 					if (chg_sysmenu) {
-						int winstyle = ZenroDor.GarbetiaUtil.GarbetiaFunction.NativeMethods.GetWindowLong(Parent.Handle, -16);
-						ZenroDor.GarbetiaUtil.GarbetiaFunction.NativeMethods.SetWindowLong(Parent.Handle, -16, winstyle & ~0x80000);
+						int winstyle = App.Controls.DisplayHelper.NativeMethods.GetWindowLong(Parent.Handle, -16);
+						App.Controls.DisplayHelper.NativeMethods.SetWindowLong(Parent.Handle, -16, winstyle & ~0x80000);
 					}
 				} catch { }
 				
@@ -118,8 +118,8 @@ class GarbetiaThemeResize : Control {
 				
 				try {
 					if (chg_sysmenu) {
-						int winstyle = ZenroDor.GarbetiaUtil.GarbetiaFunction.NativeMethods.GetWindowLong(Parent.Handle, -16);
-						ZenroDor.GarbetiaUtil.GarbetiaFunction.NativeMethods.SetWindowLong(Parent.Handle, -16, winstyle | 0x80000);
+						int winstyle = App.Controls.DisplayHelper.NativeMethods.GetWindowLong(Parent.Handle, -16);
+						App.Controls.DisplayHelper.NativeMethods.SetWindowLong(Parent.Handle, -16, winstyle | 0x80000);
 					}
 				} catch { }
 				

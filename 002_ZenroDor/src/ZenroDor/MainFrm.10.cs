@@ -60,11 +60,11 @@ namespace ZenroDor
             catch
             {
             }
-            ReloadLanguageTexts();
-            ApplyUIFont();
-            ReloadMenuTexts();
-            ReloadListTexts();
-            ReloadStatusTexts();
+            UpdateLanguageChecks();
+            ApplyLanguageText();
+            RefreshListLanguage();
+            RefreshPresetLanguage();
+            RefreshTrayLanguage();
         }
 
         private void SetRussianLanguage(object sender, EventArgs e)
@@ -82,11 +82,11 @@ namespace ZenroDor
             catch
             {
             }
-            ReloadLanguageTexts();
-            ApplyUIFont();
-            ReloadMenuTexts();
-            ReloadListTexts();
-            ReloadStatusTexts();
+            UpdateLanguageChecks();
+            ApplyLanguageText();
+            RefreshListLanguage();
+            RefreshPresetLanguage();
+            RefreshTrayLanguage();
         }
 
         private void SetSpanishLanguage(object sender, EventArgs e)
@@ -104,11 +104,11 @@ namespace ZenroDor
             catch
             {
             }
-            ReloadLanguageTexts();
-            ApplyUIFont();
-            ReloadMenuTexts();
-            ReloadListTexts();
-            ReloadStatusTexts();
+            UpdateLanguageChecks();
+            ApplyLanguageText();
+            RefreshListLanguage();
+            RefreshPresetLanguage();
+            RefreshTrayLanguage();
         }
 
         private void OnColumnWidthChanged(object sender, ColumnWidthChangedEventArgs e)
@@ -173,7 +173,7 @@ namespace ZenroDor
                     // usingUIFont is a copy scaled by currentDpi / currentUIDPI, so with a 9 pt
                     // choice and a ratio of 1.5 the interface shows 13.5 pt.
                     usingUIFont = new Font(setUIFont.Name, setUIFont.Size * (currentDpi / currentUIDPI), setUIFont.Style);
-                    ApplyUIFont();
+                    ApplyFontToControls();
                     try
                     {
                         // The invariant string keeps the saved font readable after the interface

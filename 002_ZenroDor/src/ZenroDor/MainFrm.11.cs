@@ -879,7 +879,7 @@ namespace ZenroDor
             // Layout is refreshed only once per drag, here, rather than on every intermediate
             // size.
             RefreshLayout();
-            UpdateResizedControls();
+            ResizeBottomControls();
 
             if (darkModePending)
             {
@@ -894,7 +894,7 @@ namespace ZenroDor
                     }
                     else
                     {
-                        Skin_Plain();
+                        ApplyLightTheme();
                     }
                 }
             }
@@ -906,9 +906,9 @@ namespace ZenroDor
         /// </summary>
         private void RefreshLayout()
         {
-            UpdatePanelLayout();
+            AlignPanels(false);
             SaveSplitterDistance();
-            UpdateInfoLayout();
+            AlignEncPanel(false);
         }
 
         //WindowSizeMove fix

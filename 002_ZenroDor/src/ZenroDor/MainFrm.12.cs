@@ -35,18 +35,18 @@ namespace ZenroDor
             // Any exception is swallowed, which can leave the tree partly filled.
             try
             {
-                presetTreeView.Nodes.Clear();
+                treeView1.Nodes.Clear();
                 // Clearing first keeps a reload from duplicating nodes. The user preset node has a
                 // fixed key, so it can be found by key whatever its localized caption says.
-                TreeNode userPresetNode = presetTreeView.Nodes.Add("settings").Nodes.Add("|UserPresetHandler|", "[" + GarbetiaLang.Garbetia.main_userxmlname + "]");
+                TreeNode userPresetNode = treeView1.Nodes.Add("settings").Nodes.Add("|UserPresetHandler|", "[" + GarbetiaLang.Garbetia.main_userxmlname + "]");
                 //ユーザ定義のプリセットを追加する
                 System.IO.DirectoryInfo presetDir = new System.IO.DirectoryInfo(Application.StartupPath + "\\presets");
                 // Without a presets folder the tree holds only the settings node and the user
                 // preset node.
                 if (presetDir.Exists)
                 {
-                    LoadPresetDirectory(presetDir, presetTreeView.Nodes);
-                    ProcessPresetNodes(presetTreeView.Nodes, 1);
+                    LoadPresetDirectory(presetDir, treeView1.Nodes);
+                    ProcessPresetNodes(treeView1.Nodes, 1);
                 }
             }
             catch
@@ -165,7 +165,7 @@ namespace ZenroDor
                     // Negative values shrink the rectangle on every side, scaled by the UI DPI
                     // factor. If the scaled values come to 2 and 4 pixels, a 16x16 image area
                     // becomes 12x8.
-                    rect.Inflate(App.Controls.DisplayHelper.ToPixel(-2f * MainFrm.usingUIDPI), App.Controls.DisplayHelper.ToPixel(-4f * MainFrm.usingUIDPI));
+                    rect.Inflate(App.Controls.DisplayHelper.RoundToInt(-2f * MainFrm.usingUIDPI), App.Controls.DisplayHelper.RoundToInt(-4f * MainFrm.usingUIDPI));
                     // The tick runs from the left edge at half height, down to one third across at
                     // the bottom, then up to the top-right corner.
                     e.Graphics.DrawLines(pen, new Point[]   {

@@ -42,7 +42,7 @@ namespace ZenroDor
                         try
                         {
                             ListBox lb = new ListBox();
-                            DisplayHelper.Split(this.fileListView.Items[encInfo.listIndex].SubItems[14].Text, lb, ",");
+                            DisplayHelper.FillListBox(this.fileListView.Items[encInfo.listIndex].SubItems[14].Text, lb, ",");
                             // One set of pass-log files is expected per comma entry in column 14,
                             // numbered from 0.
                             for (int i = 0; i < lb.Items.Count; i++)
@@ -516,7 +516,7 @@ namespace ZenroDor
             else
             {
                 /* 外部字幕2ファイル処理 */
-                string Assinputfilepath= DisplayHelper.getpathincludedolby(this.fileListView.Items[searchSubTitlesIndex].SubItems[2].Text) + "." + AsbSrtDesc;
+                string Assinputfilepath= DisplayHelper.GetOutputString(this.fileListView.Items[searchSubTitlesIndex].SubItems[2].Text) + "." + AsbSrtDesc;
                 if (File.Exists(Assinputfilepath))
                 {/*あれば*/
                     /* 遅延を追加する */

@@ -454,7 +454,7 @@ namespace ZenroDor
       // Cleared so the next close goes to the tray again.
       ForceExit = false;
 
-      if (currently_encoding)    //強制終了
+      if (isEncoding)    //強制終了
       {
         // Yes lets the close continue and starts the stop worker unless it is already busy; No
         // cancels the close.

@@ -52,20 +52,20 @@ namespace ZenroDor
 				string str_ac_ch; string str_crf; string str_qpv; string str_qa; string str_gqv; string str_cqv; string str_qscalev;
 				string str_garbetia;
 
-				str_f = ""; GodFFprobe("f", ref str_f, vn_out); str_f = str_f.Replace(Environment.NewLine, "");
-				str_ac = ""; GodFFprobe("c:a", ref str_ac, vn_out); str_ac = str_ac.Replace(Environment.NewLine, ""); str_ac = AudioEncoderCodecInterpreter(str_ac);
-				str_vtag = ""; GodFFprobe("vtag", ref str_vtag, vn_out); str_vtag = str_vtag.Replace(Environment.NewLine, "");
-				str_vc = ""; GodFFprobe("c:v", ref str_vc, vn_out); str_vc = str_vc.Replace(Environment.NewLine, ""); str_vc = VideoEncoderCodecInterpreter(str_vc, str_vtag, str_f);
-				str_ab = ""; GodFFprobe("b:a", ref str_ab, vn_out); str_ab = str_ab.Replace(Environment.NewLine, "");
-				str_vb = ""; GodFFprobe("b:v", ref str_vb, vn_out); str_vb = str_vb.Replace(Environment.NewLine, "");
-				str_ac_ch = ""; GodFFprobe("ac", ref str_ac_ch, vn_out); str_ac_ch = str_ac_ch.Replace(Environment.NewLine, "");
-				str_crf = ""; GodFFprobe("crf:v", ref str_crf, vn_out); str_crf = str_crf.Replace(Environment.NewLine, "");
-				str_qpv = ""; GodFFprobe("qp:v", ref str_qpv, vn_out); str_qpv = str_qpv.Replace(Environment.NewLine, "");
-				str_qa = ""; GodFFprobe("q:v", ref str_qa, vn_out); str_qa = str_qa.Replace(Environment.NewLine, "");
-				str_gqv = ""; GodFFprobe("global_quality:v", ref str_gqv, vn_out); str_gqv = str_gqv.Replace(Environment.NewLine, "");
-				str_cqv = ""; GodFFprobe("cq:v", ref str_cqv, vn_out); str_cqv = str_cqv.Replace(Environment.NewLine, "");
-				str_qscalev = ""; GodFFprobe("qscale:v", ref str_qscalev, vn_out); str_qscalev = str_qscalev.Replace(Environment.NewLine, "");
-				str_garbetia = ""; GodFFprobe("shanatarget", ref str_garbetia, vn_out); str_garbetia = str_garbetia.Replace(Environment.NewLine, "");
+				str_f = ""; ParseOptionValue("f", ref str_f, vn_out); str_f = str_f.Replace(Environment.NewLine, "");
+				str_ac = ""; ParseOptionValue("c:a", ref str_ac, vn_out); str_ac = str_ac.Replace(Environment.NewLine, ""); str_ac = AudioEncoderCodecInterpreter(str_ac);
+				str_vtag = ""; ParseOptionValue("vtag", ref str_vtag, vn_out); str_vtag = str_vtag.Replace(Environment.NewLine, "");
+				str_vc = ""; ParseOptionValue("c:v", ref str_vc, vn_out); str_vc = str_vc.Replace(Environment.NewLine, ""); str_vc = VideoEncoderCodecInterpreter(str_vc, str_vtag, str_f);
+				str_ab = ""; ParseOptionValue("b:a", ref str_ab, vn_out); str_ab = str_ab.Replace(Environment.NewLine, "");
+				str_vb = ""; ParseOptionValue("b:v", ref str_vb, vn_out); str_vb = str_vb.Replace(Environment.NewLine, "");
+				str_ac_ch = ""; ParseOptionValue("ac", ref str_ac_ch, vn_out); str_ac_ch = str_ac_ch.Replace(Environment.NewLine, "");
+				str_crf = ""; ParseOptionValue("crf:v", ref str_crf, vn_out); str_crf = str_crf.Replace(Environment.NewLine, "");
+				str_qpv = ""; ParseOptionValue("qp:v", ref str_qpv, vn_out); str_qpv = str_qpv.Replace(Environment.NewLine, "");
+				str_qa = ""; ParseOptionValue("q:v", ref str_qa, vn_out); str_qa = str_qa.Replace(Environment.NewLine, "");
+				str_gqv = ""; ParseOptionValue("global_quality:v", ref str_gqv, vn_out); str_gqv = str_gqv.Replace(Environment.NewLine, "");
+				str_cqv = ""; ParseOptionValue("cq:v", ref str_cqv, vn_out); str_cqv = str_cqv.Replace(Environment.NewLine, "");
+				str_qscalev = ""; ParseOptionValue("qscale:v", ref str_qscalev, vn_out); str_qscalev = str_qscalev.Replace(Environment.NewLine, "");
+				str_garbetia = ""; ParseOptionValue("shanatarget", ref str_garbetia, vn_out); str_garbetia = str_garbetia.Replace(Environment.NewLine, "");
 
 				// An XVID tag is not appended, so only other tags show in brackets after the codec
 				// name.
@@ -76,16 +76,16 @@ namespace ZenroDor
 				}
 
 				string str_sc = "";
-				if (CommandLine.CheckContainsWord("scale", vn_acopyc))
+				if (CommandLine.HasFilter("scale", vn_acopyc))
 				{
 					str_sc = FilterArgs.GetParameterValue("scale", "vf", 0, vn_acopyc);
 					str_sc = str_sc + "x" + FilterArgs.GetParameterValue("scale", "vf", 1, vn_acopyc);
 				}
 
-				string str_r = ""; GodFFprobe("r", ref str_r, vn_out);
+				string str_r = ""; ParseOptionValue("r", ref str_r, vn_out);
 
 				string str_ar = "";
-				if (CommandLine.CheckContainsWord("aresample", vn_acopya))
+				if (CommandLine.HasFilter("aresample", vn_acopya))
 					// 샘플링 레이트 조정
 					str_ar = FilterArgs.GetParameterValue("aresample", "af", 0, vn_acopya);
 
@@ -113,7 +113,7 @@ namespace ZenroDor
 					wh_width = Convert.ToInt32(GarbetiaResolution.Substring(0, GarbetiaResolution.IndexOf("x")));
 					wh_height = Convert.ToInt32(GarbetiaResolution.Substring(GarbetiaResolution.IndexOf("x") + 1));
 
-					string str_transpose = GetCurrentVideoRotate(i);
+					string str_transpose = GetResizeMode(i);
 					// A 90 or 270 degree rotation swaps the axes before padding is subtracted, so
 					// the padding values apply to the rotated frame.
 					if (str_transpose == "90" || str_transpose == "270")
@@ -142,7 +142,7 @@ namespace ZenroDor
 						string str_widthx = Convert.ToString(wh_width - wh_padx - wh_addw);
 						string str_heighty = Convert.ToString(wh_height - wh_pady - wh_addh);
 
-						if (CommandLine.CheckContainsWord("transpose", vn_acopyc))
+						if (CommandLine.HasFilter("transpose", vn_acopyc))
 						{
 							string tmp_change = str_widthx;
 							str_widthx = str_heighty;
@@ -153,7 +153,7 @@ namespace ZenroDor
 					}
 					else
 					{
-						if (CommandLine.CheckContainsWord("transpose", vn_acopyc))
+						if (CommandLine.HasFilter("transpose", vn_acopyc))
 						{
 							int wh_temp = wh_width;
 							wh_width = wh_height;
@@ -162,7 +162,7 @@ namespace ZenroDor
 
 						// With zscale in the filter and no padding, no resolution is shown,
 						// because the output size is not read from that filter here.
-						if (! CommandLine.CheckContainsWord("zscale", vn_acopyc))
+						if (! CommandLine.HasFilter("zscale", vn_acopyc))
 							str_sc = ", " + wh_width.ToString() + "x" + wh_height.ToString();
 					}
 				}
@@ -172,7 +172,7 @@ namespace ZenroDor
 				else
 				{ str_r = ", " + fileListView.Items[i].SubItems[19].Text + "fps"; }
 
-				string str_fm = ""; GodFFprobe("fps_mode", ref str_fm, vn_out);
+				string str_fm = ""; ParseOptionValue("fps_mode", ref str_fm, vn_out);
 				if (str_fm != "")
 				{ str_r = str_r + "(" + str_fm.ToUpper() + ")"; }
 
@@ -698,7 +698,7 @@ namespace ZenroDor
 			if (SplitDistance == -1)
 			{
 				AdjustStatusTextBox();
-				mainViewToolStrip_MouseUp();
+				RefreshLayout();
 			}
 			try
 			{

@@ -192,7 +192,7 @@ namespace ZenroDor
 			}
 			else
 			{
-				setWhiteMode();
+				ApplyLightTheme();
 			}
 
 			if (infoOutPanel.Height <= 2)
@@ -200,21 +200,13 @@ namespace ZenroDor
 				darkModePending = true;
 			}
 
-			DisplayHelper.ApplyTheme(this);
-
-			// The label is shown and hidden while fully transparent so nothing is seen. Opacity is
-			// restored for later showings.
-			m_lblVersion.Opacity = 0.0;
-			m_lblVersion.Show();
-			m_lblVersion.Hide();
-			m_lblVersion.Opacity = 1.0;
-
+			DisplayHelper.FadeIn(this);
 
 			// Reading Handle creates the window handle if needed. Its value is passed to the
 			// encoder as -gui_hwnd.
 			encoderPath = " -gui_hwnd " + this.Handle.ToString();
 
-			bwGarbetiaAppUpdater.RunWorkerAsync();
+			backgroundWorker1.RunWorkerAsync();
 
 			FFCheckExe();
 		}
@@ -226,7 +218,7 @@ namespace ZenroDor
 			this.Font = uiSettings.Font = usingUIFont;
 
 			rootPanel.Font = new Font(uiSettings.Font.Name, uiSettings.Font.Size);
-			lblOptions.Font = new Font(uiSettings.Font.Name, uiSettings.Font.Size);
+			encmodelabel.Font = new Font(uiSettings.Font.Name, uiSettings.Font.Size);
 			searchTextBox.Font = new Font(uiSettings.Font.Name, uiSettings.Font.Size);
 
 			
@@ -236,17 +228,11 @@ namespace ZenroDor
 				fileListView.Items[i].Font = new Font(uiSettings.Font.Name, uiSettings.Font.Size);
 			}
 			mainContextMenu.Font = new Font(uiSettings.Font.Name, uiSettings.Font.Size);
-			m_lblVersion.Font = new Font(uiSettings.Font.Name, uiSettings.Font.Size);
-			lblFile.Font = new Font(uiSettings.Font.Name, uiSettings.Font.Size);
-			btnAddFile.Font = new Font(uiSettings.Font.Name, uiSettings.Font.Size);
-			btnDeleteFile.Font = new Font(uiSettings.Font.Name, uiSettings.Font.Size);
-			btnFindXml.Font = new Font(uiSettings.Font.Name, uiSettings.Font.Size);
-			btnEditXmlInterlace.Font = new Font(uiSettings.Font.Name, uiSettings.Font.Size, FontStyle.Bold);
+			namelabel.Font = new Font(uiSettings.Font.Name, uiSettings.Font.Size);
+			addButton.Font = new Font(uiSettings.Font.Name, uiSettings.Font.Size);
 			uiSettings.Invalidate();
-			btnEditXml.Font = new Font(uiSettings.Font.Name, uiSettings.Font.Size, FontStyle.Bold);
-			lblOutPath.Font = new Font(uiSettings.Font.Name, uiSettings.Font.Size, FontStyle.Bold);
+			ofolderlabel.Font = new Font(uiSettings.Font.Name, uiSettings.Font.Size, FontStyle.Bold);
 			fileListView.Font = new Font(uiSettings.Font.Name, uiSettings.Font.Size);
-			lstQue.Font = new Font(uiSettings.Font.Name, uiSettings.Font.Size);
 			// The title is not rebuilt when launched by re-registration.
 			if (!launch_by_reregi)
 			{
@@ -254,27 +240,17 @@ namespace ZenroDor
 				uiSettings.Text = this.Text;
 				uiSettings.Invalidate();
 			}
-			StopButton.Font = new Font(uiSettings.Font.Name, uiSettings.Font.Size, uiSettings.Font.Style);
-			que_button.Font = new Font(uiSettings.Font.Name, uiSettings.Font.Size, uiSettings.Font.Style);
-			encbutton.Font = new Font(uiSettings.Font.Name, uiSettings.Font.Size, uiSettings.Font.Style);
 			startButton.Font = new Font(uiSettings.Font.Name, uiSettings.Font.Size, uiSettings.Font.Style);
-			item_down.Font = new Font(uiSettings.Font.Name, uiSettings.Font.Size, uiSettings.Font.Style);
 			rightRadioButton.Font = new Font(uiSettings.Font.Name, uiSettings.Font.Size, uiSettings.Font.Style);
 			aRightRadioButton.Font = new Font(uiSettings.Font.Name, uiSettings.Font.Size, uiSettings.Font.Style);
 			itemRadioButton.Font = new Font(uiSettings.Font.Name, uiSettings.Font.Size, uiSettings.Font.Style);
-			ch_run_verifier.Font = new Font(uiSettings.Font.Name, uiSettings.Font.Size, uiSettings.Font.Style);
 			centerControl.Font = new Font(uiSettings.Font.Name, uiSettings.Font.Size, uiSettings.Font.Style);
 			rightEdgeControl.Font = new Font(uiSettings.Font.Name, uiSettings.Font.Size, uiSettings.Font.Style);
 
-			StopButton.Invalidate();
-			que_button.Invalidate();
-			encbutton.Invalidate();
 			startButton.Invalidate();
-			item_down.Invalidate();
 			rightRadioButton.Invalidate();
 			aRightRadioButton.Invalidate();
 			itemRadioButton.Invalidate();
-			ch_run_verifier.Invalidate();
 			centerControl.Invalidate();
 
 			for (int i = 0; i < fileListView.Items.Count; i++)
@@ -447,13 +423,13 @@ namespace ZenroDor
 			{
 				// Footer buttons are right-aligned with 2 and 3 scaled-pixel gaps. If scaling
 				// throws, unscaled gaps are used.
-				footerLeftButton.Location = new Point(this.Width - footerLeftButton.Width - footerRightButton.Width - DisplayHelper.RoundToInt(2f * usingUIDPI), uiSettings.FooterTop - footerLeftButton.Height);
-				footerRightButton.Location = new Point(this.Width - footerRightButton.Width - DisplayHelper.RoundToInt(3f * usingUIDPI), uiSettings.FooterTop - footerRightButton.Height);
+				minButton.Location = new Point(this.Width - minButton.Width - closeButton.Width - DisplayHelper.RoundToInt(2f * usingUIDPI), uiSettings.HeaderHeight - minButton.Height);
+				closeButton.Location = new Point(this.Width - closeButton.Width - DisplayHelper.RoundToInt(3f * usingUIDPI), uiSettings.HeaderHeight - closeButton.Height);
 			}
 			catch
 			{
-				footerLeftButton.Location = new Point(this.Width - footerLeftButton.Width - footerRightButton.Width - 2, uiSettings.FooterTop - footerLeftButton.Height);
-				footerRightButton.Location = new Point(this.Width - footerRightButton.Width - 3, uiSettings.FooterTop - footerRightButton.Height);
+				minButton.Location = new Point(this.Width - minButton.Width - closeButton.Width - 2, uiSettings.HeaderHeight - minButton.Height);
+				closeButton.Location = new Point(this.Width - closeButton.Width - 3, uiSettings.HeaderHeight - closeButton.Height);
 			}
 
 			FitListViewColumns();

@@ -117,33 +117,33 @@ namespace ZenroDor
         /// </summary>
         private void ChooseBackColor(object sender, EventArgs e)
         {
-            colorDialog.Color = SkinColorBack;
+            colorDialog1.Color = SkinColorBack;
 
-            if (colorDialog.ShowDialog() == DialogResult.OK)
+            if (colorDialog1.ShowDialog() == DialogResult.OK)
             {
-                SkinColorBack = colorDialog.Color;
+                SkinColorBack = colorDialog1.Color;
                 ApplyAndSaveSkin();
             }
         }
 
         private void ChooseFontColor(object sender, EventArgs e)
         {
-            colorDialog.Color = SkinColorFont;
+            colorDialog1.Color = SkinColorFont;
 
-            if (colorDialog.ShowDialog() == DialogResult.OK)
+            if (colorDialog1.ShowDialog() == DialogResult.OK)
             {
-                SkinColorFont = colorDialog.Color;
+                SkinColorFont = colorDialog1.Color;
                 ApplyAndSaveSkin();
             }
         }
 
         private void ChooseBorderColor(object sender, EventArgs e)
         {
-            colorDialog.Color = SkinColorBorder;
+            colorDialog1.Color = SkinColorBorder;
 
-            if (colorDialog.ShowDialog() == DialogResult.OK)
+            if (colorDialog1.ShowDialog() == DialogResult.OK)
             {
-                SkinColorBorder = colorDialog.Color;
+                SkinColorBorder = colorDialog1.Color;
                 ApplyAndSaveSkin();
             }
         }
@@ -156,23 +156,23 @@ namespace ZenroDor
         {
             if (SkinStartButtonItem.Checked)
             {
-                startButton.FillColor = DisplayHelper.ShiftColor(SkinColorBack);
-                startButton.HoverColor = SkinColorBack;
-                startButton.PressedColor = SkinColorBack;
-                startButton.BorderColor = SkinColorBack;
-                startButton.TextColor = SkinColorFont;
+                startButton.HoverColor = DisplayHelper.ShiftColor(SkinColorBack);
+                startButton.NormalColor = SkinColorBack;
+                startButton.GradientBottomColor = SkinColorBack;
                 startButton.HighlightColor = SkinColorBack;
-                startButton.ShadowColor = SkinColorBack;
+                startButton.TextColor = SkinColorFont;
+                startButton.NormalBorderColor = SkinColorBack;
+                startButton.HoverBorderColor = SkinColorBack;
             }
 
             else if (setDarkMode)
             {
-                startButton.DarkMode = true;
+                startButton.DarkTheme = true;
             }
 
             else
             {
-                startButton.DarkMode = false;
+                startButton.DarkTheme = false;
             }
 
             startButton.Invalidate();
@@ -185,27 +185,27 @@ namespace ZenroDor
         private void ApplyAndSaveSkin()
         {
             skinchange = true;
-            uiSettings.FillColor = SkinColorBack;
-            uiSettings.HeaderColor = SkinColorBack;
-            uiSettings.FooterColor = SkinColorBack;
-            uiSettings.FrameBorderColor = SkinColorBorder;
+            uiSettings.HeaderBackColor = SkinColorBack;
+            uiSettings.HighlightColor = SkinColorBack;
+            uiSettings.GradientEndColor = SkinColorBack;
+            uiSettings.BorderColor = SkinColorBorder;
             uiSettings.TextColor = SkinColorFont;
             // The fill uses a shifted form of the background so the buttons stand out from the
             // frame, while hover and pressed reuse the plain background.
-            extraButton1.FillColor = DisplayHelper.ShiftColor(SkinColorBack);
-            extraButton1.HoverColor = SkinColorBack;
-            extraButton1.PressedColor = SkinColorBack;
-            extraButton1.BorderColor = SkinColorBack;
-            extraButton1.TextColor = SkinColorFont;
-            extraButton1.HighlightColor = SkinColorBack;
-            extraButton1.ShadowColor = SkinColorBack;
-            extraButton2.FillColor = DisplayHelper.ShiftColor(SkinColorBack);
-            extraButton2.HoverColor = SkinColorBack;
-            extraButton2.PressedColor = SkinColorBack;
-            extraButton2.BorderColor = SkinColorBack;
-            extraButton2.TextColor = SkinColorFont;
-            extraButton2.HighlightColor = SkinColorBack;
-            extraButton2.ShadowColor = SkinColorBack;
+            minButton.HoverColor = DisplayHelper.ShiftColor(SkinColorBack);
+            minButton.NormalColor = SkinColorBack;
+            minButton.GradientBottomColor = SkinColorBack;
+            minButton.HighlightColor = SkinColorBack;
+            minButton.TextColor = SkinColorFont;
+            minButton.NormalBorderColor = SkinColorBack;
+            minButton.HoverBorderColor = SkinColorBack;
+            closeButton.HoverColor = DisplayHelper.ShiftColor(SkinColorBack);
+            closeButton.NormalColor = SkinColorBack;
+            closeButton.GradientBottomColor = SkinColorBack;
+            closeButton.HighlightColor = SkinColorBack;
+            closeButton.TextColor = SkinColorFont;
+            closeButton.NormalBorderColor = SkinColorBack;
+            closeButton.HoverBorderColor = SkinColorBack;
             ApplySkinToPanels();
             // Called after the colours change, so this also refreshes the texts drawn with them.
             ChangeFormsLanguage();
@@ -251,23 +251,23 @@ namespace ZenroDor
         {
             if (SkinStartButtonItem.Checked)
             {
-                startButton.FillColor = Color.FromArgb(244, 244, 244);
-                startButton.HoverColor = Color.FromArgb(248, 248, 248);
-                startButton.PressedColor = Color.FromArgb(220, 220, 220);
-                startButton.BorderColor = Color.FromArgb(24, Color.Black);
+                startButton.HoverColor = Color.FromArgb(244, 244, 244);
+                startButton.NormalColor = Color.FromArgb(248, 248, 248);
+                startButton.GradientBottomColor = Color.FromArgb(220, 220, 220);
+                startButton.HighlightColor = Color.FromArgb(24, Color.Black);
                 startButton.TextColor = Color.DimGray;
-                startButton.HighlightColor = Color.White;
-                startButton.ShadowColor = Color.FromArgb(10, Color.Black);
+                startButton.NormalBorderColor = Color.White;
+                startButton.HoverBorderColor = Color.FromArgb(10, Color.Black);
             }
 
             else if (setDarkMode)
             {
-                startButton.DarkMode = true;
+                startButton.DarkTheme = true;
             }
 
             else
             {
-                startButton.DarkMode = false;
+                startButton.DarkTheme = false;
             }
 
             startButton.Invalidate();
@@ -280,25 +280,25 @@ namespace ZenroDor
         private void ResetSkinToDefault(object sender, EventArgs e)
         {
             skinchange = false;
-            uiSettings.FillColor = Color.FromArgb(248, 248, 248);
-            uiSettings.HeaderColor = Color.FromArgb(255, 255, 255);
-            uiSettings.FooterColor = Color.FromArgb(235, 235, 235);
-            uiSettings.FrameBorderColor = Color.FromArgb(215, 215, 215);
+            uiSettings.HeaderBackColor = Color.FromArgb(248, 248, 248);
+            uiSettings.HighlightColor = Color.FromArgb(255, 255, 255);
+            uiSettings.GradientEndColor = Color.FromArgb(235, 235, 235);
+            uiSettings.BorderColor = Color.FromArgb(215, 215, 215);
             uiSettings.TextColor = Color.DimGray;
-            extraButton1.FillColor = Color.FromArgb(244, 244, 244);
-            extraButton1.HoverColor = Color.FromArgb(248, 248, 248);
-            extraButton1.PressedColor = Color.FromArgb(220, 220, 220);
-            extraButton1.BorderColor = Color.FromArgb(24, Color.Black);
-            extraButton1.TextColor = Color.DimGray;
-            extraButton1.HighlightColor = Color.White;
-            extraButton1.ShadowColor = Color.FromArgb(10, Color.Black);
-            extraButton2.FillColor = Color.FromArgb(244, 244, 244);
-            extraButton2.HoverColor = Color.FromArgb(248, 248, 248);
-            extraButton2.PressedColor = Color.FromArgb(220, 220, 220);
-            extraButton2.BorderColor = Color.FromArgb(24, Color.Black);
-            extraButton2.TextColor = Color.DimGray;
-            extraButton2.HighlightColor = Color.White;
-            extraButton2.ShadowColor = Color.FromArgb(10, Color.Black);
+            minButton.HoverColor = Color.FromArgb(244, 244, 244);
+            minButton.NormalColor = Color.FromArgb(248, 248, 248);
+            minButton.GradientBottomColor = Color.FromArgb(220, 220, 220);
+            minButton.HighlightColor = Color.FromArgb(24, Color.Black);
+            minButton.TextColor = Color.DimGray;
+            minButton.NormalBorderColor = Color.White;
+            minButton.HoverBorderColor = Color.FromArgb(10, Color.Black);
+            closeButton.HoverColor = Color.FromArgb(244, 244, 244);
+            closeButton.NormalColor = Color.FromArgb(248, 248, 248);
+            closeButton.GradientBottomColor = Color.FromArgb(220, 220, 220);
+            closeButton.HighlightColor = Color.FromArgb(24, Color.Black);
+            closeButton.TextColor = Color.DimGray;
+            closeButton.NormalBorderColor = Color.White;
+            closeButton.HoverBorderColor = Color.FromArgb(10, Color.Black);
             ApplyDarkModeColors();
             ChangeFormsLanguage();
             try

@@ -6,23 +6,23 @@ namespace ZenroDor
         {
             // setDarkMode is what ApplyThemeToControls persists and what UpdateThemeMenuChecks
             // reads, so it has to be set before the controls are themed.
-            this.setDarkMode = true;
+            setDarkMode = true;
             this.dkMainForeColor = System.Drawing.Color.Gray;
             this.dkForeColor = System.Drawing.Color.White;
             this.dkBackColor = System.Drawing.Color.FromArgb(50, 50, 50);
             this.dkPMBackColor = System.Drawing.Color.FromArgb(30, 30, 30);
             this.dkLTVBackColor = System.Drawing.Color.FromArgb(30, 30, 30);
             this.dkBorderColor = System.Drawing.Color.FromArgb(50, 50, 50);
-            this.mnBorderColor = System.Drawing.Color.Gray;
-            this.mnBackColor = System.Drawing.Color.FromArgb(30, 30, 30);
-            this.mnSelColor = System.Drawing.Color.FromArgb(50, 50, 50);
-            this.mnPressColor = System.Drawing.Color.FromArgb(30, 30, 30);
+            mnBorderColor = System.Drawing.Color.Gray;
+            mnBackColor = System.Drawing.Color.FromArgb(30, 30, 30);
+            mnSelColor = System.Drawing.Color.FromArgb(50, 50, 50);
+            mnPressColor = System.Drawing.Color.FromArgb(30, 30, 30);
             this.tabActiveColor = System.Drawing.Color.FromArgb(30, 30, 30);
             this.tabInActiveColor = System.Drawing.Color.FromArgb(50, 50, 50);
             this.progressBarColor = System.Drawing.Color.FromArgb(80, 80, 80);
             this.progressBarBorderColor = System.Drawing.Color.FromArgb(50, 50, 50);
-            this.infoLinkLabel.LinkColor = (this.captionLabel.ForeColor = System.Drawing.Color.Gray);
-            this.infoLinkLabel.ActiveLinkColor = (this.PresetLinkLabel.ActiveLinkColor = System.Drawing.Color.DarkGray);
+            this.rssLabel.LinkColor = (this.Progressbarlabel.ForeColor = System.Drawing.Color.Gray);
+            this.rssLabel.ActiveLinkColor = (this.PresetLinkLabel.ActiveLinkColor = System.Drawing.Color.DarkGray);
             this.topMenuItem.Image = App.Controls.GarbetiaImages.search_dark;
             // Every colour field above is consumed by ApplyThemeToControls, so this call must stay
             // last.
@@ -99,16 +99,15 @@ namespace ZenroDor
             // DrawColumnHeader and DrawListItem take over again once OwnerDraw is true.
             this.fileListView.OwnerDraw = false;
             this.mainPanel.BackColor = (this.rootPanel.BackColor = (this.menuStrip.BackColor = this.dkPMBackColor));
-            this.fileListView.BackColor = (this.presetTreeView.BackColor = this.dkLTVBackColor);
-            this.fileListView.ForeColor = (this.presetTreeView.ForeColor = (this.presetTreeView.LineColor = this.dkForeColor));
+            this.fileListView.BackColor = (this.treeView1.BackColor = this.dkLTVBackColor);
+            this.fileListView.ForeColor = (this.treeView1.ForeColor = (this.treeView1.LineColor = this.dkForeColor));
             // This branches on GetDarkMode rather than the darkMode argument, so the group box
             // follows whatever GetDarkMode reports, not the value passed in.
-            this.optionsGroupBox.BackColor = (this.GetDarkMode ? this.dkPMBackColor : this.dkBackColor);
-            this.optionsGroupBox.ForeColor = this.dkMainForeColor;
-            this.optionsGroupBox.BorderColor = this.dkBorderColor;
+            this.noticegroupBox.BackColor = (this.GetDarkMode ? this.dkPMBackColor : this.dkBackColor);
+            this.noticegroupBox.ForeColor = this.dkMainForeColor;
+            this.noticegroupBox.BorderColor = this.dkBorderColor;
             this.searchTextBox.BackColor = this.dkPMBackColor;
-            this.titleLabel.ForeColor = (this.infoLabel.ForeColor = this.dkForeColor);
-            this.helpMenuItem.ForeColor = (this.optionsMenuItem.ForeColor = (this.searchTextBox.ForeColor = (this.topMenuItem.ForeColor = (this.addContextMenu.ForeColor = (this.afterEncodingContextMenu.ForeColor = (this.outputContextMenu.ForeColor = (this.presetContextMenu.ForeColor = (this.trayContextMenu.ForeColor = (this.mainContextMenu.ForeColor = (this.menuStrip.ForeColor = this.dkForeColor))))))))));
+            this.helpToolStripMenuItem.ForeColor = (this.configureToolStripMenuItem.ForeColor = (this.searchTextBox.ForeColor = (this.topMenuItem.ForeColor = (this.listviewcontextMenuStrip.ForeColor = (this.ConfigToolStripMenuItem.ForeColor = (this.lvcontextMenuStrip.ForeColor = (this.contextMenuStrip.ForeColor = (this.traycontextMenuStrip.ForeColor = (this.mainContextMenu.ForeColor = (this.menuStrip.ForeColor = this.dkForeColor))))))))));
             // Walks the menu strip's items so nested menu items get the theme fore colour along
             // with the top-level ones set above.
             System.Collections.Generic.List<System.Windows.Forms.ToolStripMenuItem> allMenuStripItems = ZenroDor.MainFrm.GetAllMenuStripItems.GetItems(this.menuStrip);
@@ -116,25 +115,21 @@ namespace ZenroDor
             {
                 toolStripMenuItem.ForeColor = this.dkForeColor;
             }
-            this.settingsMenuItem.DropDown.ForeColor = this.dkForeColor;
+            this.configureToolStripMenuItem.DropDown.ForeColor = this.dkForeColor;
             // The update item keeps green in both themes and is set after the loop so the loop
             // does not overwrite it.
             this.updateMenuItem.ForeColor = System.Drawing.Color.Green;
             // One value fans out to every custom control's dark flag; DrawColumnHeader later reads
             // fileListView.DarkMode to choose its drawing path.
-            this.topBar.DarkMode = (this.bottomBar.DarkMode = (this.listSplitter.DarkMode = (this.centerControl.DarkTheme = (this.mainSplitter.DarkMode = (this.startButton.DarkTheme = (this.downButton.DarkTheme = (this.upButton.DarkTheme = (this.rightEdgeControl.DarkTheme = (this.clearButton.DarkTheme = (this.removeButton.DarkTheme = (this.itemRadioButton.DarkTheme = (this.aRightRadioButton.DarkTheme = (this.rightRadioButton.DarkTheme = (this.addButton.DarkTheme = (this.OpenFolderOption.DarkMode = (this.ConcatenateOption.DarkMode = (this.IndividualOption.DarkMode = (this.SingleOption.DarkMode = (this.FileAddFolderBox.DarkMode = (this.EncodeFolderBox.DarkMode = (this.presetTreeView.DarkMode = (this.fileListView.DarkMode = darkMode))))))))))))))))))))));
-            this.totalProgressBar.BackColor = this.dkPMBackColor;
-            this.totalProgressBar.HighlightColor = (this.totalProgressBar.FillColor = this.progressBarColor);
-            this.totalProgressBar.FrameColor = this.progressBarBorderColor;
+            this.GarbetiaSeperator1.DarkMode = (this.GarbetiaSeperator2.DarkMode = (this.GarbetiaSeperator3.DarkMode = (this.centerControl.DarkTheme = (this.mainSplitter.DarkMode = (this.startButton.DarkTheme = (this.rightEdgeControl.DarkTheme = (this.itemRadioButton.DarkTheme = (this.aRightRadioButton.DarkTheme = (this.rightRadioButton.DarkTheme = (this.addButton.DarkTheme = (this.OpenFolderOption.DarkMode = (this.ConcatenateOption.DarkMode = (this.IndividualOption.DarkMode = (this.SingleOption.DarkMode = (this.FileAddFolderBox.DarkMode = (this.EncodeFolderBox.DarkMode = (this.treeView1.DarkMode = (this.fileListView.DarkMode = darkMode))))))))))))))))));
+            this.GarbetiaProgressBar.BackColor = this.dkPMBackColor;
+            this.GarbetiaProgressBar.HighlightColor = (this.GarbetiaProgressBar.FillColor = this.progressBarColor);
+            this.GarbetiaProgressBar.FrameColor = this.progressBarBorderColor;
             this.addButton.Invalidate();
-            this.upButton.Invalidate();
-            this.downButton.Invalidate();
             this.startButton.Invalidate();
-            this.clearButton.Invalidate();
             this.rightRadioButton.Invalidate();
             this.aRightRadioButton.Invalidate();
             this.itemRadioButton.Invalidate();
-            this.removeButton.Invalidate();
             this.centerControl.Invalidate();
             this.RefreshSkin();
             this.RefreshMenuColors();
@@ -158,7 +153,7 @@ namespace ZenroDor
             {
                 // Stores the flag as "True" or "False"; a failure to save is ignored and the theme
                 // stays applied for this session only.
-                this.RapidNodeChanger("/AppSettings/setDarkMode", System.Convert.ToString(this.setDarkMode));
+                this.RapidNodeChanger("/AppSettings/setDarkMode", System.Convert.ToString(setDarkMode));
             }
             catch
             {
@@ -245,15 +240,15 @@ namespace ZenroDor
         /// </summary>
         private void UpdateThemeMenuChecks(object sender, System.EventArgs e)
         {
-            if (this.setDarkMode)
+            if (setDarkMode)
             {
-                this.darkModeMenuItem.Checked = true;
-                this.lightModeMenuItem.Checked = false;
+                this.DarkModeToolStripMenuItem.Checked = true;
+                this.NormalModeToolStripMenuItem.Checked = false;
             }
             else
             {
-                this.darkModeMenuItem.Checked = false;
-                this.lightModeMenuItem.Checked = true;
+                this.DarkModeToolStripMenuItem.Checked = false;
+                this.NormalModeToolStripMenuItem.Checked = true;
             }
         }
 
@@ -323,11 +318,11 @@ namespace ZenroDor
         private void BrowseFolderAndAdd(object sender, System.EventArgs e)
         {
             // A cancelled dialog or an empty path adds nothing.
-            if (this.folderBrowserDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK && this.folderBrowserDialog.SelectedPath != "")
+            if (this.folderBrowserDialog2.ShowDialog() == System.Windows.Forms.DialogResult.OK && this.folderBrowserDialog2.SelectedPath != "")
             {
                 try
                 {
-                    string[] array = App.Controls.DisplayHelper.GetFiles(this.folderBrowserDialog.SelectedPath, null).ToArray();
+                    string[] array = App.Controls.DisplayHelper.GetFiles(this.folderBrowserDialog2.SelectedPath, null).ToArray();
                     // An empty folder does not call AddFiles; any error while listing or adding is
                     // ignored and the queue is left as it is.
                     if (array.Length != 0)
@@ -370,7 +365,7 @@ namespace ZenroDor
         {
             // Choosing the language already checked does nothing. The same steps repeat in each
             // language handler below.
-            if (!this.englishMenuItem.Checked)
+            if (!this.englishToolStripMenuItem.Checked)
             {
                 System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("en");
                 // Also sets the process default so threads created later pick up the same UI
@@ -397,7 +392,7 @@ namespace ZenroDor
 
         private void SetKoreanCulture(object sender, System.EventArgs e)
         {
-            if (!this.koreanMenuItem.Checked)
+            if (!this.koreanToolStripMenuItem.Checked)
             {
                 System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("ko-KR");
                 System.Globalization.CultureInfo.DefaultThreadCurrentUICulture = System.Threading.Thread.CurrentThread.CurrentUICulture;
@@ -418,7 +413,7 @@ namespace ZenroDor
 
         private void SetChineseSimplifiedCulture(object sender, System.EventArgs e)
         {
-            if (!this.chineseSimplifiedMenuItem.Checked)
+            if (!this.simplifiedChineseToolStripMenuItem.Checked)
             {
                 System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("zh-CN");
                 System.Globalization.CultureInfo.DefaultThreadCurrentUICulture = System.Threading.Thread.CurrentThread.CurrentUICulture;
@@ -439,7 +434,7 @@ namespace ZenroDor
 
         private void SetChineseTraditionalCulture(object sender, System.EventArgs e)
         {
-            if (!this.chineseTraditionalMenuItem.Checked)
+            if (!this.traditionalChineseToolStripMenuItem.Checked)
             {
                 System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("zh-TW");
                 System.Globalization.CultureInfo.DefaultThreadCurrentUICulture = System.Threading.Thread.CurrentThread.CurrentUICulture;
@@ -460,7 +455,7 @@ namespace ZenroDor
 
         private void SetJapaneseCulture(object sender, System.EventArgs e)
         {
-            if (!this.japaneseMenuItem.Checked)
+            if (!this.japaneseToolStripMenuItem.Checked)
             {
                 System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("ja-JP");
                 System.Globalization.CultureInfo.DefaultThreadCurrentUICulture = System.Threading.Thread.CurrentThread.CurrentUICulture;
@@ -481,7 +476,7 @@ namespace ZenroDor
 
         private void SetPortugueseBrazilCulture(object sender, System.EventArgs e)
         {
-            if (!this.portugueseMenuItem.Checked)
+            if (!this.brazilianPortugueseToolStripMenuItem.Checked)
             {
                 System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("pt-BR");
                 System.Globalization.CultureInfo.DefaultThreadCurrentUICulture = System.Threading.Thread.CurrentThread.CurrentUICulture;

@@ -2976,14 +2976,14 @@ namespace ZenroDor
 			this.Text = "ZenroDor";
 			this.Activated += new System.EventHandler(this.MainFrm_Activated);
 			this.Deactivate += new System.EventHandler(this.MainFrm_Deactivate);
-			this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.MainFrm_FormClosing);
-			this.Load += new System.EventHandler(this.Form1_Load);
+			this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.HandleFormClosing);
+			this.Load += new System.EventHandler(this.OnFormLoad);
 			this.Shown += new System.EventHandler(this.MainFrm_Shown);
 			this.ResizeBegin += new System.EventHandler(this.OnResizeBegin);
 			this.ResizeEnd += new System.EventHandler(this.OnResizeEnd);
 			this.LocationChanged += new System.EventHandler(this.Form1_LocationChanged);
 			this.Move += new System.EventHandler(this.OnMainFormResize);
-			this.Resize += new System.EventHandler(this.Form1_Resize);
+			this.Resize += new System.EventHandler(this.OnResizeHandler);
 			this.listviewcontextMenuStrip.ResumeLayout(false);
 			this.ConfigToolStripMenuItem.ResumeLayout(false);
 			this.lvcontextMenuStrip.ResumeLayout(false);

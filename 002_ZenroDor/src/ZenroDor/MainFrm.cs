@@ -483,7 +483,7 @@ namespace ZenroDor
             {
                 if (this.AlwaysSaveOption.Checked)
                 {
-                    encinfo.x264optsV = this.x264OptsBox.Text;
+                    encinfo.x264optsV = this.x264optsBox.Text;
                 }
                 else
                 {
@@ -696,9 +696,9 @@ namespace ZenroDor
             // mp4-family formats (3gp, 3g2, mp4, mov, psp, ipod, m4a) and for mkv/matroska. For
             // any other given format it is removed. When no -f is given, it stays as it is.
             string format = "";
-            GetOptionValue("f", ref format, encinfo.encparamV);
+            ParseOptionValue("f", ref format, encinfo.encparamV);
             string timestamp = "";
-            GetOptionValue("timestamp", ref timestamp, encinfo.encparamV);
+            ParseOptionValue("timestamp", ref timestamp, encinfo.encparamV);
             if (timestamp != "")
             {
                 if (format != "")
@@ -795,7 +795,7 @@ namespace ZenroDor
                         if (encinfo.encparamV.IndexOf("-fdkprofile hev2") == -1)
                         {
                             string audioBitrate = string.Empty;
-                            GetOptionValue("b:a", ref audioBitrate, encinfo.encparamV);
+                            ParseOptionValue("b:a", ref audioBitrate, encinfo.encparamV);
                             audioBitrate = audioBitrate.Replace("k", "");
                             if (audioBitrate != "")
                             {
@@ -882,8 +882,8 @@ namespace ZenroDor
             string extension;
             if (this.AlwaysSaveOption.Checked)
             {
-                prefix = this.fileNamePrefixBox.Text;
-                extension = this.extensionBox.Text;
+                prefix = this.prefixtextBox.Text;
+                extension = this.extensiontextBox.Text;
             }
             else
             {
@@ -1050,7 +1050,7 @@ namespace ZenroDor
             if (CommandLine.HasOption("-shanaspeed", encinfo.encparamV))
             {
                 string speed = "";
-                GetOptionValue("shanaspeed", ref speed, encinfo.encparamV);
+                ParseOptionValue("shanaspeed", ref speed, encinfo.encparamV);
                 string videoFilter = encinfo.filterparamV;
                 string audioFilter = encinfo.filterparamA;
                 // The speed change appends setpts=PTS/speed to the video filter. When a -vf
@@ -1134,7 +1134,7 @@ namespace ZenroDor
             if (CommandLine.HasOption("-shanapitch", encinfo.encparamV))
             {
                 string pitch = "";
-                GetOptionValue("shanapitch", ref pitch, encinfo.encparamV);
+                ParseOptionValue("shanapitch", ref pitch, encinfo.encparamV);
                 string pitchFilter = encinfo.filterparamA;
                 string pitchRate = this.fileListView.Items[encinfo.listIndex].SubItems[23].Text;
                 if (pitchFilter.IndexOf(" -af \"") > -1)
@@ -1446,7 +1446,7 @@ namespace ZenroDor
                             string frame = this.GetDuration(encinfo.listIndex, encinfo.encparamV);
                             if (frame != "")
                             {
-                                encinfo.endparam = " -t " + Convert.ToSingle(CommandLine.ToSeconds(frame)).ToString();
+                                encinfo.endparam = " -t " + Convert.ToSingle(CommandLine.ConvertMStoS(frame)).ToString();
                             }
                         }
                     }

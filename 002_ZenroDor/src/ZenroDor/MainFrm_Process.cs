@@ -539,7 +539,7 @@ namespace ZenroDor
                 {
                     // Formatting the speed and time may throw, for example on a timespan out of
                     // range. The line is then skipped but the rest of the log is still written.
-                    EITMP.EncInfo.encOneFileAllLog += Environment.NewLine + " >> " + Garbetia.main_speed + EITMP.EncInfo.exspeed.ToString() + "x " + Garbetia.main_processtime + " " + CommandLine.GetTimeAbbreviationForDisplay(Convert.ToInt32(EITMP.EncInfo.timespan)) + Environment.NewLine;
+                    EITMP.EncInfo.encOneFileAllLog += Environment.NewLine + " >> " + Garbetia.main_speed + EITMP.EncInfo.exspeed.ToString() + "x " + Garbetia.main_processtime + " " + CommandLine.ConvertStoMS(Convert.ToInt32(EITMP.EncInfo.timespan)) + Environment.NewLine;
                 }
                 catch { }
 

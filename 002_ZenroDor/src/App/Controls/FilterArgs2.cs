@@ -215,7 +215,7 @@ namespace App.Controls {
             // Unrecognised fit values such as a non-numeric ratio throw in the conversions below.
             // Only the width/height arithmetic is guarded, and other throws propagate to the
             // caller.
-            if (CommandLine.ContainsParameter("scale", args)) {
+            if (CommandLine.HasFilter("scale", args)) {
                 if (sourceWidth != "") {
                     if (sourceHeight != "") {
                         targetWidth = FilterArgs.GetParameterValue("scale", "vf", 0, args);
@@ -224,11 +224,11 @@ namespace App.Controls {
                         oldScale = "scale=" + targetWidth + ":" + targetHeight + scaleOptions;
                         fitMode = "";
                         fitValue = "";
-                        if (CommandLine.ContainsParameter("shanapad", args)) {
+                        if (CommandLine.HasFilter("shanapad", args)) {
                             fitValue = FilterArgs.GetParameterValue("shanapad", "vf", -1, args);
                             fitMode = "shanapad";
                         }
-                        else if (CommandLine.ContainsParameter("shanacrop", args)) {
+                        else if (CommandLine.HasFilter("shanacrop", args)) {
                             fitValue = FilterArgs.GetParameterValue("shanacrop", "vf", -1, args);
                             fitMode = "shanacrop";
                         }
@@ -339,7 +339,7 @@ namespace App.Controls {
                             // aspect sides swap. This assumes args contain "scale", which the
                             // earlier check ensures.
                             beforeScale = args.Substring(0, args.IndexOf("scale"));
-                            if (CommandLine.ContainsParameter("transpose", beforeScale)) {
+                            if (CommandLine.HasFilter("transpose", beforeScale)) {
                                 string swapAspectSide = aspectWidth;
                                 aspectWidth = aspectHeight;
                                 aspectHeight = swapAspectSide;

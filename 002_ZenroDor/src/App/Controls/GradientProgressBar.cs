@@ -32,6 +32,10 @@ namespace App.Controls
 
 		private double _maximum = 100.0;
 
+		private int _movedFrame;
+
+		private int _loadedFrame;
+
 		private ColorBlend _blend;
 
 		private Pen _glowPen;
@@ -215,6 +219,47 @@ namespace App.Controls
 					UpdateFillWidth();
 				}
 				Invalidate();
+			}
+		}
+
+		/// <summary>
+		/// Seek-bar use: the video length, taken from the player's duration box. It becomes the
+		/// bar's Maximum, and Vid_lenght reports it for mapping a click position to a time.
+		/// </summary>
+		public int MovedFrame
+		{
+			get
+			{
+				return _movedFrame;
+			}
+			set
+			{
+				_movedFrame = value;
+				Maximum = value;
+			}
+		}
+
+		/// <summary>
+		/// Seek-bar use: the player's current position, shown as the bar's Value.
+		/// </summary>
+		public int LoadedFrame
+		{
+			get
+			{
+				return _loadedFrame;
+			}
+			set
+			{
+				_loadedFrame = value;
+				Value = value;
+			}
+		}
+
+		public double Vid_lenght
+		{
+			get
+			{
+				return _movedFrame;
 			}
 		}
 

@@ -232,7 +232,7 @@ namespace App.Controls
             }
             else if(inputFile != null)
             {
-                sourceFile = DisplayHelper.GetPathWithoutExtension(inputFile) + "." + subtitleTrack;
+                sourceFile = DisplayHelper.GetOutputString(inputFile) + "." + subtitleTrack;
             }
 
             if(sourceFile != "")

@@ -47,10 +47,10 @@ namespace ZenroDor.GarbetiaComp
         private void hide_hscroll()
         {
             if (!hscroll_visible) {
-                Int32 style = ZenroDor.GarbetiaUtil.GarbetiaFunction.NativeMethods.GetWindowLong(Handle, GWL_STYLE);
+                Int32 style = App.Controls.DisplayHelper.NativeMethods.GetWindowLong(Handle, GWL_STYLE);
 
                 if ((style & WS_HSCROLL) == WS_HSCROLL) {
-                    ZenroDor.GarbetiaUtil.GarbetiaFunction.NativeMethods.SetWindowLong(Handle, GWL_STYLE, style & ~WS_HSCROLL);
+                    App.Controls.DisplayHelper.NativeMethods.SetWindowLong(Handle, GWL_STYLE, style & ~WS_HSCROLL);
                 }
             }
         }

@@ -264,7 +264,7 @@ namespace ZenroDor.GarbetiaFrm
 				//--------------------------------------------------------
 				WindowDpiHelper.ApplyScaleFactor(ref current_ZOOM, ref UIFont, ref DPI_6, ref currentDpi, ref COEF);
 				//--------------------------------------------------------
-				GarbetiaTheme.HeaderHeight = DisplayHelper.ToInt(22f * current_ZOOM);
+				GarbetiaTheme.HeaderHeight = DisplayHelper.RoundToInt(22f * current_ZOOM);
 				GarbetiaTheme.TextTop = MainFrm.SkinTitleBarTopPadding;
 				//--------------------------------------------------------
 				this.ResetControlResource();
@@ -277,7 +277,7 @@ namespace ZenroDor.GarbetiaFrm
 				// form.
 				if(savedBeforeResizeWidth > 0){
 					if(savedBeforeResizeHeight > 0)
-						this.Size = new Size(DisplayHelper.ToInt(savedBeforeResizeWidth * COEF), DisplayHelper.ToInt(savedBeforeResizeHeight * COEF));
+						this.Size = new Size(DisplayHelper.RoundToInt(savedBeforeResizeWidth * COEF), DisplayHelper.RoundToInt(savedBeforeResizeHeight * COEF));
 				}
 				//--------------------------------------------------------
 				resizeOption_Right();	// Control 팝업옵션 우측으로 정렬
@@ -308,7 +308,7 @@ namespace ZenroDor.GarbetiaFrm
 			try{
 				// The close button sits 3 pixels, times the zoom, from the right edge, with its
 				// bottom on the bottom of the header.
-				closeButton.Location = new Point(this.Width - closeButton.Width - DisplayHelper.ToInt(3f * current_ZOOM), GarbetiaTheme.HeaderHeight - closeButton.Height);
+				closeButton.Location = new Point(this.Width - closeButton.Width - DisplayHelper.RoundToInt(3f * current_ZOOM), GarbetiaTheme.HeaderHeight - closeButton.Height);
 			}catch{
 				closeButton.Location = new Point(this.Width - closeButton.Width - 3, GarbetiaTheme.HeaderHeight - closeButton.Height);
 			}
@@ -339,7 +339,7 @@ namespace ZenroDor.GarbetiaFrm
 				this.GarbetiaTheme.BorderColor = Frm.SkinColorBorder;
 				this.GarbetiaTheme.TextColor = Frm.SkinColorFont;
 				
-				this.closeButton.HoverColor = DisplayHelper.GetDarkenColor(Frm.SkinColorBack);
+				this.closeButton.HoverColor = DisplayHelper.GetHoverColor(Frm.SkinColorBack);
 				
 				this.closeButton.NormalColor = Frm.SkinColorBack;
 				this.closeButton.GradientBottomColor = Frm.SkinColorBack;
@@ -380,7 +380,7 @@ namespace ZenroDor.GarbetiaFrm
 						this.GarbetiaTheme.BorderColor = _SkinColorBorder;
 						this.GarbetiaTheme.TextColor = _SkinColorFont;
 						
-						this.closeButton.HoverColor = DisplayHelper.GetDarkenColor(_SkinColorBack);
+						this.closeButton.HoverColor = DisplayHelper.GetHoverColor(_SkinColorBack);
 						this.closeButton.NormalColor = _SkinColorBack;
 						this.closeButton.GradientBottomColor = _SkinColorBack;
 						this.closeButton.HighlightColor = _SkinColorBack;
@@ -651,7 +651,7 @@ namespace ZenroDor.GarbetiaFrm
 			//--------------------------------------------------------
 			afterencodingTimer.Enabled = true;
 			//--------------------------------------------------------
-			DisplayHelper.SystemButtonCheck(this);
+			DisplayHelper.FadeIn(this);
 		}
 
 		//*****************************  AEF_Form_KeyDown Event

@@ -131,7 +131,7 @@ namespace ZenroDor.GarbetiaFrm
                 GarbetiaTheme.BorderColor = Frm.SkinColorBorder;
                 GarbetiaTheme.TextColor = Frm.SkinColorFont;
 
-                closeButton.HoverColor = DisplayHelper.GetComplementaryColor(Frm.SkinColorBack);
+                closeButton.HoverColor = DisplayHelper.GetHoverColor(Frm.SkinColorBack);
                 closeButton.NormalColor = Frm.SkinColorBack;
                 closeButton.GradientBottomColor = Frm.SkinColorBack;
                 closeButton.HighlightColor = Frm.SkinColorBack;
@@ -237,7 +237,7 @@ namespace ZenroDor.GarbetiaFrm
                         GarbetiaTheme.BorderColor = BorderColor;
                         GarbetiaTheme.TextColor = FontColor;
 
-                        closeButton.HoverColor = DisplayHelper.GetComplementaryColor(BackColor);
+                        closeButton.HoverColor = DisplayHelper.GetHoverColor(BackColor);
                         closeButton.NormalColor = BackColor;
                         closeButton.GradientBottomColor = BackColor;
                         closeButton.HighlightColor = BackColor;
@@ -326,7 +326,7 @@ namespace ZenroDor.GarbetiaFrm
             // 화면 밖으로 나가지 않도록 조정
             WindowDpiHelper.KeepFormOnScreen(this);
             // 둥근 모서리
-            DisplayHelper.ApplyRoundedCorners(this);
+            DisplayHelper.FadeIn(this);
         }
 
         // 이동 주체 :: 시작
@@ -385,7 +385,7 @@ namespace ZenroDor.GarbetiaFrm
                 WindowDpiHelper.ApplyScaleFactor(ref fontUpper, ref recDefaultFont, ref recDisplayResolution, ref nowDisplayResolution, ref resizeRatio);
 
                 // 폼 폰트 변경 ******************************************************
-                GarbetiaTheme.HeaderHeight = DisplayHelper.RoundUp(22 * fontUpper);
+                GarbetiaTheme.HeaderHeight = DisplayHelper.RoundToInt(22 * fontUpper);
                 GarbetiaTheme.TextTop = MainFrm.SkinTitleBarTopPadding;
                 FormFirstTextSetting();
                 // 폼 폰트 변경 끝 ****************************************************
@@ -402,7 +402,7 @@ namespace ZenroDor.GarbetiaFrm
                     {
                         // The recorded drag size is scaled by the same ratio, e.g. 403 × 361 at
                         // 1.5 is 604.5 × 541.5 before rounding.
-                        this.Size = new Size(DisplayHelper.RoundUp(resizeMoveRackSizeX * resizeRatio), DisplayHelper.RoundUp(resizeMoveRackSizeY * resizeRatio));
+                        this.Size = new Size(DisplayHelper.RoundToInt(resizeMoveRackSizeX * resizeRatio), DisplayHelper.RoundToInt(resizeMoveRackSizeY * resizeRatio));
                     }
                 }
 
@@ -458,7 +458,7 @@ namespace ZenroDor.GarbetiaFrm
             closeButton.Invalidate();
 
             // 닫기 버튼 위치 조정
-            try { closeButton.Location = new Point(this.Width - closeButton.Width - DisplayHelper.RoundUp(3 * fontUpper), GarbetiaTheme.HeaderHeight - closeButton.Height); }
+            try { closeButton.Location = new Point(this.Width - closeButton.Width - DisplayHelper.RoundToInt(3 * fontUpper), GarbetiaTheme.HeaderHeight - closeButton.Height); }
             catch { closeButton.Location = new Point(this.Width - closeButton.Width - 3, GarbetiaTheme.HeaderHeight - closeButton.Height); }
         }
 

@@ -15,17 +15,17 @@ namespace ZenroDor.GarbetiaFrm
         {
             aspectModeBox.SelectedIndex = 0;
             modeParamsText.Visible = false;
-            if (CommandLine.ContainsFilter("shanapad", videoFilterTextBox.Text))
+            if (CommandLine.HasFilter("shanapad", videoFilterText.Text))
             {
-                modeParamsText.Text = FilterArgs.GetParameterValue("shanapad", "vf", -1, videoFilterTextBox.Text);
+                modeParamsText.Text = FilterArgs.GetParameterValue("shanapad", "vf", -1, videoFilterText.Text);
                 modeParamsText.Visible = true;
                 aspectModeBox.SelectedIndex = 1;
             }
             // This check runs after the pad check and overwrites it. If both filters are present,
             // crop wins: index 2 is selected and the crop parameters are shown.
-            if (CommandLine.ContainsFilter("shanacrop", videoFilterTextBox.Text))
+            if (CommandLine.HasFilter("shanacrop", videoFilterText.Text))
             {
-                modeParamsText.Text = FilterArgs.GetParameterValue("shanacrop", "vf", -1, videoFilterTextBox.Text);
+                modeParamsText.Text = FilterArgs.GetParameterValue("shanacrop", "vf", -1, videoFilterText.Text);
                 modeParamsText.Visible = true;
                 aspectModeBox.SelectedIndex = 2;
             }
@@ -40,13 +40,13 @@ namespace ZenroDor.GarbetiaFrm
         private void LoadFilterSettings()
         {
             LoadVideoModeOptions();
-            if (CommandLine.ContainsFilter("scale", videoFilterTextBox.Text))
+            if (CommandLine.HasFilter("scale", videoFilterText.Text))
             {
-                this.widthBox.Text = FilterArgs.GetParameterValue("scale", "vf", 0, this.videoFilterTextBox.Text);
-                this.heightBox.Text = FilterArgs.GetParameterValue("scale", "vf", 1, this.videoFilterTextBox.Text);
+                this.widthBox.Text = FilterArgs.GetParameterValue("scale", "vf", 0, this.videoFilterText.Text);
+                this.heightBox.Text = FilterArgs.GetParameterValue("scale", "vf", 1, this.videoFilterText.Text);
                 // The third scale parameter is the scaling algorithm. It may be written as
                 // "flags=name", so the prefix is stripped to leave only the name.
-                this.scaleFilterBox.Text = FilterArgs.GetParameterValue("scale", "vf", 2, this.videoFilterTextBox.Text).Replace("flags=", "");
+                this.scaleFilterBox.Text = FilterArgs.GetParameterValue("scale", "vf", 2, this.videoFilterText.Text).Replace("flags=", "");
                 // No algorithm in the scale filter. A stored sws_flags option is used next, and
                 // bicubic only when that is empty too.
                 if (this.scaleFilterBox.Text == "")
@@ -73,11 +73,11 @@ namespace ZenroDor.GarbetiaFrm
                 this.sizeCheck.Checked = false;
                 this.sizePanel.Visible = false;
             }
-            if (CommandLine.ContainsFilter("shanasubtitle", this.videoFilterTextBox.Text))
+            if (CommandLine.HasFilter("shanasubtitle", this.videoFilterText.Text))
             {
                 // Only the exact value "1" turns subtitles on. Any other value, including empty,
                 // leaves the box unchecked.
-                if (FilterArgs.GetParameterValue("shanasubtitle", "vf", 0, this.videoFilterTextBox.Text) == "1")
+                if (FilterArgs.GetParameterValue("shanasubtitle", "vf", 0, this.videoFilterText.Text) == "1")
                 {
                     this.subtitleCheck.Checked = true;
                 }
@@ -91,7 +91,7 @@ namespace ZenroDor.GarbetiaFrm
                 this.subtitleCheck.Checked = false;
             }
             this.UpdateRateControlVisibility();
-            if (CommandLine.ContainsFilter("aresample", this.filterTextBox.Text))
+            if (CommandLine.HasFilter("aresample", this.filterTextBox.Text))
             {
                 this.resampleRateInput.Text = FilterArgs.GetParameterValue("aresample", "af", 0, this.filterTextBox.Text);
                 this.resampleCheck.Checked = true;
@@ -104,31 +104,31 @@ namespace ZenroDor.GarbetiaFrm
                 this.resampleRateInput.Visible = false;
                 this.sampleRateLabel.Visible = false;
             }
-            if (CommandLine.ContainsFilter("transpose", this.videoFilterTextBox.Text))
+            if (CommandLine.HasFilter("transpose", this.videoFilterText.Text))
             {
                 // Transpose values map to the controls as 0 = counter-clockwise with flip, 1 =
                 // clockwise, 2 = counter-clockwise, 3 = clockwise with flip. Any other value
                 // leaves the radios and flip box as they were, but still checks transposeCheck.
-                string transposeLocation = FilterArgs.GetParameterValue("transpose", "vf", 0, this.videoFilterTextBox.Text);
+                string transposeLocation = FilterArgs.GetParameterValue("transpose", "vf", 0, this.videoFilterText.Text);
                 if (transposeLocation == "0")
                 {
                     this.counterClockwiseRadio.Checked = true;
-                    this.transposeFlipCheck.Checked = true;
+                    this.rotateFlipCheck.Checked = true;
                 }
                 else if (transposeLocation == "2")
                 {
                     this.counterClockwiseRadio.Checked = true;
-                    this.transposeFlipCheck.Checked = false;
+                    this.rotateFlipCheck.Checked = false;
                 }
                 else if (transposeLocation == "3")
                 {
                     this.clockwiseRadio.Checked = true;
-                    this.transposeFlipCheck.Checked = true;
+                    this.rotateFlipCheck.Checked = true;
                 }
                 else if (transposeLocation == "1")
                 {
                     this.clockwiseRadio.Checked = true;
-                    this.transposeFlipCheck.Checked = false;
+                    this.rotateFlipCheck.Checked = false;
                 }
                 this.transposeCheck.Checked = true;
             }
@@ -137,9 +137,9 @@ namespace ZenroDor.GarbetiaFrm
                 // With no transpose filter, counter-clockwise without flip is the default.
                 this.transposeCheck.Checked = false;
                 this.counterClockwiseRadio.Checked = true;
-                this.transposeFlipCheck.Checked = false;
+                this.rotateFlipCheck.Checked = false;
             }
-            if (CommandLine.ContainsFilter("shanatonemap", this.videoFilterTextBox.Text))
+            if (CommandLine.HasFilter("shanatonemap", this.videoFilterText.Text))
             {
                 this.toneMapCheck.Checked = true;
             }
@@ -147,7 +147,7 @@ namespace ZenroDor.GarbetiaFrm
             {
                 this.toneMapCheck.Checked = false;
             }
-            if (CommandLine.ContainsFilter("hflip", this.videoFilterTextBox.Text))
+            if (CommandLine.HasFilter("hflip", this.videoFilterText.Text))
             {
                 this.hflipCheck.Checked = true;
             }
@@ -155,7 +155,7 @@ namespace ZenroDor.GarbetiaFrm
             {
                 this.hflipCheck.Checked = false;
             }
-            if (CommandLine.ContainsFilter("vflip", this.videoFilterTextBox.Text))
+            if (CommandLine.HasFilter("vflip", this.videoFilterText.Text))
             {
                 this.vflipCheck.Checked = true;
             }
@@ -163,10 +163,10 @@ namespace ZenroDor.GarbetiaFrm
             {
                 this.vflipCheck.Checked = false;
             }
-            if (CommandLine.ContainsFilter("yadif", this.videoFilterTextBox.Text))
+            if (CommandLine.HasFilter("yadif", this.videoFilterText.Text))
             {
                 this.yadifDoubleRateCheck.Visible = true;
-                string yadifLocation = FilterArgs.GetParameterValue("yadif", "vf", 0, this.videoFilterTextBox.Text);
+                string yadifLocation = FilterArgs.GetParameterValue("yadif", "vf", 0, this.videoFilterText.Text);
                 // Only the first yadif parameter is read. 1 and 3 mean double rate, 0 and 2 mean
                 // single rate. Any other value leaves the double-rate box unchanged.
                 if (yadifLocation == "0" || yadifLocation == "2")
@@ -185,119 +185,119 @@ namespace ZenroDor.GarbetiaFrm
                 this.yadifDoubleRateCheck.Checked = false;
                 this.yadifCheck.Checked = false;
             }
-            if (CommandLine.ContainsFilter("hue", this.videoFilterTextBox.Text))
+            if (CommandLine.HasFilter("hue", this.videoFilterText.Text))
             {
-                this.valueText11 = FilterArgs.GetParameterValue("hue", "vf", 0, this.videoFilterTextBox.Text);
-                this.hueText.Text = this.valueText11;
-                this.valueText03 = FilterArgs.GetParameterValue("hue", "vf", 1, this.videoFilterTextBox.Text);
-                this.hueSaturationText.Text = this.valueText03;
+                this.valueText11 = FilterArgs.GetParameterValue("hue", "vf", 0, this.videoFilterText.Text);
+                this.hueNumeric.Text = this.valueText11;
+                this.valueText03 = FilterArgs.GetParameterValue("hue", "vf", 1, this.videoFilterText.Text);
+                this.hueSaturationNumeric.Text = this.valueText03;
                 // The hue filter may be present with its parameters missing. Empty fields fall
                 // back to neutral values: hue 0, saturation 1.00.
-                if (this.hueText.Text == "")
+                if (this.hueNumeric.Text == "")
                 {
-                    this.hueText.Text = "0";
+                    this.hueNumeric.Text = "0";
                 }
-                if (this.hueSaturationText.Text == "")
+                if (this.hueSaturationNumeric.Text == "")
                 {
-                    this.hueSaturationText.Text = "1.00";
+                    this.hueSaturationNumeric.Text = "1.00";
                 }
                 this.hueCheck.Checked = true;
                 this.huePanel.Visible = true;
             }
             else
             {
-                this.hueText.Text = "0";
-                this.hueSaturationText.Text = "1.00";
+                this.hueNumeric.Text = "0";
+                this.hueSaturationNumeric.Text = "1.00";
                 this.hueCheck.Checked = false;
                 this.huePanel.Visible = false;
             }
-            if (CommandLine.ContainsFilter("eq", this.videoFilterTextBox.Text))
+            if (CommandLine.HasFilter("eq", this.videoFilterText.Text))
             {
-                this.valueText04 = FilterArgs.GetParameterValue("eq", "vf", 0, this.videoFilterTextBox.Text);
-                this.valueText05 = FilterArgs.GetParameterValue("eq", "vf", 1, this.videoFilterTextBox.Text);
-                this.valueText06 = FilterArgs.GetParameterValue("eq", "vf", 2, this.videoFilterTextBox.Text);
-                this.valueText07 = FilterArgs.GetParameterValue("eq", "vf", 3, this.videoFilterTextBox.Text);
-                this.contrastText.Text = this.valueText04;
-                this.brightnessText.Text = this.valueText05;
-                this.colorSaturationText.Text = this.valueText06;
-                this.gammaText.Text = this.valueText07;
+                this.valueText04 = FilterArgs.GetParameterValue("eq", "vf", 0, this.videoFilterText.Text);
+                this.valueText05 = FilterArgs.GetParameterValue("eq", "vf", 1, this.videoFilterText.Text);
+                this.valueText06 = FilterArgs.GetParameterValue("eq", "vf", 2, this.videoFilterText.Text);
+                this.valueText07 = FilterArgs.GetParameterValue("eq", "vf", 3, this.videoFilterText.Text);
+                this.contrastNumeric.Text = this.valueText04;
+                this.brightnessNumeric.Text = this.valueText05;
+                this.eqSaturationNumeric.Text = this.valueText06;
+                this.gammaNumeric.Text = this.valueText07;
                 // Empty eq parameters fall back to neutral values: contrast 1.00, brightness 0.00,
                 // saturation 1.00, gamma 1.0.
-                if (this.contrastText.Text == "")
+                if (this.contrastNumeric.Text == "")
                 {
-                    this.contrastText.Text = "1.00";
+                    this.contrastNumeric.Text = "1.00";
                 }
-                if (this.brightnessText.Text == "")
+                if (this.brightnessNumeric.Text == "")
                 {
-                    this.brightnessText.Text = "0.00";
+                    this.brightnessNumeric.Text = "0.00";
                 }
-                if (this.colorSaturationText.Text == "")
+                if (this.eqSaturationNumeric.Text == "")
                 {
-                    this.colorSaturationText.Text = "1.00";
+                    this.eqSaturationNumeric.Text = "1.00";
                 }
-                if (this.gammaText.Text == "")
+                if (this.gammaNumeric.Text == "")
                 {
-                    this.gammaText.Text = "1.0";
+                    this.gammaNumeric.Text = "1.0";
                 }
                 this.colorEqCheck.Checked = true;
                 this.colorEqPanel.Visible = true;
             }
             else
             {
-                this.contrastText.Text = "1.00";
-                this.brightnessText.Text = "0.00";
-                this.colorSaturationText.Text = "1.00";
-                this.gammaText.Text = "1.0";
+                this.contrastNumeric.Text = "1.00";
+                this.brightnessNumeric.Text = "0.00";
+                this.eqSaturationNumeric.Text = "1.00";
+                this.gammaNumeric.Text = "1.0";
                 this.colorEqCheck.Checked = false;
                 this.colorEqPanel.Visible = false;
             }
             // The obsolete mp=eq2 filter is converted into the eq controls. This runs after the eq
             // step, so its values replace any loaded from eq.
-            if (CommandLine.ContainsFilter("mp=eq2", this.videoFilterTextBox.Text))
+            if (CommandLine.HasFilter("mp=eq2", this.videoFilterText.Text))
             {
                 // mp=eq2 stores its values in the order gamma, contrast, brightness. Contrast is
                 // at index 1 and brightness at index 2.
-                string veqgLocation = FilterArgs.GetParameterValue("mp=eq2", "vf", 0, this.videoFilterTextBox.Text);
-                string veqcLocation = FilterArgs.GetParameterValue("mp=eq2", "vf", 1, this.videoFilterTextBox.Text);
-                string veqbLocation = FilterArgs.GetParameterValue("mp=eq2", "vf", 2, this.videoFilterTextBox.Text);
+                string veqgLocation = FilterArgs.GetParameterValue("mp=eq2", "vf", 0, this.videoFilterText.Text);
+                string veqcLocation = FilterArgs.GetParameterValue("mp=eq2", "vf", 1, this.videoFilterText.Text);
+                string veqbLocation = FilterArgs.GetParameterValue("mp=eq2", "vf", 2, this.videoFilterText.Text);
                 // The notice lists the old values before the controls are changed, so the user can
                 // see what is being carried over.
                 DialogResult result = MessageBox.Show(Garbetia.editfrm_removempeq2 + "\n\n" + Garbetia.editfrm_veqgButton + " = " + veqgLocation + "\n" + Garbetia.editfrm_veqcButton + " = " + veqcLocation + "\n" + Garbetia.editfrm_veqbButton + " = " + veqbLocation, Garbetia.edit_notice, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                this.contrastText.Text = veqcLocation;
-                this.brightnessText.Text = veqbLocation;
+                this.contrastNumeric.Text = veqcLocation;
+                this.brightnessNumeric.Text = veqbLocation;
                 // mp=eq2 supplies no saturation value, so saturation is reset to neutral.
-                this.colorSaturationText.Text = "1.00";
-                this.gammaText.Text = veqgLocation;
+                this.eqSaturationNumeric.Text = "1.00";
+                this.gammaNumeric.Text = veqgLocation;
                 this.colorEqCheck.Checked = true;
                 this.colorEqPanel.Visible = true;
                 // The raw mp=eq2 text is handed to BuildOptionArgument to rebuild the video filter
                 // text. With no raw text found, the filter text is left as it is.
-                string mpLocation = FilterArgs.GetRawParameterValue("mp=eq2", "vf", this.videoFilterTextBox.Text);
+                string mpLocation = FilterArgs.GetRawParameterValue("mp=eq2", "vf", this.videoFilterText.Text);
                 if (mpLocation != "")
                 {
-                    this.videoFilterTextBox.Text = FilterArgs.BuildOptionArgument(this.videoFilterTextBox.Text, mpLocation, "vf");
+                    this.videoFilterText.Text = FilterArgs.BuildOptionArgument(this.videoFilterText.Text, mpLocation, "vf");
                 }
             }
-            if (CommandLine.ContainsFilter("unsharp", this.videoFilterTextBox.Text))
+            if (CommandLine.HasFilter("unsharp", this.videoFilterText.Text))
             {
                 // Only the third unsharp parameter is shown, as the sharpen amount. The other
                 // parameters are not loaded into any control.
-                this.valueText10 = FilterArgs.GetParameterValue("unsharp", "vf", 2, this.videoFilterTextBox.Text);
-                this.sharpenText.Text = this.valueText10;
-                if (this.sharpenText.Text == "")
+                this.valueText10 = FilterArgs.GetParameterValue("unsharp", "vf", 2, this.videoFilterText.Text);
+                this.sharpenNumeric.Text = this.valueText10;
+                if (this.sharpenNumeric.Text == "")
                 {
-                    this.sharpenText.Text = "0.00";
+                    this.sharpenNumeric.Text = "0.00";
                 }
                 this.sharpenCheck.Checked = true;
                 this.sharpenPanel.Visible = true;
             }
             else
             {
-                this.sharpenText.Text = "0.00";
+                this.sharpenNumeric.Text = "0.00";
                 this.sharpenCheck.Checked = false;
                 this.sharpenPanel.Visible = false;
             }
-            if (CommandLine.ContainsFilter("volume", this.filterTextBox.Text))
+            if (CommandLine.HasFilter("volume", this.filterTextBox.Text))
             {
                 string volumeLocation = FilterArgs.GetParameterValue("volume", "af", 0, this.filterTextBox.Text);
                 // An empty volume parameter leaves both inputs unchanged, but the volume panel is
@@ -339,7 +339,7 @@ namespace ZenroDor.GarbetiaFrm
                 this.volumeLinearInput.Visible = false;
                 this.volumeDbInput.Visible = false;
             }
-            if (CommandLine.ContainsFilter("shanaeq", this.filterTextBox.Text))
+            if (CommandLine.HasFilter("shanaeq", this.filterTextBox.Text))
             {
                 // Each band is parsed in its own try. One bad band then falls back to 0 without
                 // zeroing the others. A value that is not a number makes Convert.ToInt32 throw,
@@ -426,9 +426,9 @@ namespace ZenroDor.GarbetiaFrm
                     this.eqBand9Track.Value = 0;
                 }
                 this.eqCheck.Checked = true;
-                this.eqPanel1.Visible = true;
-                this.eqPanel2.Visible = true;
-                this.eqPanel3.Visible = true;
+                this.eqBandsPanel.Visible = true;
+                this.eqValuesPanel.Visible = true;
+                this.eqPresetsPanel.Visible = true;
             }
             else
             {
@@ -443,9 +443,9 @@ namespace ZenroDor.GarbetiaFrm
                 this.eqBand8Track.Value = 0;
                 this.eqBand9Track.Value = 0;
                 this.eqCheck.Checked = false;
-                this.eqPanel1.Visible = false;
-                this.eqPanel2.Visible = false;
-                this.eqPanel3.Visible = false;
+                this.eqBandsPanel.Visible = false;
+                this.eqValuesPanel.Visible = false;
+                this.eqPresetsPanel.Visible = false;
             }
             // Runs after both equaliser branches have set the track bars, so the linked displays
             // always match the final band values. The handlers are called directly and must accept
@@ -460,7 +460,7 @@ namespace ZenroDor.GarbetiaFrm
             this.SyncTextFromSpinner8(null, null);
             this.SyncTextFromSpinner9(null, null);
             this.SyncTextFromSpinner10(null, null);
-            if (CommandLine.ContainsFilter("dynaudnorm", this.filterTextBox.Text))
+            if (CommandLine.HasFilter("dynaudnorm", this.filterTextBox.Text))
             {
                 this.dynaudnormCheck.Checked = true;
             }
@@ -468,7 +468,7 @@ namespace ZenroDor.GarbetiaFrm
             {
                 this.dynaudnormCheck.Checked = false;
             }
-            if (CommandLine.ContainsFilter("shanarv", this.filterTextBox.Text))
+            if (CommandLine.HasFilter("shanarv", this.filterTextBox.Text))
             {
                 this.reverbCheck.Checked = true;
             }
@@ -476,7 +476,7 @@ namespace ZenroDor.GarbetiaFrm
             {
                 this.reverbCheck.Checked = false;
             }
-            if (CommandLine.ContainsFilter("extrastereo", this.filterTextBox.Text))
+            if (CommandLine.HasFilter("extrastereo", this.filterTextBox.Text))
             {
                 this.extraStereoCheck.Checked = true;
             }
@@ -484,7 +484,7 @@ namespace ZenroDor.GarbetiaFrm
             {
                 this.extraStereoCheck.Checked = false;
             }
-            if (CommandLine.ContainsFilter("earwax", this.filterTextBox.Text))
+            if (CommandLine.HasFilter("earwax", this.filterTextBox.Text))
             {
                 this.earwaxCheck.Checked = true;
                 // Returning here does the same as an else branch: earwaxCheck is cleared only when

@@ -37,7 +37,7 @@ namespace ZenroDor.GarbetiaFrm
 					{
 						this.filterTextBox.Text = FilterArgs.ReplaceParameterValue("aresample", this.resampleRateInput.Text, "af", 0, this.filterTextBox.Text);
 					}
-					else if (this.filterTextBox.Text == "" || !CommandLine.ContainsOption(" -af ", this.filterTextBox.Text))
+					else if (this.filterTextBox.Text == "" || !CommandLine.HasOption(" -af ", this.filterTextBox.Text))
 					{
 						// Starting a new -af argument replaces the whole text, which is only
 						// reached when no -af option is present.
@@ -105,7 +105,7 @@ namespace ZenroDor.GarbetiaFrm
 							}
 						}
 					}
-					else if (this.filterTextBox.Text == "" || !CommandLine.ContainsOption(" -af ", this.filterTextBox.Text))
+					else if (this.filterTextBox.Text == "" || !CommandLine.HasOption(" -af ", this.filterTextBox.Text))
 					{
 						if (this.volumeDbCheck.Checked)
 						{
@@ -173,7 +173,7 @@ namespace ZenroDor.GarbetiaFrm
 						this.filterTextBox.Text = FilterArgs.ReplaceParameterValue("shanaeq", this.eqBand8Track.Value.ToString(), "af", 8, this.filterTextBox.Text);
 						this.filterTextBox.Text = FilterArgs.ReplaceParameterValue("shanaeq", this.eqBand9Track.Value.ToString(), "af", 9, this.filterTextBox.Text);
 					}
-					else if (this.filterTextBox.Text == "" || !CommandLine.ContainsOption(" -af ", this.filterTextBox.Text))
+					else if (this.filterTextBox.Text == "" || !CommandLine.HasOption(" -af ", this.filterTextBox.Text))
 					{
 						// The band values are written in order, joined by colons, for example
 						// shanaeq=0:0:3:0:0:0:0:0:-2:0.
@@ -266,7 +266,7 @@ namespace ZenroDor.GarbetiaFrm
 					// It is only moved when a flag removed it first.
 					if (!CommandLine.HasFilter("dynaudnorm", this.filterTextBox.Text))
 					{
-						if (this.filterTextBox.Text == "" || !CommandLine.ContainsOption(" -af ", this.filterTextBox.Text))
+						if (this.filterTextBox.Text == "" || !CommandLine.HasOption(" -af ", this.filterTextBox.Text))
 						{
 							this.filterTextBox.Text = " -af \"dynaudnorm" + str + "\"";
 						}
@@ -304,7 +304,7 @@ namespace ZenroDor.GarbetiaFrm
 				{
 					if (!CommandLine.HasFilter("shanarv", this.filterTextBox.Text))
 					{
-						if (this.filterTextBox.Text == "" || !CommandLine.ContainsOption(" -af ", this.filterTextBox.Text))
+						if (this.filterTextBox.Text == "" || !CommandLine.HasOption(" -af ", this.filterTextBox.Text))
 						{
 							// shanarv, extrastereo and earwax are added without parameters.
 							this.filterTextBox.Text = " -af \"shanarv\"";
@@ -342,7 +342,7 @@ namespace ZenroDor.GarbetiaFrm
 				{
 					if (!CommandLine.HasFilter("extrastereo", this.filterTextBox.Text))
 					{
-						if (this.filterTextBox.Text == "" || !CommandLine.ContainsOption(" -af ", this.filterTextBox.Text))
+						if (this.filterTextBox.Text == "" || !CommandLine.HasOption(" -af ", this.filterTextBox.Text))
 						{
 							this.filterTextBox.Text = " -af \"extrastereo\"";
 						}
@@ -379,7 +379,7 @@ namespace ZenroDor.GarbetiaFrm
 				{
 					if (!CommandLine.HasFilter("earwax", this.filterTextBox.Text))
 					{
-						if (this.filterTextBox.Text == "" || !CommandLine.ContainsOption(" -af ", this.filterTextBox.Text))
+						if (this.filterTextBox.Text == "" || !CommandLine.HasOption(" -af ", this.filterTextBox.Text))
 						{
 							this.filterTextBox.Text = " -af \"earwax\"";
 						}

@@ -24,7 +24,7 @@ namespace ZenroDor.GarbetiaFrm
 				// Set when a filter is appended at the end of the chain instead of being put at
 				// the front. It is read again before the subtitle stage.
 				bool flag = false;
-				if (this.rotateCheck.Checked)
+				if (this.transposeCheck.Checked)
 				{
 					// An existing transpose keeps its place in the chain and only its first
 					// parameter is changed. The four direction and flip combinations map to 0, 2,
@@ -285,7 +285,7 @@ namespace ZenroDor.GarbetiaFrm
 						this.videoFilterText.Text = FilterArgs.BuildOptionArgument(this.videoFilterText.Text, arg4, "vf");
 					}
 				}
-				if (this.deinterlaceCheck.Checked)
+				if (this.yadifCheck.Checked)
 				{
 					if (CommandLine.HasFilter("yadif", this.videoFilterText.Text))
 					{
@@ -293,7 +293,7 @@ namespace ZenroDor.GarbetiaFrm
 						// frame per frame. A mode the user set by hand is kept while it agrees
 						// with the checkbox. Otherwise it becomes 1 or 0.
 						string text = FilterArgs.GetParameterValue("yadif", "vf", 0, this.videoFilterText.Text);
-						if (this.deinterlaceFieldCheck.Checked)
+						if (this.yadifDoubleRateCheck.Checked)
 						{
 							if (text != "1")
 							{
@@ -316,7 +316,7 @@ namespace ZenroDor.GarbetiaFrm
 					{
 						if (!(this.videoFilterText.Text == "") && CommandLine.HasOption(" -vf ", this.videoFilterText.Text))
 						{
-							if (this.deinterlaceFieldCheck.Checked)
+							if (this.yadifDoubleRateCheck.Checked)
 							{
 								// New yadif filters use parity -1, which means automatic, and
 								// deinterlace 0, which means all frames.
@@ -329,7 +329,7 @@ namespace ZenroDor.GarbetiaFrm
 						}
 						else
 						{
-							if (this.deinterlaceFieldCheck.Checked)
+							if (this.yadifDoubleRateCheck.Checked)
 							{
 								this.videoFilterText.Text = " -vf \"yadif=1:-1:0\"";
 							}
@@ -478,11 +478,11 @@ namespace ZenroDor.GarbetiaFrm
 					// Mode 1 adds padding and mode 2 adds cropping. Any other mode adds neither.
 					if (this.aspectModeBox.SelectedIndex == 1)
 					{
-						this.videoFilterText.Text = this.videoFilterText.Text.Replace(text2, text2 + ",shanapad=" + this.aspectValueText.Text);
+						this.videoFilterText.Text = this.videoFilterText.Text.Replace(text2, text2 + ",shanapad=" + this.modeParamsText.Text);
 					}
 					else if (this.aspectModeBox.SelectedIndex == 2)
 					{
-						this.videoFilterText.Text = this.videoFilterText.Text.Replace(text2, text2 + ",shanacrop=" + this.aspectValueText.Text);
+						this.videoFilterText.Text = this.videoFilterText.Text.Replace(text2, text2 + ",shanacrop=" + this.modeParamsText.Text);
 					}
 				}
 				if (this.toneMapCheck.Checked)

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using ZenroDor.Properties;
 
 namespace ZenroDor.GarbetiaFrm
 {
@@ -36,12 +35,12 @@ namespace ZenroDor.GarbetiaFrm
         {
             if (aspectModeBox.SelectedIndex != 0)
             {
-                if (aspectAutoText.Text == "") aspectAutoText.Text = "AUTO";
-                aspectAutoText.Visible = true;
+                if (modeParamsText.Text == "") modeParamsText.Text = "AUTO";
+                modeParamsText.Visible = true;
             }
             else
             {
-                aspectAutoText.Visible = false;
+                modeParamsText.Visible = false;
             }
         }
 
@@ -55,11 +54,11 @@ namespace ZenroDor.GarbetiaFrm
 
         void ToggleSubOptionsVisibility(object sender, EventArgs e)
         {
-            if (subOptionsCheck.Checked)
+            if (transposeCheck.Checked)
             {
                 // When the panel opens with neither radio chosen, the first radio becomes the
                 // default, so the group always has one choice.
-                if ((!subOptionRadio1.Checked) && (!subOptionRadio2.Checked)) subOptionRadio1.Checked = true;
+                if ((!clockwiseRadio.Checked) && (!counterClockwiseRadio.Checked)) clockwiseRadio.Checked = true;
                 subOptionsPanel.Visible = true;
             }
             else
@@ -70,25 +69,25 @@ namespace ZenroDor.GarbetiaFrm
 
         void ToggleVisibilityByCheckState(object sender, EventArgs e)
         {
-            if (!toggleCheck.Checked)
+            if (!hueCheck.Checked)
             {
-                toggledPanel.Visible = false;
+                huePanel.Visible = false;
             }
             else
             {
-                toggledPanel.Visible = true;
+                huePanel.Visible = true;
             }
         }
 
         void ToggleDetailPanelVisibility(object sender, EventArgs e)
         {
-            if (detailCheck.Checked)
+            if (colorEqCheck.Checked)
             {
-                detailPanel.Visible = true;
+                colorEqPanel.Visible = true;
             }
             else
             {
-                detailPanel.Visible = false;
+                colorEqPanel.Visible = false;
             }
         }
 
@@ -99,74 +98,74 @@ namespace ZenroDor.GarbetiaFrm
         /// </summary>
         void FillEmptyWithZero(object sender, EventArgs e)
         {
-            if (zeroDefaultBox.Text == "") zeroDefaultBox.Text = "0";
+            if (hueNumeric.Text == "") hueNumeric.Text = "0";
         }
 
         void FillEmptyWithOneHundredth(object sender, EventArgs e)
         {
-            if (hundredthDefaultBox.Text == "") hundredthDefaultBox.Text = "1.00";
+            if (hueSaturationNumeric.Text == "") hueSaturationNumeric.Text = "1.00";
         }
 
         void ToggleOptionPanelVisibility(object sender, EventArgs e)
         {
-            if (optionCheck.Checked)
+            if (sharpenCheck.Checked)
             {
-                optionPanel.Visible = true;
+                sharpenPanel.Visible = true;
             }
             else
             {
-                optionPanel.Visible = false;
+                sharpenPanel.Visible = false;
             }
         }
 
         void FillEmptyWithOnePointZero(object sender, EventArgs e)
         {
-            if (onePointZeroBox.Text == "") onePointZeroBox.Text = "1.0";
+            if (gammaNumeric.Text == "") gammaNumeric.Text = "1.0";
         }
 
         void FillEmptyWithOneHundredthAlt(object sender, EventArgs e)
         {
-            if (hundredthDefaultBoxAlt.Text == "") hundredthDefaultBoxAlt.Text = "1.00";
+            if (contrastNumeric.Text == "") contrastNumeric.Text = "1.00";
         }
 
         void FillEmptyWithZeroHundredths(object sender, EventArgs e)
         {
-            if (zeroHundredthsBox.Text == "") zeroHundredthsBox.Text = "0.00";
+            if (brightnessNumeric.Text == "") brightnessNumeric.Text = "0.00";
         }
 
         void FillEmptyWithOneHundredthAlt2(object sender, EventArgs e)
         {
-            if (hundredthDefaultBoxAlt2.Text == "") hundredthDefaultBoxAlt2.Text = "1.00";
+            if (eqSaturationNumeric.Text == "") eqSaturationNumeric.Text = "1.00";
         }
 
         void ResetToZero(object sender, EventArgs e)
         {
-            zeroDefaultBox.Text = "0";
+            hueNumeric.Text = "0";
         }
 
         void ResetToOneHundredth(object sender, EventArgs e)
         {
-            hundredthDefaultBox.Text = "1.00";
+            hueSaturationNumeric.Text = "1.00";
         }
 
         void ResetToOnePointZero(object sender, EventArgs e)
         {
-            onePointZeroBox.Text = "1.0";
+            gammaNumeric.Text = "1.0";
         }
 
         void ResetToOneHundredthAlt(object sender, EventArgs e)
         {
-            hundredthDefaultBoxAlt.Text = "1.00";
+            contrastNumeric.Text = "1.00";
         }
 
         void ResetToZeroHundredths(object sender, EventArgs e)
         {
-            zeroHundredthsBox.Text = "0.00";
+            brightnessNumeric.Text = "0.00";
         }
 
         void ResetToOneHundredthAlt2(object sender, EventArgs e)
         {
-            hundredthDefaultBoxAlt2.Text = "1.00";
+            eqSaturationNumeric.Text = "1.00";
         }
 
         void ToggleGarbetiaPanelVisibility(object sender, EventArgs e)
@@ -202,32 +201,32 @@ namespace ZenroDor.GarbetiaFrm
 
         void FillEmptyWithTwentyTwo(object sender, EventArgs e)
         {
-            if (twentyTwoBox.Text == "") twentyTwoBox.Text = "22";
+            if (edfontsize.Text == "") edfontsize.Text = "22";
         }
 
         void FillEmptyWithOnePointFive(object sender, EventArgs e)
         {
-            if (onePointFiveBox.Text == "") onePointFiveBox.Text = "1.5";
+            if (edoutline.Text == "") edoutline.Text = "1.5";
         }
 
         void FillEmptyWithTwoPointZero(object sender, EventArgs e)
         {
-            if (twoPointZeroBox.Text == "") twoPointZeroBox.Text = "2.0";
+            if (edshadow.Text == "") edshadow.Text = "2.0";
         }
 
         void FillEmptyWithTen(object sender, EventArgs e)
         {
-            if (tenBox.Text == "") tenBox.Text = "10";
+            if (edleft.Text == "") edleft.Text = "10";
         }
 
         void FillEmptyWithTenAlt(object sender, EventArgs e)
         {
-            if (tenBoxAlt.Text == "") tenBoxAlt.Text = "10";
+            if (edright.Text == "") edright.Text = "10";
         }
 
         void FillEmptyWithTwenty(object sender, EventArgs e)
         {
-            if (twentyBox.Text == "") twentyBox.Text = "20";
+            if (edheight.Text == "") edheight.Text = "20";
         }
 
         /// <summary>
@@ -401,7 +400,7 @@ namespace ZenroDor.GarbetiaFrm
         /// </summary>
         void ShowContextMenuAtCursor(object sender, EventArgs e)
         {
-            optionsContextMenu.Show(System.Windows.Forms.Control.MousePosition);
+            contextMenu01.Show(System.Windows.Forms.Control.MousePosition);
         }
 
         /// <summary>

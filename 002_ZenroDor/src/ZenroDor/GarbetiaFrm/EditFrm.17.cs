@@ -11,7 +11,7 @@ namespace ZenroDor.GarbetiaFrm
       private void ToggleAdvancedPanelVisibility(object sender, EventArgs e)
         {
 		    // The panel's visibility simply follows the check box.
-		    if (advancedCheck.Checked)
+		    if (yadifCheck.Checked)
 		    {
 			    advancedPanel.Visible = true;
 				return;
@@ -23,9 +23,9 @@ namespace ZenroDor.GarbetiaFrm
         {
 		    // An emptied box is refilled with 0.00 so that later parsing never sees an empty
 		    // string.
-		    if (decimalBox.Text == "")
+		    if (sharpenNumeric.Text == "")
 			{
-				decimalBox.Text = "0.00";
+				sharpenNumeric.Text = "0.00";
 			}
 		}
 		
@@ -36,61 +36,61 @@ namespace ZenroDor.GarbetiaFrm
 			// own Font instance. The three bar items take Name and Size only, so they use the
 			// regular style.
 			base.Font = skinBarMain.Font = skinFont;
-			barItem01.Font = new System.Drawing.Font(skinBarMain.Font.Name, skinBarMain.Font.Size);
-			barItem02.Font = new System.Drawing.Font(skinBarMain.Font.Name, skinBarMain.Font.Size);
-			barItem03.Font = new System.Drawing.Font(skinBarMain.Font.Name, skinBarMain.Font.Size);
+			groupBox01.Font = new System.Drawing.Font(skinBarMain.Font.Name, skinBarMain.Font.Size);
+			groupBox02.Font = new System.Drawing.Font(skinBarMain.Font.Name, skinBarMain.Font.Size);
+			optionsGroup.Font = new System.Drawing.Font(skinBarMain.Font.Name, skinBarMain.Font.Size);
 			skinBarMain.Invalidate();
-			skinControl01.Font = new System.Drawing.Font(skinBarMain.Font.Name, skinBarMain.Font.Size, skinBarMain.Font.Style);
-			skinControl02.Font = new System.Drawing.Font(skinBarMain.Font.Name, skinBarMain.Font.Size, skinBarMain.Font.Style);
-			skinControl03.Font = new System.Drawing.Font(skinBarMain.Font.Name, skinBarMain.Font.Size, skinBarMain.Font.Style);
+			okButton.Font = new System.Drawing.Font(skinBarMain.Font.Name, skinBarMain.Font.Size, skinBarMain.Font.Style);
+			cancelButton.Font = new System.Drawing.Font(skinBarMain.Font.Name, skinBarMain.Font.Size, skinBarMain.Font.Style);
+			defButton.Font = new System.Drawing.Font(skinBarMain.Font.Name, skinBarMain.Font.Size, skinBarMain.Font.Style);
 			skinPanelMain.Font = new System.Drawing.Font(skinBarMain.Font.Name, skinBarMain.Font.Size, skinBarMain.Font.Style);
-			skinControl04.Font = new System.Drawing.Font(skinBarMain.Font.Name, skinBarMain.Font.Size, skinBarMain.Font.Style);
-			skinControl05.Font = new System.Drawing.Font(skinBarMain.Font.Name, skinBarMain.Font.Size, skinBarMain.Font.Style);
-			skinControl06.Font = new System.Drawing.Font(skinBarMain.Font.Name, skinBarMain.Font.Size, skinBarMain.Font.Style);
-			skinControl07.Font = new System.Drawing.Font(skinBarMain.Font.Name, skinBarMain.Font.Size, skinBarMain.Font.Style);
-			skinControl08.Font = new System.Drawing.Font(skinBarMain.Font.Name, skinBarMain.Font.Size, skinBarMain.Font.Style);
-			skinControl09.Font = new System.Drawing.Font(skinBarMain.Font.Name, skinBarMain.Font.Size, skinBarMain.Font.Style);
-			skinControl10.Font = new System.Drawing.Font(skinBarMain.Font.Name, skinBarMain.Font.Size, skinBarMain.Font.Style);
-			skinControl11.Font = new System.Drawing.Font(skinBarMain.Font.Name, skinBarMain.Font.Size, skinBarMain.Font.Style);
-			skinControl12.Font = new System.Drawing.Font(skinBarMain.Font.Name, skinBarMain.Font.Size, skinBarMain.Font.Style);
+			videoAdvancedButton.Font = new System.Drawing.Font(skinBarMain.Font.Name, skinBarMain.Font.Size, skinBarMain.Font.Style);
+			openClButton.Font = new System.Drawing.Font(skinBarMain.Font.Name, skinBarMain.Font.Size, skinBarMain.Font.Style);
+			logoButton.Font = new System.Drawing.Font(skinBarMain.Font.Name, skinBarMain.Font.Size, skinBarMain.Font.Style);
+			hueHButton.Font = new System.Drawing.Font(skinBarMain.Font.Name, skinBarMain.Font.Size, skinBarMain.Font.Style);
+			hueSButton.Font = new System.Drawing.Font(skinBarMain.Font.Name, skinBarMain.Font.Size, skinBarMain.Font.Style);
+			veqGammaButton.Font = new System.Drawing.Font(skinBarMain.Font.Name, skinBarMain.Font.Size, skinBarMain.Font.Style);
+			veqContrastButton.Font = new System.Drawing.Font(skinBarMain.Font.Name, skinBarMain.Font.Size, skinBarMain.Font.Style);
+			veqBrightnessButton.Font = new System.Drawing.Font(skinBarMain.Font.Name, skinBarMain.Font.Size, skinBarMain.Font.Style);
+			veqSaturationButton.Font = new System.Drawing.Font(skinBarMain.Font.Name, skinBarMain.Font.Size, skinBarMain.Font.Style);
 			tabButton1.Font = new System.Drawing.Font(skinBarMain.Font.Name, skinBarMain.Font.Size, skinBarMain.Font.Style);
 			tabButton2.Font = new System.Drawing.Font(skinBarMain.Font.Name, skinBarMain.Font.Size, skinBarMain.Font.Style);
 			tabButton3.Font = new System.Drawing.Font(skinBarMain.Font.Name, skinBarMain.Font.Size, skinBarMain.Font.Style);
 			tabButton4.Font = new System.Drawing.Font(skinBarMain.Font.Name, skinBarMain.Font.Size, skinBarMain.Font.Style);
-			skinControl13.Font = new System.Drawing.Font(skinBarMain.Font.Name, skinBarMain.Font.Size, skinBarMain.Font.Style);
+			toneMapButton.Font = new System.Drawing.Font(skinBarMain.Font.Name, skinBarMain.Font.Size, skinBarMain.Font.Style);
 			x264AutoOpenLabel.Font = new System.Drawing.Font(skinBarMain.Font.Name, skinBarMain.Font.Size, skinBarMain.Font.Style);
-			skinControl14.Font = new System.Drawing.Font(skinBarMain.Font.Name, skinBarMain.Font.Size, skinBarMain.Font.Style);
-			skinControl15.Font = new System.Drawing.Font(skinBarMain.Font.Name, skinBarMain.Font.Size, skinBarMain.Font.Style);
-			skinControl16.Font = new System.Drawing.Font(skinBarMain.Font.Name, skinBarMain.Font.Size, skinBarMain.Font.Style);
-			skinControl17.Font = new System.Drawing.Font(skinBarMain.Font.Name, skinBarMain.Font.Size, skinBarMain.Font.Style);
-			skinControl18.Font = new System.Drawing.Font(skinBarMain.Font.Name, skinBarMain.Font.Size, skinBarMain.Font.Style);
-			skinControl19.Font = new System.Drawing.Font(skinBarMain.Font.Name, skinBarMain.Font.Size, skinBarMain.Font.Style);
+			btnfont.Font = new System.Drawing.Font(skinBarMain.Font.Name, skinBarMain.Font.Size, skinBarMain.Font.Style);
+			advancedSubtitleButton.Font = new System.Drawing.Font(skinBarMain.Font.Name, skinBarMain.Font.Size, skinBarMain.Font.Style);
+			eqPresetButton.Font = new System.Drawing.Font(skinBarMain.Font.Name, skinBarMain.Font.Size, skinBarMain.Font.Style);
+			eqAllZeroButton.Font = new System.Drawing.Font(skinBarMain.Font.Name, skinBarMain.Font.Size, skinBarMain.Font.Style);
+			alternativeFontButton.Font = new System.Drawing.Font(skinBarMain.Font.Name, skinBarMain.Font.Size, skinBarMain.Font.Style);
+			mkvOptions.Font = new System.Drawing.Font(skinBarMain.Font.Name, skinBarMain.Font.Size, skinBarMain.Font.Style);
 			// The controls are repainted only after every font has been set.
-			skinControl01.Invalidate();
-			skinControl02.Invalidate();
-			skinControl03.Invalidate();
+			okButton.Invalidate();
+			cancelButton.Invalidate();
+			defButton.Invalidate();
 			skinPanelMain.Invalidate();
-			skinControl04.Invalidate();
-			skinControl05.Invalidate();
-			skinControl06.Invalidate();
-			skinControl07.Invalidate();
-			skinControl08.Invalidate();
-			skinControl09.Invalidate();
-			skinControl10.Invalidate();
-			skinControl11.Invalidate();
-			skinControl12.Invalidate();
+			videoAdvancedButton.Invalidate();
+			openClButton.Invalidate();
+			logoButton.Invalidate();
+			hueHButton.Invalidate();
+			hueSButton.Invalidate();
+			veqGammaButton.Invalidate();
+			veqContrastButton.Invalidate();
+			veqBrightnessButton.Invalidate();
+			veqSaturationButton.Invalidate();
 			tabButton1.Invalidate();
 			tabButton2.Invalidate();
 			tabButton3.Invalidate();
 			tabButton4.Invalidate();
-			skinControl13.Invalidate();
+			toneMapButton.Invalidate();
 			x264AutoOpenLabel.Invalidate();
-			skinControl14.Invalidate();
-			skinControl15.Invalidate();
-			skinControl16.Invalidate();
-			skinControl17.Invalidate();
-			skinControl18.Invalidate();
-			skinControl19.Invalidate();
+			btnfont.Invalidate();
+			advancedSubtitleButton.Invalidate();
+			eqPresetButton.Invalidate();
+			eqAllZeroButton.Invalidate();
+			alternativeFontButton.Invalidate();
+			mkvOptions.Invalidate();
 		}
 		
 		private void UpdateRegexFlag()
@@ -99,7 +99,7 @@ namespace ZenroDor.GarbetiaFrm
 			// box again does not add a second -re.
 			if (ReadNative.Checked)
 			{
-				if (!CommandLine.ContainsOption(" -re", InputArgsText.Text))
+				if (!CommandLine.HasOption(" -re", InputArgsText.Text))
 				{
 					InputArgsText.AppendText(" -re");
 					return;
@@ -188,10 +188,10 @@ namespace ZenroDor.GarbetiaFrm
 			tabPanel2.Visible = false;
 			tabPanel3.Visible = false;
 			tabPanel4.Visible = false;
-			tabButton1.FillColor = Frm.tabActiveColor;
-			tabButton2.FillColor = Frm.tabInActiveColor;
-			tabButton3.FillColor = Frm.tabInActiveColor;
-			tabButton4.FillColor = Frm.tabInActiveColor;
+			tabButton1.NormalColor = Frm.tabActiveColor;
+			tabButton2.NormalColor = Frm.tabInActiveColor;
+			tabButton3.NormalColor = Frm.tabInActiveColor;
+			tabButton4.NormalColor = Frm.tabInActiveColor;
 			// Only the first tab clears the text selections in the value boxes.
 			ClearAllSelections();
 		}
@@ -202,10 +202,10 @@ namespace ZenroDor.GarbetiaFrm
 			tabPanel1.Visible = false;
 			tabPanel3.Visible = false;
 			tabPanel4.Visible = false;
-			tabButton1.FillColor = Frm.tabInActiveColor;
-			tabButton2.FillColor = Frm.tabActiveColor;
-			tabButton3.FillColor = Frm.tabInActiveColor;
-			tabButton4.FillColor = Frm.tabInActiveColor;
+			tabButton1.NormalColor = Frm.tabInActiveColor;
+			tabButton2.NormalColor = Frm.tabActiveColor;
+			tabButton3.NormalColor = Frm.tabInActiveColor;
+			tabButton4.NormalColor = Frm.tabInActiveColor;
 		}
 		
 		private void ShowThirdTab(object sender, EventArgs e)
@@ -214,10 +214,10 @@ namespace ZenroDor.GarbetiaFrm
 			tabPanel1.Visible = false;
 			tabPanel2.Visible = false;
 			tabPanel4.Visible = false;
-			tabButton1.FillColor = Frm.tabInActiveColor;
-			tabButton2.FillColor = Frm.tabInActiveColor;
-			tabButton3.FillColor = Frm.tabActiveColor;
-			tabButton4.FillColor = Frm.tabInActiveColor;
+			tabButton1.NormalColor = Frm.tabInActiveColor;
+			tabButton2.NormalColor = Frm.tabInActiveColor;
+			tabButton3.NormalColor = Frm.tabActiveColor;
+			tabButton4.NormalColor = Frm.tabInActiveColor;
 		}
 		
 		private void ShowFourthTab(object sender, EventArgs e)
@@ -226,10 +226,10 @@ namespace ZenroDor.GarbetiaFrm
 			tabPanel1.Visible = false;
 			tabPanel2.Visible = false;
 			tabPanel3.Visible = false;
-			tabButton1.FillColor = Frm.tabInActiveColor;
-			tabButton2.FillColor = Frm.tabInActiveColor;
-			tabButton3.FillColor = Frm.tabInActiveColor;
-			tabButton4.FillColor = Frm.tabActiveColor;
+			tabButton1.NormalColor = Frm.tabInActiveColor;
+			tabButton2.NormalColor = Frm.tabInActiveColor;
+			tabButton3.NormalColor = Frm.tabInActiveColor;
+			tabButton4.NormalColor = Frm.tabActiveColor;
 		}
 		
 		private void ClearAllSelections()
@@ -237,7 +237,7 @@ namespace ZenroDor.GarbetiaFrm
 			formatBox.SelectionLength = 0;
 			bitrateBox.SelectionLength = 0;
 			FrameRate.SelectionLength = 0;
-			audioRateBox.SelectionLength = 0;
+			audioFormatBox.SelectionLength = 0;
 			Bitrate.SelectionLength = 0;
 			resampleRateInput.SelectionLength = 0;
 			widthBox.SelectionLength = 0;
@@ -253,7 +253,7 @@ namespace ZenroDor.GarbetiaFrm
             // options do not apply.
             if (audioCodecBox.Text == "copy" || audioCodecBox.Text == "none")
 			{
-				DialogResult result = MessageBox.Show(Garbetia.edit_anvncopylabel, audioCodecLabel.Text);
+				DialogResult result = MessageBox.Show(Garbetia.edit_anvncopylabel, acodecLabel.Text);
 			}
 		}
 		
@@ -261,7 +261,7 @@ namespace ZenroDor.GarbetiaFrm
 		{
 			if (videoCodecBox.Text == "copy" || videoCodecBox.Text == "none")
 			{
-				DialogResult result = MessageBox.Show(Garbetia.edit_anvncopylabel, videoCodecLabel.Text);
+				DialogResult result = MessageBox.Show(Garbetia.edit_anvncopylabel, vcodecLabel.Text);
 			}
 		}
 		

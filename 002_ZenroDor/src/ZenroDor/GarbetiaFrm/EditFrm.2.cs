@@ -241,7 +241,7 @@ namespace ZenroDor.GarbetiaFrm
                     skinBarMain.TextColor = color3;
                     // Hover is the only state that gets a distinct colour. All other panel states
                     // share the dimmed base colour.
-                    skinPanelMain.HoverColor = DisplayHelper.AdjustColor(color);
+                    skinPanelMain.HoverColor = DisplayHelper.GetHoverColor(color);
                     skinPanelMain.NormalColor = color;
                     skinPanelMain.GradientBottomColor = color;
                     skinPanelMain.HighlightColor = color;

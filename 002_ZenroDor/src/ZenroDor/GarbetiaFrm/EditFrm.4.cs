@@ -16,7 +16,7 @@ namespace ZenroDor.GarbetiaFrm
         {
             skinBarMain.Text = Garbetia.editfrm_GarbetiaTheme;
             defButton.Text = Garbetia.editfrm_defButton;
-            encButton.Text = Garbetia.editfrm_encButton;
+            tabButton1.Text = Garbetia.editfrm_encButton;
             okButton.Text = Garbetia.editfrm_OKButton;
             cancelButton.Text = Garbetia.editfrm_cancelButton;
             formatLabel.Text = Garbetia.editfrm_formatlabel;
@@ -37,8 +37,8 @@ namespace ZenroDor.GarbetiaFrm
             x264PresetLabel.Text = Garbetia.editfrm_x264presetlabel;
             x264TuneLabel.Text = Garbetia.editfrm_x264tunelabel;
             FastFirstPass.Text = Garbetia.editfrm_x264ffpass0checkBox;
-            tuneFastDecodeCheck.Text = Garbetia.editfrm_tunefdcheckBox;
-            tuneZeroLatencyCheck.Text = Garbetia.editfrm_tunezlcheckBox;
+            fastDecodeCheck.Text = Garbetia.editfrm_tunefdcheckBox;
+            zeroLatencyCheck.Text = Garbetia.editfrm_tunezlcheckBox;
             KeyframeEnabled.Text = Garbetia.editfrm_keyframecheckBox;
             FrameRateEnabled.Text = Garbetia.editfrm_fpscheckBox;
             sizeCheck.Text = Garbetia.editfrm_scalecheckBox;
@@ -48,22 +48,22 @@ namespace ZenroDor.GarbetiaFrm
             resizeLabel.Text = Garbetia.editfrm_resizelabel;
             aspectLabel.Text = Garbetia.editfrm_aspectlabel;
             transposeCheck.Text = Garbetia.editfrm_transposecheckBox;
-            transposeLeftRadio.Text = Garbetia.editfrm_transposeleftradioButton;
-            transposeRightRadio.Text = Garbetia.editfrm_transposerightradioButton;
-            transposeVerticalCheck.Text = Garbetia.editfrm_transposeverticallycheckBox;
+            counterClockwiseRadio.Text = Garbetia.editfrm_transposeleftradioButton;
+            clockwiseRadio.Text = Garbetia.editfrm_transposerightradioButton;
+            rotateFlipCheck.Text = Garbetia.editfrm_transposeverticallycheckBox;
             hflipCheck.Text = Garbetia.editfrm_hflipcheckBox;
             vflipCheck.Text = Garbetia.editfrm_vflipcheckBox;
             yadifCheck.Text = Garbetia.editfrm_yadifcheckBox;
-            yadifFieldCheck.Text = Garbetia.editfrm_yadiffieldcheckBox;
+            yadifDoubleRateCheck.Text = Garbetia.editfrm_yadiffieldcheckBox;
             hueCheck.Text = Garbetia.editfrm_huecheckBox;
             hueHButton.Text = Garbetia.editfrm_huehButton;
             hueSButton.Text = Garbetia.editfrm_huesButton;
-            veqCheck.Text = Garbetia.editfrm_veqcheckBox;
+            colorEqCheck.Text = Garbetia.editfrm_veqcheckBox;
             veqGammaButton.Text = Garbetia.editfrm_veqgButton;
             veqContrastButton.Text = Garbetia.editfrm_veqcButton;
             veqBrightnessButton.Text = Garbetia.editfrm_veqbButton;
             veqSaturationButton.Text = Garbetia.editfrm_veqsButton;
-            unsharpCheck.Text = Garbetia.editfrm_unsharpcheckBox;
+            sharpenCheck.Text = Garbetia.editfrm_unsharpcheckBox;
             unsharpLabel.Text = Garbetia.editfrm_unsharplabel;
             ReadNative.Text = Garbetia.editfrm_recheckBox;
             // The aspect list is cleared before the three entries are added, so running this
@@ -81,7 +81,7 @@ namespace ZenroDor.GarbetiaFrm
                 // later in this method.
                 LoadVideoModeOptions();
             }
-            imgButton.Text = Garbetia.editfrm_imgButton;
+            tabButton2.Text = Garbetia.editfrm_imgButton;
             subtitleCheck.Text = Garbetia.editfrm_shanasubtitlecheckBox;
             NoSubtitles.Text = Garbetia.editfrm_sncheckBox;
             subtitleHeightLabel.Text = Garbetia.editfrm_subtitlehlabel;
@@ -92,7 +92,7 @@ namespace ZenroDor.GarbetiaFrm
             marginRLabel.Text = Garbetia.editfrm_MarginRLabel;
             marginVLabel.Text = Garbetia.editfrm_MarginVLabel;
             subtitleAlignLabel.Text = Garbetia.editfrm_subtitlealignlabel;
-            audioButton.Text = Garbetia.editfrm_audioButton;
+            tabButton3.Text = Garbetia.editfrm_audioButton;
             acodecLabel.Text = Garbetia.editfrm_acodeclabel;
             BitrateLabel.Text = Garbetia.editfrm_audiobitratelabel;
             audioModeLabel.Text = Garbetia.editfrm_audiomodelabel;
@@ -115,29 +115,29 @@ namespace ZenroDor.GarbetiaFrm
             earwaxCheck.Text = Garbetia.editfrm_earwaxcheckBox;
             eqPresetButton.Text = Garbetia.editfrm_shanaeqpresetButton;
             eqAllZeroButton.Text = Garbetia.editfrm_shanaeqallzeroButton;
-            eqPopMenuItem.Text = Garbetia.editfrm_eqPopToolStripMenuItem;
-            eqRockMenuItem.Text = Garbetia.editfrm_eqRockToolStripMenuItem;
-            eqBassMenuItem.Text = Garbetia.editfrm_eqBassToolStripMenuItem;
-            eqTrebleMenuItem.Text = Garbetia.editfrm_eqTrebleToolStripMenuItem;
-            miscButton.Text = Garbetia.editfrm_miscButton;
+            presetOneRadio.Text = Garbetia.editfrm_eqPopToolStripMenuItem;
+            presetTwoRadio.Text = Garbetia.editfrm_eqRockToolStripMenuItem;
+            presetThreeRadio.Text = Garbetia.editfrm_eqBassToolStripMenuItem;
+            presetFourRadio.Text = Garbetia.editfrm_eqTrebleToolStripMenuItem;
+            tabButton4.Text = Garbetia.editfrm_miscButton;
             optionsGroup.Text = Garbetia.editfrm_speedpitchgroupBox;
             SpeedEnabled.Text = Garbetia.editfrm_speedcheckBox;
             GarbetiaChangeSpeed.Text = Garbetia.editfrm_speedpitchcheckBox;
             PitchEnabled.Text = Garbetia.editfrm_pitchcheckBox;
             speedLabel.Text = Garbetia.editfrm_speedlabel;
-            logoGroup.Text = Garbetia.editfrm_logogroupBox;
+            groupBox02.Text = Garbetia.editfrm_logogroupBox;
             logoButton.Text = Garbetia.editfrm_logoButton;
-            fontButton.Text = Garbetia.editfrm_fontButton;
+            btnfont.Text = Garbetia.editfrm_fontButton;
             bitrateOnlyLabel.Text = Garbetia.editfrm_bitonlylabel;
             subtitleSelectLabel.Text = Garbetia.editfrm_subsellabel;
             // Both guide labels show the same translated string, so changing that one entry
             // changes both places.
             guideLabel.Text = Garbetia.editfrm_guide;
             guideLabel2.Text = Garbetia.editfrm_guide;
-            x264CloseLabel.Text = Garbetia.editfrm_libx264closelabel;
+            x264HideLink.Text = Garbetia.editfrm_libx264closelabel;
             videoAdvancedButton.Text = Garbetia.editfrm_vadvanButton;
-            x264ProCheck.Text = Garbetia.editfrm_x264procheckBox;
-            x264ProButton.Text = Garbetia.editfrm_x264proButton;
+            x264AutoOpenCheck.Text = Garbetia.editfrm_x264procheckBox;
+            x264AutoOpenLabel.Text = Garbetia.editfrm_x264proButton;
             ConstantFrameRate.Text = Garbetia.editfrm_fps_modecfrcheckBox;
             TargetEnabled.Text = Garbetia.editfrm_targetcheckBox;
             AssForceStyle.Text = Garbetia.editfrm_assforcestylecheckBox;
@@ -145,7 +145,7 @@ namespace ZenroDor.GarbetiaFrm
             AssScaledBase.Text = Garbetia.editfrm_ass_scaled_bascheckBox;
             x265PresetLabel.Text = Garbetia.editfrm_x265presetlabel;
             x265TuneLabel.Text = Garbetia.editfrm_x265tunelabel;
-            x265CloseLabel.Text = Garbetia.editfrm_libx265closelabel;
+            x265HideLink.Text = Garbetia.editfrm_libx265closelabel;
             OpenClEnabled.Text = Garbetia.editfrm_openclcheckBox;
             openClButton.Text = Garbetia.editfrm_openclButton;
             toneMapButton.Text = Garbetia.editfrm_shanatonemapButton;
@@ -235,13 +235,13 @@ namespace ZenroDor.GarbetiaFrm
                 skinBarMain.TextColor = Frm.SkinColorFont;
                 // The panel header uses a shade of the background colour, so it still stands apart
                 // from the content area that uses the plain background colour.
-                skinPanelMain.HeaderBackColor = DisplayHelper.ShadeColor(Frm.SkinColorBack);
-                skinPanelMain.ContentBackColor = Frm.SkinColorBack;
-                skinPanelMain.GradientStartColor = Frm.SkinColorBack;
-                skinPanelMain.GradientMiddleColor = Frm.SkinColorBack;
+                skinPanelMain.HoverColor = DisplayHelper.GetHoverColor(Frm.SkinColorBack);
+                skinPanelMain.NormalColor = Frm.SkinColorBack;
+                skinPanelMain.GradientBottomColor = Frm.SkinColorBack;
+                skinPanelMain.HighlightColor = Frm.SkinColorBack;
                 skinPanelMain.TextColor = Frm.SkinColorFont;
-                skinPanelMain.SelectedColor = Frm.SkinColorBack;
-                skinPanelMain.HoverColor = Frm.SkinColorBack;
+                skinPanelMain.NormalBorderColor = Frm.SkinColorBack;
+                skinPanelMain.HoverBorderColor = Frm.SkinColorBack;
             }
             // This appends to the current title instead of replacing it. If this handler runs
             // twice without the title being reset, the preset name appears twice, as in "Title - A

@@ -386,21 +386,21 @@ namespace ZenroDor.GarbetiaFrm
 		{
 			// The separate x264 options checkbox and its button follow whether any saved text
 			// exists.
-			tbopenx264opts.Text = Frm.Openx264opts;
-			if ((tbopenx264opts.Text != ""))
+			x264OptionsBox.Text = Frm.Openx264opts;
+			if ((x264OptionsBox.Text != ""))
 			{
-				opx264opts.Checked = true;
-				bopenx264opts.Visible = true;
+				x264AutoOpenCheck.Checked = true;
+				x264AutoOpenLabel.Visible = true;
 			}
 			else
 			{
-				opx264opts.Checked = false;
-				bopenx264opts.Visible = false;
+				x264AutoOpenCheck.Checked = false;
+				x264AutoOpenLabel.Visible = false;
 			}
 			OptionsText.Text = Frm.Openencparam;
 			InputArgsText.Text = Frm.Openinputparam;
-			tbopenprefix.Text = Frm.Openprefix;
-			tbopenextension.Text = Frm.Openextension;
+			prefixBox.Text = Frm.Openprefix;
+			extensionBox.Text = Frm.Openextension;
 			// The upgrade runs after OptionsText is filled and before LoadOptions, so the option
 			// controls read the upgraded text.
 			FixDeprecatedEncoderOptions();
@@ -417,7 +417,7 @@ namespace ZenroDor.GarbetiaFrm
 		private void FixDeprecatedEncoderOptions()
 		{
 			// Every " -vsync cfr" is replaced, whatever encoder is used.
-			if (CommandLine.ContainsOption(" -vsync cfr", OptionsText.Text))
+			if (CommandLine.HasOption(" -vsync cfr", OptionsText.Text))
 			{
 				OptionsText.Text = OptionsText.Text.Replace(" -vsync cfr", " -fps_mode cfr");
 				var result = MessageBox.Show(Garbetia.edit_deprecated_param_info_msg + Environment.NewLine
@@ -442,9 +442,9 @@ namespace ZenroDor.GarbetiaFrm
 			{
 				// The option is only rewritten when the ":v" form is not already present. A text
 				// that uses both forms is left alone.
-				if (CommandLine.ContainsOption(" -level", OptionsText.Text))
+				if (CommandLine.HasOption(" -level", OptionsText.Text))
 				{
-					if (!CommandLine.ContainsOption(" -level:v", OptionsText.Text))
+					if (!CommandLine.HasOption(" -level:v", OptionsText.Text))
 					{
 						// The match needs a space on both sides. An option at the very end of the
 						// text with no value after it is not renamed, yet the notice still
@@ -472,9 +472,9 @@ namespace ZenroDor.GarbetiaFrm
 				|| OptionsText.Text.IndexOf("-c:v libsvtav1") > -1
 				)
 			{
-				if (CommandLine.ContainsOption(" -preset", OptionsText.Text))
+				if (CommandLine.HasOption(" -preset", OptionsText.Text))
 				{
-					if (!CommandLine.ContainsOption(" -preset:v",
+					if (!CommandLine.HasOption(" -preset:v",
 																	 OptionsText.Text))
 					{
 						// Replace changes every occurrence, not only the first.
@@ -494,9 +494,9 @@ namespace ZenroDor.GarbetiaFrm
 			if (OptionsText.Text.IndexOf("-c:v h264_amf") > -1
 				|| OptionsText.Text.IndexOf("-c:v hevc_amf") > -1)
 			{
-				if (CommandLine.ContainsOption(" -quality", OptionsText.Text))
+				if (CommandLine.HasOption(" -quality", OptionsText.Text))
 				{
-					if (!CommandLine.ContainsOption(" -quality:v",
+					if (!CommandLine.HasOption(" -quality:v",
 																	 OptionsText.Text))
 					{
 						OptionsText.Text =
@@ -515,9 +515,9 @@ namespace ZenroDor.GarbetiaFrm
 				|| OptionsText.Text.IndexOf("-c:v hevc_nvenc") > -1
 				|| OptionsText.Text.IndexOf("-c:v av1_nvenc") > -1)
 			{
-				if (CommandLine.ContainsOption(" -cq", OptionsText.Text))
+				if (CommandLine.HasOption(" -cq", OptionsText.Text))
 				{
-					if (!CommandLine.ContainsOption(" -cq:v", OptionsText.Text))
+					if (!CommandLine.HasOption(" -cq:v", OptionsText.Text))
 					{
 						OptionsText.Text = OptionsText.Text.Replace(" -cq ", " -cq:v ");
 						var result2 = MessageBox.Show(Garbetia.edit_changed_param_info_msg + Environment.NewLine
@@ -541,9 +541,9 @@ namespace ZenroDor.GarbetiaFrm
 				|| OptionsText.Text.IndexOf("-c:v libsvtav1") > -1
 				)
 			{
-				if (CommandLine.ContainsOption(" -crf", OptionsText.Text))
+				if (CommandLine.HasOption(" -crf", OptionsText.Text))
 				{
-					if (!CommandLine.ContainsOption(" -crf:v", OptionsText.Text))
+					if (!CommandLine.HasOption(" -crf:v", OptionsText.Text))
 					{
 						OptionsText.Text = OptionsText.Text.Replace(" -crf ", " -crf:v ");
 						var result2 = MessageBox.Show(Garbetia.edit_changed_param_info_msg + Environment.NewLine
@@ -569,9 +569,9 @@ namespace ZenroDor.GarbetiaFrm
 				|| OptionsText.Text.IndexOf("-c:v libvvenc") > -1
 				)
 			{
-				if (CommandLine.ContainsOption(" -qp", OptionsText.Text))
+				if (CommandLine.HasOption(" -qp", OptionsText.Text))
 				{
-					if (!CommandLine.ContainsOption(" -qp:v", OptionsText.Text))
+					if (!CommandLine.HasOption(" -qp:v", OptionsText.Text))
 					{
 						OptionsText.Text = OptionsText.Text.Replace(" -qp ", " -qp:v ");
 						var result2 = MessageBox.Show(Garbetia.edit_changed_param_info_msg + Environment.NewLine
@@ -589,9 +589,9 @@ namespace ZenroDor.GarbetiaFrm
 			if (OptionsText.Text.IndexOf("-c:v libwebp") > -1
 				|| OptionsText.Text.IndexOf("-c:v libwebp_anim") > -1)
 			{
-				if (CommandLine.ContainsOption(" -qscale", OptionsText.Text))
+				if (CommandLine.HasOption(" -qscale", OptionsText.Text))
 				{
-					if (!CommandLine.ContainsOption(" -qscale:v", OptionsText.Text))
+					if (!CommandLine.HasOption(" -qscale:v", OptionsText.Text))
 					{
 						// The libwebp group upgrades two options on their own, so this can show
 						// two notices.
@@ -607,9 +607,9 @@ namespace ZenroDor.GarbetiaFrm
 					}
 				}
 
-				if (CommandLine.ContainsOption(" -compression_level", OptionsText.Text))
+				if (CommandLine.HasOption(" -compression_level", OptionsText.Text))
 				{
-					if (!CommandLine.ContainsOption(" -compression_level:v", OptionsText.Text))
+					if (!CommandLine.HasOption(" -compression_level:v", OptionsText.Text))
 					{
 						OptionsText.Text = OptionsText.Text.Replace(" -compression_level ", " -compression_level:v ");
 						var result2 = MessageBox.Show(Garbetia.edit_changed_param_info_msg + Environment.NewLine
@@ -627,9 +627,9 @@ namespace ZenroDor.GarbetiaFrm
 				|| OptionsText.Text.IndexOf("-c:v libaom-av1") > -1
 				)
 			{
-				if (CommandLine.ContainsOption(" -cpu-used", OptionsText.Text))
+				if (CommandLine.HasOption(" -cpu-used", OptionsText.Text))
 				{
-					if (!CommandLine.ContainsOption(" -cpu-used:v",
+					if (!CommandLine.HasOption(" -cpu-used:v",
 																	 OptionsText.Text))
 					{
 						OptionsText.Text = OptionsText.Text.Replace(" -cpu-used ", " -cpu-used:v ");
@@ -647,9 +647,9 @@ namespace ZenroDor.GarbetiaFrm
 
 			if (OptionsText.Text.IndexOf("-c:v librav1e") > -1)
 			{
-				if (CommandLine.ContainsOption(" -speed", OptionsText.Text))
+				if (CommandLine.HasOption(" -speed", OptionsText.Text))
 				{
-					if (!CommandLine.ContainsOption(" -speed:v", OptionsText.Text))
+					if (!CommandLine.HasOption(" -speed:v", OptionsText.Text))
 					{
 						OptionsText.Text = OptionsText.Text.Replace(" -speed ", " -speed:v ");
 						var result2 = MessageBox.Show(Garbetia.edit_changed_param_info_msg + Environment.NewLine
@@ -668,7 +668,7 @@ namespace ZenroDor.GarbetiaFrm
 		private void LoadFilterParams()
 		{
 			// The video and audio filter texts are set before LoadFilterSettings, which runs last.
-			tbFilterParamV.Text = Frm.OpenfilterparamV;
+			videoFilterText.Text = Frm.OpenfilterparamV;
 			filterTextBox.Text = Frm.OpenfilterparamA;
 			LoadFilterSettings();
 		}

@@ -71,37 +71,37 @@ namespace ZenroDor.GarbetiaFrm
             
                 // When an aspect mode other than the first is selected, an empty ratio becomes
                 // "AUTO".
-                if (aspectModeBox.SelectedIndex != 0) { if (aspectRatioBox.Text == "") { aspectRatioBox.Text = "AUTO"; } }
+                if (aspectModeBox.SelectedIndex != 0) { if (modeParamsText.Text == "") { modeParamsText.Text = "AUTO"; } }
             }
 
             //Filter crop
-            if (cropCheck.Checked)
+            if (hueCheck.Checked)
             {
-                if (cropParam1Box.Text == "") { cropParam1Box.Text = "0"; }
-                if (cropParam2Box.Text == "") { cropParam2Box.Text = "1.00"; }
+                if (hueNumeric.Text == "") { hueNumeric.Text = "0"; }
+                if (hueSaturationNumeric.Text == "") { hueSaturationNumeric.Text = "1.00"; }
             }
         
             //Filter chromakey
-            if (chromakeyCheck.Checked)
+            if (colorEqCheck.Checked)
             {
-                if (chromakeyParam1Box.Text == "") { chromakeyParam1Box.Text = "1.00"; }
-                if (chromakeyParam2Box.Text == "") { chromakeyParam2Box.Text = "0.00"; }
-                if (chromakeyParam3Box.Text == "") { chromakeyParam3Box.Text = "1.00"; }
-                if (chromakeyParam4Box.Text == "") { chromakeyParam4Box.Text = "1.0"; }
+                if (contrastNumeric.Text == "") { contrastNumeric.Text = "1.00"; }
+                if (brightnessNumeric.Text == "") { brightnessNumeric.Text = "0.00"; }
+                if (eqSaturationNumeric.Text == "") { eqSaturationNumeric.Text = "1.00"; }
+                if (gammaNumeric.Text == "") { gammaNumeric.Text = "1.0"; }
             }
 
             //Filter deshake
-            if (deshakeCheck.Checked) { if (deshakeParamBox.Text == "") { deshakeParamBox.Text = "0.00"; } }
+            if (sharpenCheck.Checked) { if (sharpenNumeric.Text == "") { sharpenNumeric.Text = "0.00"; } }
 
             //Filter delogo
-            if (delogoCheck.Checked)
+            if (subtitleCheck.Checked)
             {
-                if (delogoParam1Box.Text == "") { delogoParam1Box.Text = "22"; }
-                if (delogoParam2Box.Text == "") { delogoParam2Box.Text = "1.5"; }
-                if (delogoParam3Box.Text == "") { delogoParam3Box.Text = "2.0"; }
-                if (delogoParam4Box.Text == "") { delogoParam4Box.Text = "10"; }
-                if (delogoParam5Box.Text == "") { delogoParam5Box.Text = "10"; }
-                if (delogoParam6Box.Text == "") { delogoParam6Box.Text = "20"; }
+                if (edfontsize.Text == "") { edfontsize.Text = "22"; }
+                if (edoutline.Text == "") { edoutline.Text = "1.5"; }
+                if (edshadow.Text == "") { edshadow.Text = "2.0"; }
+                if (edleft.Text == "") { edleft.Text = "10"; }
+                if (edright.Text == "") { edright.Text = "10"; }
+                if (edheight.Text == "") { edheight.Text = "20"; }
             }
         
             //Filter volume
@@ -201,13 +201,13 @@ namespace ZenroDor.GarbetiaFrm
             }
 
             //SpeedControl 0.0 check
-            var shanaspeedv1 = ""; ReadOption("shanaspeed", ref shanaspeedv1); if ((SpeedEnabled.Checked && GarbetiaSpeed.Value == 1) || shanaspeedv1 == "1" || shanaspeedv1 == "1.0") { SpeedEnabled.Checked = false; SpeedEnabledChanged(null, null); }
+            var shanaspeedv1 = ""; ReadOption("shanaspeed", ref shanaspeedv1); if ((SpeedEnabled.Checked && GarbetiaSpeed.Value == 1) || shanaspeedv1 == "1" || shanaspeedv1 == "1.0") { SpeedEnabled.Checked = false; OnSpeedCheckChanged(null, null); }
             // The change-speed option depends on speed being enabled, so it is always cleared once
             // speed is off.
             if (SpeedEnabled.Checked == false) { GarbetiaChangeSpeed.Checked = false; ChangeSpeedChanged(null, null); }
 
             //PitchControl 0.0 check
-            var shanapitchv1 = ""; ReadOption("shanapitch", ref shanapitchv1); if ((PitchEnabled.Checked && GarbetiaPitch.Value == 1) || shanapitchv1 == "1" || shanapitchv1 == "1.0") { PitchEnabled.Checked = false; PitchEnabledChanged(null, null); }
+            var shanapitchv1 = ""; ReadOption("shanapitch", ref shanapitchv1); if ((PitchEnabled.Checked && GarbetiaPitch.Value == 1) || shanapitchv1 == "1" || shanapitchv1 == "1.0") { PitchEnabled.Checked = false; OnPitchCheckChanged(null, null); }
 
             //CopyAudio warning
             if (SpeedEnabled.Checked)
@@ -224,7 +224,7 @@ namespace ZenroDor.GarbetiaFrm
 
             //x264opts decline
             if (videoCodecBox.Text != "libx264" && videoCodecBox.Text != "libx264rgb") { Frm.Savex264opts(""); }
-            else { if (x264OptsCheck.Checked) { Frm.Savex264opts(x264OptsBox.Text); } else { Frm.Savex264opts(""); } }
+            else { if (x264AutoOpenCheck.Checked) { Frm.Savex264opts(x264OptionsBox.Text); } else { Frm.Savex264opts(""); } }
 
             //RETURNER & CLOSE
             Frm.Saveencparam(OptionsText.Text); Frm.Saveinputparam(InputArgsText.Text); Frm.Saveprefix(prefixBox.Text); Frm.Saveextension(extensionBox.Text);
@@ -269,7 +269,7 @@ namespace ZenroDor.GarbetiaFrm
         void UpdateRateControlVisibility()
         {
             // The extra option is shown while either delogo or GarbetiaAcc is checked.
-            if (delogoCheck.Checked || GarbetiaAcc.Checked) { extraOptionLabel.Visible = true; extraOptionBox.Visible = true; }
+            if (subtitleCheck.Checked || GarbetiaAcc.Checked) { extraOptionLabel.Visible = true; extraOptionBox.Visible = true; }
             else { extraOptionLabel.Visible = false; extraOptionBox.Visible = false; }
         }
 

@@ -444,7 +444,7 @@ namespace ZenroDor.GarbetiaFrm
                     {
                         // x = 5 + 136 * slot and y = 7, all scaled. Example: at 1.5 the second
                         // slot starts at 8 + 204 = 212.
-                        this.threadbuttonList[i2].Location = new System.Drawing.Point(DisplayHelper.GetPlusInt(5f * ReSize_Multiply_Val) + DisplayHelper.GetPlusInt(136f * ReSize_Multiply_Val) * tmpcount, DisplayHelper.GetPlusInt(7f * ReSize_Multiply_Val));
+                        this.threadbuttonList[i2].Location = new System.Drawing.Point(DisplayHelper.RoundToInt(5f * ReSize_Multiply_Val) + DisplayHelper.RoundToInt(136f * ReSize_Multiply_Val) * tmpcount, DisplayHelper.RoundToInt(7f * ReSize_Multiply_Val));
 
                         tmpcount++;
                     }
@@ -925,8 +925,8 @@ namespace ZenroDor.GarbetiaFrm
             {
                 // The buttons are kept at the top-right under the header. The catch repeats the
                 // layout without DPI scaling.
-                this.minButton.Location = new System.Drawing.Point(this.Width - this.minButton.Width - this.closeButton.Width - DisplayHelper.GetPlusInt(2f * ReSize_Multiply_Val), this.GarbetiaTheme.HeaderHeight - this.minButton.Height);
-                this.closeButton.Location = new System.Drawing.Point(this.Width - this.closeButton.Width - DisplayHelper.GetPlusInt(3f * ReSize_Multiply_Val), this.GarbetiaTheme.HeaderHeight - this.closeButton.Height);
+                this.minButton.Location = new System.Drawing.Point(this.Width - this.minButton.Width - this.closeButton.Width - DisplayHelper.RoundToInt(2f * ReSize_Multiply_Val), this.GarbetiaTheme.HeaderHeight - this.minButton.Height);
+                this.closeButton.Location = new System.Drawing.Point(this.Width - this.closeButton.Width - DisplayHelper.RoundToInt(3f * ReSize_Multiply_Val), this.GarbetiaTheme.HeaderHeight - this.closeButton.Height);
             }
             catch
             {
@@ -959,8 +959,8 @@ namespace ZenroDor.GarbetiaFrm
             {
                 // The size is saved back in 96-DPI units, the inverse of the scaling in
                 // EncodingFrm_Shown. Example: 1200 at 1.5 becomes 800.
-                this.widthValue = DisplayHelper.GetPlusInt(this.Width / ReSize_Multiply_Val);
-                this.heightValue = DisplayHelper.GetPlusInt(this.Height / ReSize_Multiply_Val);
+                this.widthValue = DisplayHelper.RoundToInt(this.Width / ReSize_Multiply_Val);
+                this.heightValue = DisplayHelper.RoundToInt(this.Height / ReSize_Multiply_Val);
             }
             catch
             {
@@ -1216,12 +1216,12 @@ namespace ZenroDor.GarbetiaFrm
                 this.threadbuttonList[i].ButtonImage = null;
                 this.threadbuttonList[i].DarkTheme = Frm.GetDarkMode;
 
-                this.threadbuttonList[i].Margin = new System.Windows.Forms.Padding(DisplayHelper.GetPlusInt(3f * ReSize_Multiply_Val), DisplayHelper.GetPlusInt(2f * ReSize_Multiply_Val), DisplayHelper.GetPlusInt(3f * ReSize_Multiply_Val), DisplayHelper.GetPlusInt(2f * ReSize_Multiply_Val));
-                this.threadbuttonList[i].Size = new System.Drawing.Size(DisplayHelper.GetPlusInt(138f * ReSize_Multiply_Val), DisplayHelper.GetPlusInt(30f * ReSize_Multiply_Val));
+                this.threadbuttonList[i].Margin = new System.Windows.Forms.Padding(DisplayHelper.RoundToInt(3f * ReSize_Multiply_Val), DisplayHelper.RoundToInt(2f * ReSize_Multiply_Val), DisplayHelper.RoundToInt(3f * ReSize_Multiply_Val), DisplayHelper.RoundToInt(2f * ReSize_Multiply_Val));
+                this.threadbuttonList[i].Size = new System.Drawing.Size(DisplayHelper.RoundToInt(138f * ReSize_Multiply_Val), DisplayHelper.RoundToInt(30f * ReSize_Multiply_Val));
                 this.threadbuttonList[i].Visible = false;
                 // The start layout uses the list index. GetThreadInfo later repacks only the
                 // visible buttons.
-                this.threadbuttonList[i].Location = new System.Drawing.Point(DisplayHelper.GetPlusInt(5f * ReSize_Multiply_Val) + DisplayHelper.GetPlusInt(136f * ReSize_Multiply_Val) * i, DisplayHelper.GetPlusInt(7f * ReSize_Multiply_Val));
+                this.threadbuttonList[i].Location = new System.Drawing.Point(DisplayHelper.RoundToInt(5f * ReSize_Multiply_Val) + DisplayHelper.RoundToInt(136f * ReSize_Multiply_Val) * i, DisplayHelper.RoundToInt(7f * ReSize_Multiply_Val));
                 this.threadbuttonList[i].Name = "threadButton" + i.ToString();
                 this.threadbuttonList[i].TabIndex = i;
                 this.threadbuttonList[i].Tag = i;
@@ -1245,20 +1245,20 @@ namespace ZenroDor.GarbetiaFrm
                 // and the 700x600 default is used. Example: 800 at 1.5 becomes 1200.
                 if (this.widthValue == 0)
                 {
-                    this.widthValue = DisplayHelper.GetPlusInt(700f * ReSize_Multiply_Val);
+                    this.widthValue = DisplayHelper.RoundToInt(700f * ReSize_Multiply_Val);
                 }
                 else
                 {
-                    this.widthValue = DisplayHelper.GetPlusInt(this.widthValue * ReSize_Multiply_Val);
+                    this.widthValue = DisplayHelper.RoundToInt(this.widthValue * ReSize_Multiply_Val);
                 }
 
                 if (this.heightValue == 0)
                 {
-                    this.heightValue = DisplayHelper.GetPlusInt(600f * ReSize_Multiply_Val);
+                    this.heightValue = DisplayHelper.RoundToInt(600f * ReSize_Multiply_Val);
                 }
                 else
                 {
-                    this.heightValue = DisplayHelper.GetPlusInt(this.heightValue * ReSize_Multiply_Val);
+                    this.heightValue = DisplayHelper.RoundToInt(this.heightValue * ReSize_Multiply_Val);
                 }
             }
             catch
@@ -1272,8 +1272,8 @@ namespace ZenroDor.GarbetiaFrm
 
             try
             {
-                minWidthValue = DisplayHelper.GetPlusInt(700f * ReSize_Multiply_Val);
-                minHeightValue = DisplayHelper.GetPlusInt(600f * ReSize_Multiply_Val);
+                minWidthValue = DisplayHelper.RoundToInt(700f * ReSize_Multiply_Val);
+                minHeightValue = DisplayHelper.RoundToInt(600f * ReSize_Multiply_Val);
             }
             catch
             {
@@ -1297,7 +1297,7 @@ namespace ZenroDor.GarbetiaFrm
             WindowDpiHelper.KeepFormOnScreen(this);
 
             //글자들 최적화
-            DisplayHelper.OptimizeText(this);
+            DisplayHelper.FadeIn(this);
 
             // Updates start only after the fade-in ends. See fadeinbaseTimer_Tick.
             this.fadeinbaseTimer.Enabled = true;
@@ -1380,7 +1380,7 @@ namespace ZenroDor.GarbetiaFrm
                 // relative to 96.
                 WindowDpiHelper.ApplyScaleFactor(ref ReSize_Multiply_Val, ref tx8verd, ref AutoScaleDimensionsVal, ref CurrentAutoScaleDimensionsVal, ref onlyScaleValue);
 
-                this.GarbetiaTheme.HeaderHeight = DisplayHelper.GetPlusInt(22f * ReSize_Multiply_Val);
+                this.GarbetiaTheme.HeaderHeight = DisplayHelper.RoundToInt(22f * ReSize_Multiply_Val);
                 this.GarbetiaTheme.TextTop = MainFrm.SkinTitleBarTopPadding;
 
                 this.ControlSkinApply();
@@ -1395,7 +1395,7 @@ namespace ZenroDor.GarbetiaFrm
                     {
                         // A size recorded during a resize is scaled by the same step. Example:
                         // 700x600 with a step of 1.25 becomes 875x750.
-                        this.Size = new System.Drawing.Size(DisplayHelper.GetPlusInt(this.nowsize_Width * onlyScaleValue), DisplayHelper.GetPlusInt(nowsize_Height * onlyScaleValue));
+                        this.Size = new System.Drawing.Size(DisplayHelper.RoundToInt(this.nowsize_Width * onlyScaleValue), DisplayHelper.RoundToInt(nowsize_Height * onlyScaleValue));
                     }
                 }
 

@@ -827,6 +827,7 @@ namespace ZenroDor.GarbetiaFrm
         private ZenroDor.GarbetiaComp.GarbetiaPanelDoubleBuffered audiopanel;
         private System.Windows.Forms.Panel panel4;
         private App.Controls.ImageButton okbutton;
+        private System.Windows.Forms.Panel filterpanel;
         private System.Windows.Forms.Panel panel1;
         private System.Windows.Forms.Panel panel2;
         private App.Controls.ImageButton vfdefbutton;

@@ -118,7 +118,7 @@ namespace ZenroDor.GarbetiaFrm
                         GarbetiaTheme.BorderColor = ColorBorder;
                         GarbetiaTheme.TextColor = ColorFont;
 
-                        exitbutton.HoverColor = DisplayHelper.GetGradMidColor(ColorBack);
+                        exitbutton.HoverColor = DisplayHelper.GetHoverColor(ColorBack);
 
                         exitbutton.NormalColor = ColorBack;
                         exitbutton.GradientBottomColor = ColorBack;
@@ -256,7 +256,7 @@ namespace ZenroDor.GarbetiaFrm
                 GarbetiaTheme.BorderColor = Frm.SkinColorBorder;
                 GarbetiaTheme.TextColor = Frm.SkinColorFont;
 
-                exitbutton.HoverColor = DisplayHelper.GetGradMidColor(Frm.SkinColorBack);
+                exitbutton.HoverColor = DisplayHelper.GetHoverColor(Frm.SkinColorBack);
                 exitbutton.NormalColor = Frm.SkinColorBack;
                 exitbutton.GradientBottomColor = Frm.SkinColorBack;
                 exitbutton.HighlightColor = Frm.SkinColorBack;
@@ -884,7 +884,7 @@ namespace ZenroDor.GarbetiaFrm
             {
                 // Pins the close button 3 logical pixels from the right edge, with its bottom on
                 // the header line. The fallback uses 3 unscaled pixels.
-                exitbutton.Location = new Point(this.Width - exitbutton.Width - DisplayHelper.PixelSnap(3 * csizew), GarbetiaTheme.HeaderHeight - exitbutton.Height);
+                exitbutton.Location = new Point(this.Width - exitbutton.Width - DisplayHelper.RoundToInt(3 * csizew), GarbetiaTheme.HeaderHeight - exitbutton.Height);
             }
             catch
             {
@@ -901,14 +901,14 @@ namespace ZenroDor.GarbetiaFrm
         {
             try
             {
-                widthValue = DisplayHelper.PixelSnap(this.Width / csizew);
-                heightValue = DisplayHelper.PixelSnap(this.Height / csizew);
+                widthValue = DisplayHelper.RoundToInt(this.Width / csizew);
+                heightValue = DisplayHelper.RoundToInt(this.Height / csizew);
 
-                videoLV0 = DisplayHelper.PixelSnap(videolistView.Columns[0].Width / csizew);
-                videoLV1 = DisplayHelper.PixelSnap(videolistView.Columns[1].Width / csizew);
+                videoLV0 = DisplayHelper.RoundToInt(videolistView.Columns[0].Width / csizew);
+                videoLV1 = DisplayHelper.RoundToInt(videolistView.Columns[1].Width / csizew);
 
-                audioLV0 = DisplayHelper.PixelSnap(audiolistView.Columns[0].Width / csizew);
-                audioLV1 = DisplayHelper.PixelSnap(audiolistView.Columns[1].Width / csizew);
+                audioLV0 = DisplayHelper.RoundToInt(audiolistView.Columns[0].Width / csizew);
+                audioLV1 = DisplayHelper.RoundToInt(audiolistView.Columns[1].Width / csizew);
             }
             catch
             {
@@ -934,8 +934,8 @@ namespace ZenroDor.GarbetiaFrm
             {
                 if (Opacity == 1)
                 {
-                    videoLV0 = DisplayHelper.PixelSnap(videolistView.Columns[0].Width / csizew);
-                    videoLV1 = DisplayHelper.PixelSnap(videolistView.Columns[1].Width / csizew);
+                    videoLV0 = DisplayHelper.RoundToInt(videolistView.Columns[0].Width / csizew);
+                    videoLV1 = DisplayHelper.RoundToInt(videolistView.Columns[1].Width / csizew);
                 }
             }
         }
@@ -946,8 +946,8 @@ namespace ZenroDor.GarbetiaFrm
             {
                 if (Opacity == 1)
                 {
-                    audioLV0 = DisplayHelper.PixelSnap(audiolistView.Columns[0].Width / csizew);
-                    audioLV1 = DisplayHelper.PixelSnap(audiolistView.Columns[1].Width / csizew);
+                    audioLV0 = DisplayHelper.RoundToInt(audiolistView.Columns[0].Width / csizew);
+                    audioLV1 = DisplayHelper.RoundToInt(audiolistView.Columns[1].Width / csizew);
                 }
             }
         }
@@ -967,11 +967,11 @@ namespace ZenroDor.GarbetiaFrm
             {
                 // Saved sizes are in 96-DPI units, and 0 means nothing was saved. So 0 gives 510 ×
                 // 473 scaled, and a saved 600 at 1.5 gives 900.
-                if (widthValue == 0) widthValue = DisplayHelper.PixelSnap(510 * csizew);
-                else widthValue = DisplayHelper.PixelSnap(widthValue * csizew);
+                if (widthValue == 0) widthValue = DisplayHelper.RoundToInt(510 * csizew);
+                else widthValue = DisplayHelper.RoundToInt(widthValue * csizew);
 
-                if (heightValue == 0) heightValue = DisplayHelper.PixelSnap(473 * csizew);
-                else heightValue = DisplayHelper.PixelSnap(heightValue * csizew);
+                if (heightValue == 0) heightValue = DisplayHelper.RoundToInt(473 * csizew);
+                else heightValue = DisplayHelper.RoundToInt(heightValue * csizew);
             }
             catch
             {
@@ -985,8 +985,8 @@ namespace ZenroDor.GarbetiaFrm
             try
             {
                 // The minimum is the designer size in 96-DPI units, scaled to the current DPI.
-                Width_Min = DisplayHelper.PixelSnap(510f * csizew);
-                Height_Min = DisplayHelper.PixelSnap(473f * csizew);
+                Width_Min = DisplayHelper.RoundToInt(510f * csizew);
+                Height_Min = DisplayHelper.RoundToInt(473f * csizew);
             }
             catch
             {
@@ -1009,7 +1009,7 @@ namespace ZenroDor.GarbetiaFrm
             }
             
             WindowDpiHelper.KeepFormOnScreen(this);
-            DisplayHelper.SetResources(this);
+            DisplayHelper.FadeIn(this);
         }
 
         protected override void WndProc(ref Message m)
@@ -1068,7 +1068,7 @@ namespace ZenroDor.GarbetiaFrm
             {
                 WindowDpiHelper.ApplyScaleFactor(ref csizew, ref uiFont, ref scale, ref currentScale, ref pscale);
 
-                GarbetiaTheme.HeaderHeight = DisplayHelper.PixelSnap(22 * csizew);
+                GarbetiaTheme.HeaderHeight = DisplayHelper.RoundToInt(22 * csizew);
                 GarbetiaTheme.TextTop = MainFrm.SkinTitleBarTopPadding;
 
                 resizeButtons();
@@ -1080,7 +1080,7 @@ namespace ZenroDor.GarbetiaFrm
                 if (curWidth > 0)
                 {
                     if (curHeight > 0)
-                        this.Size = new Size(DisplayHelper.PixelSnap(curWidth * pscale), DisplayHelper.PixelSnap(curHeight * pscale));
+                        this.Size = new Size(DisplayHelper.RoundToInt(curWidth * pscale), DisplayHelper.RoundToInt(curHeight * pscale));
                 }
 
                 roundedForm();
@@ -1135,10 +1135,10 @@ namespace ZenroDor.GarbetiaFrm
             // not compound. For example, 135 at a csizew of 1.5 is about 202.
             try
             {
-                int c1 = DisplayHelper.PixelSnap(videoLV0 * csizew);
-                int c2 = DisplayHelper.PixelSnap(videoLV1 * csizew);
-                int c3 = DisplayHelper.PixelSnap(audioLV0 * csizew);
-                int c4 = DisplayHelper.PixelSnap(audioLV1 * csizew);
+                int c1 = DisplayHelper.RoundToInt(videoLV0 * csizew);
+                int c2 = DisplayHelper.RoundToInt(videoLV1 * csizew);
+                int c3 = DisplayHelper.RoundToInt(audioLV0 * csizew);
+                int c4 = DisplayHelper.RoundToInt(audioLV1 * csizew);
 
                 videolistView.Columns[0].Width = c1;
                 videolistView.Columns[1].Width = c2;

@@ -21,16 +21,16 @@ namespace ZenroDor.GarbetiaFrm
 				{
 					// Panel pixels per source pixel, e.g. a 960-wide panel over a 1920-wide source
 					// gives 0.5.
-					float figw = displayArea.Width / Convert.ToSingle(TitleWidth);
-					float figh = displayArea.Height / Convert.ToSingle(TitleHeight);
+					float figw = PrePanel.Width / Convert.ToSingle(TitleWidth);
+					float figh = PrePanel.Height / Convert.ToSingle(TitleHeight);
 					int moveleft = Convert.ToInt32(dotsum * figw);
 					int movetop = Convert.ToInt32(dotsum * figh);
 					if (ffplayis == 1)
 					{
-						ffplaydisplay.Left -= moveleft;
+						videoPanel.Left -= moveleft;
 						// The width changes by twice the step so the picture stays centred: Left
 						// moves by one step and the right edge by the other.
-						ffplaydisplay.Width += moveleft * 2;
+						videoPanel.Width += moveleft * 2;
 						zoomMargin.X -= dotsum;
 						displaydelta = false;
 					}
@@ -39,27 +39,27 @@ namespace ZenroDor.GarbetiaFrm
 						{
 							// Shrinking is refused when it would leave no width, so the picture
 							// can never get a zero or negative size.
-							if (ffplaydisplay.Width - moveleft * 2 > 0)
+							if (videoPanel.Width - moveleft * 2 > 0)
 							{
-								ffplaydisplay.Left += moveleft;
-								ffplaydisplay.Width -= moveleft * 2;
+								videoPanel.Left += moveleft;
+								videoPanel.Width -= moveleft * 2;
 								zoomMargin.X += dotsum;
 								displaydelta = false;
 							}
 						}
 						else if (ffplayis == 3)
 						{
-							ffplaydisplay.Top -= movetop;
-							ffplaydisplay.Height += movetop * 2;
+							videoPanel.Top -= movetop;
+							videoPanel.Height += movetop * 2;
 							zoomMargin.Y -= dotsum;
 							displaydelta = false;
 						}
 						else if (ffplayis == 4)
 						{
-							if (ffplaydisplay.Height - movetop * 2 > 0)
+							if (videoPanel.Height - movetop * 2 > 0)
 							{
-								ffplaydisplay.Top += movetop;
-								ffplaydisplay.Height -= movetop * 2;
+								videoPanel.Top += movetop;
+								videoPanel.Height -= movetop * 2;
 								zoomMargin.Y += dotsum;
 								displaydelta = false;
 							}
@@ -71,10 +71,10 @@ namespace ZenroDor.GarbetiaFrm
 							// again instead of restoring a stale one.
 							if (!displaydelta)
 							{
-								ffplaydisplay.Width += Convert.ToInt32(zoomMargin.X * figw) * 2;
-								ffplaydisplay.Height += Convert.ToInt32(zoomMargin.Y * figh) * 2;
-								ffplaydisplay.Left -= Convert.ToInt32(zoomMargin.X * figw);
-								ffplaydisplay.Top -= Convert.ToInt32(zoomMargin.Y * figh);
+								videoPanel.Width += Convert.ToInt32(zoomMargin.X * figw) * 2;
+								videoPanel.Height += Convert.ToInt32(zoomMargin.Y * figh) * 2;
+								videoPanel.Left -= Convert.ToInt32(zoomMargin.X * figw);
+								videoPanel.Top -= Convert.ToInt32(zoomMargin.Y * figh);
 								// The removed zoom is kept in mousemove so the next mode 5 can put
 								// it back exactly.
 								mousemove = zoomMargin;
@@ -83,10 +83,10 @@ namespace ZenroDor.GarbetiaFrm
 							}
 							else
 							{
-								ffplaydisplay.Width -= Convert.ToInt32(mousemove.X * figw) * 2;
-								ffplaydisplay.Height -= Convert.ToInt32(mousemove.Y * figh) * 2;
-								ffplaydisplay.Left += Convert.ToInt32(mousemove.X * figw);
-								ffplaydisplay.Top += Convert.ToInt32(mousemove.Y * figh);
+								videoPanel.Width -= Convert.ToInt32(mousemove.X * figw) * 2;
+								videoPanel.Height -= Convert.ToInt32(mousemove.Y * figh) * 2;
+								videoPanel.Left += Convert.ToInt32(mousemove.X * figw);
+								videoPanel.Top += Convert.ToInt32(mousemove.Y * figh);
 								zoomMargin = mousemove;
 								mousemove.X = mousemove.Y = 0;
 								displaydelta = false;
@@ -105,13 +105,13 @@ namespace ZenroDor.GarbetiaFrm
 			{
 				if (TitleHeight != "")
 				{
-					float figw = displayArea.Width / Convert.ToSingle(TitleWidth);
-					float figh = displayArea.Height / Convert.ToSingle(TitleHeight);
+					float figw = PrePanel.Width / Convert.ToSingle(TitleWidth);
+					float figh = PrePanel.Height / Convert.ToSingle(TitleHeight);
 					int moveleft = Convert.ToInt32(dotxy * figw);
 					int movetop = Convert.ToInt32(dotxy * figh);
 					if (ffplayis == 1)
 					{
-						ffplaydisplay.Left += moveleft;
+						videoPanel.Left += moveleft;
 						// panOffset records the pan in source pixels so FitVideoToPanel can keep
 						// it after a resize.
 						panOffset.X += dotxy;
@@ -119,19 +119,19 @@ namespace ZenroDor.GarbetiaFrm
 					}
 					if (ffplayis == 2)
 					{
-						ffplaydisplay.Left -= moveleft;
+						videoPanel.Left -= moveleft;
 						panOffset.X -= dotxy;
 						return;
 					}
 					if (ffplayis == 3)
 					{
-						ffplaydisplay.Top -= movetop;
+						videoPanel.Top -= movetop;
 						panOffset.Y -= dotxy;
 						return;
 					}
 					if (ffplayis == 4)
 					{
-						ffplaydisplay.Top += movetop;
+						videoPanel.Top += movetop;
 						panOffset.Y += dotxy;
 						return;
 					}
@@ -140,8 +140,8 @@ namespace ZenroDor.GarbetiaFrm
 						// The sum of all pans is undone in one step, using the current scale, so
 						// it lands back at the fitted place even if the panel was resized in
 						// between.
-						ffplaydisplay.Left -= Convert.ToInt32(panOffset.X * figw);
-						ffplaydisplay.Top -= Convert.ToInt32(panOffset.Y * figh);
+						videoPanel.Left -= Convert.ToInt32(panOffset.X * figw);
+						videoPanel.Top -= Convert.ToInt32(panOffset.Y * figh);
 						panOffset.X = panOffset.Y = 0;
 						return;
 					}
@@ -285,8 +285,8 @@ namespace ZenroDor.GarbetiaFrm
 		{
 			if (TitleWidth != "" && TitleHeight != "")
 			{
-				float figw = displayArea.Width / Convert.ToSingle(TitleWidth);
-				float figh = displayArea.Height / Convert.ToSingle(TitleHeight);
+				float figw = PrePanel.Width / Convert.ToSingle(TitleWidth);
+				float figh = PrePanel.Height / Convert.ToSingle(TitleHeight);
 				try
 				{
 					int w = Convert.ToInt32(TitleWidth);
@@ -298,46 +298,46 @@ namespace ZenroDor.GarbetiaFrm
 					// Integer maths: a 1920x1080 source in an 800x600 panel gives 1920*600/1080 =
 					// 1066 > 800, so it falls to the width fit, 1080*800/1920 = 450 high, with
 					// (600-450)/2 = 75 above.
-					if ((w * displayArea.Height / h) <= displayArea.Width)
+					if ((w * PrePanel.Height / h) <= PrePanel.Width)
 					{
-						fw = (w * displayArea.Height / h);
-						fh = displayArea.Height;
-						fx = (displayArea.Width - (w * displayArea.Height / h)) / 2;
+						fw = (w * PrePanel.Height / h);
+						fh = PrePanel.Height;
+						fx = (PrePanel.Width - (w * PrePanel.Height / h)) / 2;
 						fy = 0;
 					}
 					else
-						if (((h * displayArea.Width / w) <= displayArea.Height))
+						if (((h * PrePanel.Width / w) <= PrePanel.Height))
 						{
-							fw = displayArea.Width;
-							fh = (h * displayArea.Width / w);
+							fw = PrePanel.Width;
+							fh = (h * PrePanel.Width / w);
 							fx = 0;
-							fy = (displayArea.Height - (h * displayArea.Width / w)) / 2;
+							fy = (PrePanel.Height - (h * PrePanel.Width / w)) / 2;
 						}
 						else
 						{
-							fw = displayArea.Width;
-							fh = displayArea.Height;
+							fw = PrePanel.Width;
+							fh = PrePanel.Height;
 							fx = 0;
 							fy = 0;
 						}
 					// The zoom shrinks each side by zoomMargin, in panel pixels, while the pan
 					// shifts the whole picture.
-					ffplaydisplay.Width = Convert.ToInt32(fw - zoomMargin.X * figw * 2);
-					ffplaydisplay.Height = Convert.ToInt32(fh - zoomMargin.Y * figh * 2);
-					ffplaydisplay.Left = Convert.ToInt32(fx + zoomMargin.X * figw + panOffset.X * figw);
-					ffplaydisplay.Top = Convert.ToInt32(fy + zoomMargin.Y * figh + panOffset.Y * figh);
+					videoPanel.Width = Convert.ToInt32(fw - zoomMargin.X * figw * 2);
+					videoPanel.Height = Convert.ToInt32(fh - zoomMargin.Y * figh * 2);
+					videoPanel.Left = Convert.ToInt32(fx + zoomMargin.X * figw + panOffset.X * figw);
+					videoPanel.Top = Convert.ToInt32(fy + zoomMargin.Y * figh + panOffset.Y * figh);
 				}
 				catch { }
 			}
 			else
 			{
-				ffplaydisplay.Width = Convert.ToInt32(displayArea.Width - zoomMargin.X * 2);
-				ffplaydisplay.Height = Convert.ToInt32(displayArea.Height - zoomMargin.Y * 2);
-				ffplaydisplay.Left = Convert.ToInt32(zoomMargin.X + panOffset.X);
-				ffplaydisplay.Top = Convert.ToInt32(zoomMargin.Y + panOffset.Y);
+				videoPanel.Width = Convert.ToInt32(PrePanel.Width - zoomMargin.X * 2);
+				videoPanel.Height = Convert.ToInt32(PrePanel.Height - zoomMargin.Y * 2);
+				videoPanel.Left = Convert.ToInt32(zoomMargin.X + panOffset.X);
+				videoPanel.Top = Convert.ToInt32(zoomMargin.Y + panOffset.Y);
 			}
 			// The normal-state form size is kept for later use; this is skipped on Linux.
-			if (!MainFrm.get_sysname.ToLower().Contains("linux"))
+			if (!MainFrm.sysname.ToLower().Contains("linux"))
 			{
 				if (this.WindowState == FormWindowState.Normal)
 				{
@@ -352,20 +352,20 @@ namespace ZenroDor.GarbetiaFrm
 			// are hidden.
 			if (this.WindowState == FormWindowState.Maximized)
 			{
-				formpanel.Location = new Point(0, 0);
-				formpanel.Size = new Size(this.Width, this.Height);
+				ffplaypanel.Location = new Point(0, 0);
+				ffplaypanel.Size = new Size(this.Width, this.Height);
 				//播放按钮
-				miniplaybutton.Visible = false;
+				minButton.Visible = false;
 				//退出按钮
-				buttonexit.Visible = false;
+				closeButton.Visible = false;
 				//全屏按钮
-				maxbutton.Visible = false;
+				maxButton.Visible = false;
 				//进度条
-				nowProgress.Visible = false;
+				progressBar.Visible = false;
 				//当前时间标签
-				currentTimelabel.Visible = false;
+				ControlPanel.Visible = false;
 				//视频时间标签
-				videotimelabel.Visible = false;
+				Outpanel.Visible = false;
 			}
 			else
 			{
@@ -374,45 +374,45 @@ namespace ZenroDor.GarbetiaFrm
 				{
 					// The border width follows the DPI scale, falling back to 4 pixels when
 					// scaling fails.
-					s = DisplayHelper.ScaleValue(4f * dpiScale);
+					s = DisplayHelper.RoundToInt(4f * dpiScale);
 				}
 				catch
 				{
 					s = 4;
 				}
-				formpanel.Location = new Point(s, titlepanel.CaptionHeight);
-				formpanel.Size = new Size(this.Width - s * 2, this.Height - (titlepanel.CaptionHeight + s));
+				ffplaypanel.Location = new Point(s, GarbetiaTheme.HeaderHeight);
+				ffplaypanel.Size = new Size(this.Width - s * 2, this.Height - (GarbetiaTheme.HeaderHeight + s));
 				//播放按钮
-				miniplaybutton.Visible = true;
+				minButton.Visible = true;
 				//退出按钮
-				buttonexit.Visible = true;
+				closeButton.Visible = true;
 				//全屏按钮
-				maxbutton.Visible = true;
+				maxButton.Visible = true;
 				try
 				{
-					buttonexit.Location = new Point(this.Width - buttonexit.Width - maxbutton.Width - miniplaybutton.Width - DisplayHelper.ScaleValue(2f * dpiScale), titlepanel.CaptionHeight - buttonexit.Height);
-					maxbutton.Location = new Point(this.Width - maxbutton.Width - miniplaybutton.Width - DisplayHelper.ScaleValue(2f * dpiScale), titlepanel.CaptionHeight - maxbutton.Height);
-					miniplaybutton.Location = new Point(this.Width - miniplaybutton.Width - DisplayHelper.ScaleValue(3f * dpiScale), titlepanel.CaptionHeight - miniplaybutton.Height);
+					closeButton.Location = new Point(this.Width - closeButton.Width - maxButton.Width - minButton.Width - DisplayHelper.RoundToInt(2f * dpiScale), GarbetiaTheme.HeaderHeight - closeButton.Height);
+					maxButton.Location = new Point(this.Width - maxButton.Width - minButton.Width - DisplayHelper.RoundToInt(2f * dpiScale), GarbetiaTheme.HeaderHeight - maxButton.Height);
+					minButton.Location = new Point(this.Width - minButton.Width - DisplayHelper.RoundToInt(3f * dpiScale), GarbetiaTheme.HeaderHeight - minButton.Height);
 				}
 				catch
 				{
-					buttonexit.Location = new Point(this.Width - buttonexit.Width - maxbutton.Width - miniplaybutton.Width - 2, titlepanel.CaptionHeight - buttonexit.Height);
-					maxbutton.Location = new Point(this.Width - maxbutton.Width - miniplaybutton.Width - 2, titlepanel.CaptionHeight - maxbutton.Height);
-					miniplaybutton.Location = new Point(this.Width - miniplaybutton.Width - 3, titlepanel.CaptionHeight - miniplaybutton.Height);
+					closeButton.Location = new Point(this.Width - closeButton.Width - maxButton.Width - minButton.Width - 2, GarbetiaTheme.HeaderHeight - closeButton.Height);
+					maxButton.Location = new Point(this.Width - maxButton.Width - minButton.Width - 2, GarbetiaTheme.HeaderHeight - maxButton.Height);
+					minButton.Location = new Point(this.Width - minButton.Width - 3, GarbetiaTheme.HeaderHeight - minButton.Height);
 				}
 				//进度条
-				nowProgress.Visible = true;
+				progressBar.Visible = true;
 				//当前时间标签
-				currentTimelabel.Visible = true;
+				ControlPanel.Visible = true;
 				//视频时间标签
-				videotimelabel.Visible = true;
+				Outpanel.Visible = true;
 			}
 			// The picture is refitted after every layout change so zoom and pan keep their place,
 			// and the embedded player window follows once its handle is known.
 			FitVideoToPanel();
 			try
 			{
-				if (Primaryscreen.Text != "")
+				if (controlhwndtextBox.Text != "")
 				{
 					ResizePlayerWindow();
 				}
@@ -421,14 +421,14 @@ namespace ZenroDor.GarbetiaFrm
 		}
 		void ApplyOffsetText()
 		{
-			if (durationbox.Text != "")
+			if (durationhwndtextBox.Text != "")
 			{
 				try
 				{
 					// The progress bar works in whole seconds, from the total duration and the
 					// current time.
-					nowProgress.Maximum = Convert.ToInt32(CommandLine.TimeToSeconds(durationbox.Text));
-					nowProgress.Value = Convert.ToInt32(CommandLine.TimeToSeconds(TitleDuration));
+					progressBar.Maximum = Convert.ToInt32(CommandLine.ConvertMStoS(durationhwndtextBox.Text));
+					progressBar.Value = Convert.ToInt32(CommandLine.ConvertMStoS(TitleDuration));
 				}
 				catch { }
 			}
@@ -440,14 +440,14 @@ namespace ZenroDor.GarbetiaFrm
 				//当前播放时间
 				string currTimeStr = "";
 				string currTimeStr2 = "";
-				// The time is the text before the first comma in either output; ffplayerr is
-				// preferred, Statusbar is the fallback.
-				int x = ffplayerr.Text.IndexOf(",");
-				int x2 = Statusbar.Text.IndexOf(",");
+				// The time is the text before the first comma in either output; frametextBox is
+				// preferred, getinfotextBox is the fallback.
+				int x = frametextBox.Text.IndexOf(",");
+				int x2 = getinfotextBox.Text.IndexOf(",");
 				if (x > -1)
-					currTimeStr = ffplayerr.Text.Substring(0, x);
+					currTimeStr = frametextBox.Text.Substring(0, x);
 				if (x2 > -1)
-					currTimeStr2 = Statusbar.Text.Substring(0, x2);
+					currTimeStr2 = getinfotextBox.Text.Substring(0, x2);
 				// A "pts=NaN" or "time=NaN" reading is ignored, so the last good time stays shown.
 				if (currTimeStr != "" && currTimeStr != "pts=NaN")
 				{
@@ -472,13 +472,13 @@ namespace ZenroDor.GarbetiaFrm
 			// again on every update.
 			if (!display_ok)
 			{
-				titlepanel.Text = titlename;
+				GarbetiaTheme.Text = titlename;
 				Text = titlename + " - " + Text;
-				titlepanel.Invalidate();
-				loadlabel.Text = Garbetia.shanaffplay_loading+"...";
-				loadlabel.Visible = true;
-				appwaithint.Visible = true;
-				appwaithint.Enabled = true;
+				GarbetiaTheme.Invalidate();
+				loadinglabel.Text = Garbetia.shanaffplay_loading+"...";
+				loadinglabel.Visible = true;
+				loadingprogress.Visible = true;
+				loadingprogress.Enabled = true;
 				display_ok = true;
 			}
 		}
@@ -486,14 +486,14 @@ namespace ZenroDor.GarbetiaFrm
 		{
 			string args1 = TitleDuration + videomapargs + process_speed;
 			LogParser.MaskQsvFrameTypes(ffplayargs0, ref args1);
-			argslabel.Text = args1;
+			OutInfolabel.Text = args1;
 			try
 			{
 				// Once the player exits, the timer is stopped first so the exit is handled only
 				// once.
 				if (Ffplayrun.HasExited)
 				{
-					Playlock.Enabled = false;
+					timer1.Enabled = false;
 					HandlePlayerExit();
 				}
 			}
@@ -501,30 +501,30 @@ namespace ZenroDor.GarbetiaFrm
 			{ }
 			try
 			{
-				// Primaryscreen holds the player window handle; while it is empty the player has
+				// controlhwndtextBox holds the player window handle; while it is empty the player has
 				// not been embedded yet.
-				if (Primaryscreen.Text != "")
+				if (controlhwndtextBox.Text != "")
 				{
 					if (userduration)
 					{
-						loadlabel.Visible = false;
-						appwaithint.Visible = false;
-						appwaithint.Enabled = false;
+						loadinglabel.Visible = false;
+						loadingprogress.Visible = false;
+						loadingprogress.Enabled = false;
 						userduration = false;
 					}
 					if (!userduration)
-						if (loadlabel.Visible == true)
-							loadlabel.Visible = false;
+						if (loadinglabel.Visible == true)
+							loadinglabel.Visible = false;
 					if (!userduration)
-						if (appwaithint.Visible == true)
-							appwaithint.Visible = false;
+						if (loadingprogress.Visible == true)
+							loadingprogress.Visible = false;
 					if (!userduration)
-						if (appwaithint.Enabled == true)
-							appwaithint.Enabled = false;
-					var maxrct = DisplayHelper.NativeMethods.GetWindowRectangle(new IntPtr(Convert.ToInt32(Primaryscreen.Text)));
+						if (loadingprogress.Enabled == true)
+							loadingprogress.Enabled = false;
+					var maxrct = DisplayHelper.NativeMethods.GetWindowRectangle(new IntPtr(Convert.ToInt32(controlhwndtextBox.Text)));
 					// The player window is resized only when its size no longer matches the
 					// picture panel.
-					if (maxrct.Width != ffplaydisplay.Width || maxrct.Height != ffplaydisplay.Height)
+					if (maxrct.Width != videoPanel.Width || maxrct.Height != videoPanel.Height)
 					{
 						ResizePlayerWindow();
 					}
@@ -547,11 +547,11 @@ namespace ZenroDor.GarbetiaFrm
 			ReadTimeFromTextBoxes();
 			try
 			{
-				if (ffplayerr.Text != "")
+				if (frametextBox.Text != "")
 				{
-					int x = ffplayerr.Text.IndexOf(", type=");
+					int x = frametextBox.Text.IndexOf(", type=");
 					if (x >= 0)
-						process_speed = (ffplayerr.Text.Substring(x)) + ", " + parsingfps() + "fps";
+						process_speed = (frametextBox.Text.Substring(x)) + ", " + parsingfps() + "fps";
 					else
 						process_speed = "";
 				}
@@ -559,7 +559,7 @@ namespace ZenroDor.GarbetiaFrm
 					process_speed = "";
 			}
 			catch { }
-			if (ffplayerr.Text != "")
+			if (frametextBox.Text != "")
 				if (TitleWidth == "" || TitleHeight == "")
 					if (!userload)
 					{
@@ -568,14 +568,14 @@ namespace ZenroDor.GarbetiaFrm
 							// The size is read once from the first output that has it, taking the
 							// number between ", width=" and the next comma; on any parse error
 							// both values are cleared so the next output is tried.
-							int x = ffplayerr.Text.IndexOf(", width=");
-							int x2 = ffplayerr.Text.IndexOf(", height=");
+							int x = frametextBox.Text.IndexOf(", width=");
+							int x2 = frametextBox.Text.IndexOf(", height=");
 							if (x >= 0)
-								TitleWidth = ffplayerr.Text.Substring(x + 8);
+								TitleWidth = frametextBox.Text.Substring(x + 8);
 							if (TitleWidth != "")
 								TitleWidth = TitleWidth.Substring(0, TitleWidth.IndexOf(","));
 							if (x2 >= 0)
-								TitleHeight = ffplayerr.Text.Substring(x2 + 9);
+								TitleHeight = frametextBox.Text.Substring(x2 + 9);
 							if (TitleHeight != "")
 								TitleHeight = TitleHeight.Substring(0, TitleHeight.IndexOf(","));
 						}

@@ -18,80 +18,80 @@ namespace ZenroDor.GarbetiaFrm
         {
             if (MainForm.skinchange)
             {
-                waveAreaLabel.panelBackColor = MainForm.SkinColorBack;
-                waveAreaLabel.panelInnerColor = MainForm.SkinColorBack;
-                waveAreaLabel.panelWaveColor = MainForm.SkinColorBack;
+                GarbetiaTheme.HeaderBackColor = MainForm.SkinColorBack;
+                GarbetiaTheme.HighlightColor = MainForm.SkinColorBack;
+                GarbetiaTheme.GradientEndColor = MainForm.SkinColorBack;
 
-                waveAreaLabel.panelBorderColor = MainForm.SkinColorBorder;
-                waveAreaLabel.panelForeColor = MainForm.SkinColorFont;
+                GarbetiaTheme.BorderColor = MainForm.SkinColorBorder;
+                GarbetiaTheme.TextColor = MainForm.SkinColorFont;
 
-                playPauseASXL.panelBackColor = DisplayHelper.ToColor(MainForm.SkinColorBack);
-                playPauseASXL.normalColor = MainForm.SkinColorBack;
-                playPauseASXL.lightColor = MainForm.SkinColorBack;
-                playPauseASXL.ButtonPressedColor = MainForm.SkinColorBack;
-                playPauseASXL.panelForeColor = MainForm.SkinColorFont;
-                playPauseASXL.fillColor = MainForm.SkinColorBack;
-                playPauseASXL.fillPressedColor = MainForm.SkinColorBack;
+                minButton.HoverColor = DisplayHelper.ShiftColor(MainForm.SkinColorBack);
+                minButton.NormalColor = MainForm.SkinColorBack;
+                minButton.GradientBottomColor = MainForm.SkinColorBack;
+                minButton.HighlightColor = MainForm.SkinColorBack;
+                minButton.TextColor = MainForm.SkinColorFont;
+                minButton.NormalBorderColor = MainForm.SkinColorBack;
+                minButton.HoverBorderColor = MainForm.SkinColorBack;
 
-                stopNowASXL.panelBackColor = DisplayHelper.ToColor(MainForm.SkinColorBack);
-                stopNowASXL.normalColor = MainForm.SkinColorBack;
-                stopNowASXL.lightColor = MainForm.SkinColorBack;
-                stopNowASXL.ButtonPressedColor = MainForm.SkinColorBack;
-                stopNowASXL.panelForeColor = MainForm.SkinColorFont;
-                stopNowASXL.fillColor = MainForm.SkinColorBack;
-                stopNowASXL.fillPressedColor = MainForm.SkinColorBack;
+                maxButton.HoverColor = DisplayHelper.ShiftColor(MainForm.SkinColorBack);
+                maxButton.NormalColor = MainForm.SkinColorBack;
+                maxButton.GradientBottomColor = MainForm.SkinColorBack;
+                maxButton.HighlightColor = MainForm.SkinColorBack;
+                maxButton.TextColor = MainForm.SkinColorFont;
+                maxButton.NormalBorderColor = MainForm.SkinColorBack;
+                maxButton.HoverBorderColor = MainForm.SkinColorBack;
 
-                nextPageASXL.panelBackColor = DisplayHelper.ToColor(MainForm.SkinColorBack);
-                nextPageASXL.normalColor = MainForm.SkinColorBack;
-                nextPageASXL.lightColor = MainForm.SkinColorBack;
-                nextPageASXL.ButtonPressedColor = MainForm.SkinColorBack;
-                nextPageASXL.panelForeColor = MainForm.SkinColorFont;
-                nextPageASXL.fillColor = MainForm.SkinColorBack;
-                nextPageASXL.fillPressedColor = MainForm.SkinColorBack;
+                closeButton.HoverColor = DisplayHelper.ShiftColor(MainForm.SkinColorBack);
+                closeButton.NormalColor = MainForm.SkinColorBack;
+                closeButton.GradientBottomColor = MainForm.SkinColorBack;
+                closeButton.HighlightColor = MainForm.SkinColorBack;
+                closeButton.TextColor = MainForm.SkinColorFont;
+                closeButton.NormalBorderColor = MainForm.SkinColorBack;
+                closeButton.HoverBorderColor = MainForm.SkinColorBack;
                 return;
             }
             else
             {
-                waveAreaLabel.panelBackColor = Color.FromArgb(248, 248, 248);
-                waveAreaLabel.panelInnerColor = Color.FromArgb(255, 255, 255);
-                waveAreaLabel.panelWaveColor = Color.FromArgb(235, 235, 235);
+                GarbetiaTheme.HeaderBackColor = Color.FromArgb(248, 248, 248);
+                GarbetiaTheme.HighlightColor = Color.FromArgb(255, 255, 255);
+                GarbetiaTheme.GradientEndColor = Color.FromArgb(235, 235, 235);
 
-                waveAreaLabel.panelBorderColor = Color.FromArgb(215, 215, 215);
-                waveAreaLabel.panelForeColor = Color.DimGray;
+                GarbetiaTheme.BorderColor = Color.FromArgb(215, 215, 215);
+                GarbetiaTheme.TextColor = Color.DimGray;
 
-                playPauseASXL.panelBackColor = Color.FromArgb(244, 244, 244);
-                playPauseASXL.normalColor = Color.FromArgb(248, 248, 248);
-                playPauseASXL.lightColor = Color.FromArgb(220, 220, 220);
+                minButton.HoverColor = Color.FromArgb(244, 244, 244);
+                minButton.NormalColor = Color.FromArgb(248, 248, 248);
+                minButton.GradientBottomColor = Color.FromArgb(220, 220, 220);
                 // The pressed colours are translucent black overlays with alpha 24 and 10, not
                 // solid colours.
-                playPauseASXL.ButtonPressedColor = Color.FromArgb(24, Color.Black);
-                playPauseASXL.panelForeColor = Color.DimGray;
-                playPauseASXL.fillColor = Color.White;
-                playPauseASXL.fillPressedColor = Color.FromArgb(10, Color.Black);
+                minButton.HighlightColor = Color.FromArgb(24, Color.Black);
+                minButton.TextColor = Color.DimGray;
+                minButton.NormalBorderColor = Color.White;
+                minButton.HoverBorderColor = Color.FromArgb(10, Color.Black);
 
-                stopNowASXL.panelBackColor = Color.FromArgb(244, 244, 244);
-                stopNowASXL.normalColor = Color.FromArgb(248, 248, 248);
-                stopNowASXL.lightColor = Color.FromArgb(220, 220, 220);
-                stopNowASXL.ButtonPressedColor = Color.FromArgb(24, Color.Black);
-                stopNowASXL.panelForeColor = Color.DimGray;
-                stopNowASXL.fillColor = Color.White;
-                stopNowASXL.fillPressedColor = Color.FromArgb(10, Color.Black);
+                maxButton.HoverColor = Color.FromArgb(244, 244, 244);
+                maxButton.NormalColor = Color.FromArgb(248, 248, 248);
+                maxButton.GradientBottomColor = Color.FromArgb(220, 220, 220);
+                maxButton.HighlightColor = Color.FromArgb(24, Color.Black);
+                maxButton.TextColor = Color.DimGray;
+                maxButton.NormalBorderColor = Color.White;
+                maxButton.HoverBorderColor = Color.FromArgb(10, Color.Black);
 
-                nextPageASXL.panelBackColor = Color.FromArgb(244, 244, 244);
-                nextPageASXL.normalColor = Color.FromArgb(248, 248, 248);
-                nextPageASXL.lightColor = Color.FromArgb(220, 220, 220);
-                nextPageASXL.ButtonPressedColor = Color.FromArgb(24, Color.Black);
-                nextPageASXL.panelForeColor = Color.DimGray;
-                nextPageASXL.fillColor = Color.White;
-                nextPageASXL.fillPressedColor = Color.FromArgb(10, Color.Black);
+                closeButton.HoverColor = Color.FromArgb(244, 244, 244);
+                closeButton.NormalColor = Color.FromArgb(248, 248, 248);
+                closeButton.GradientBottomColor = Color.FromArgb(220, 220, 220);
+                closeButton.HighlightColor = Color.FromArgb(24, Color.Black);
+                closeButton.TextColor = Color.DimGray;
+                closeButton.NormalBorderColor = Color.White;
+                closeButton.HoverBorderColor = Color.FromArgb(10, Color.Black);
             }
 
         }
         private void OnCloseClicked(object sender, EventArgs e)
         {
-            // pageState is set before Close, so the closing path can tell that the close button
+            // manuallockff is set before Close, so the closing path can tell that the close button
             // was used.
-            pageState = true;
+            manuallockff = true;
             Close();
         }
 
@@ -122,11 +122,11 @@ namespace ZenroDor.GarbetiaFrm
             //vulkanセット
             if (isvulkan)
             {
-                SDL2_VulkanToolStripMenuItem.Checked = true;
+                VulkanRendererToolStripMenuItem.Checked = true;
             }
             else
             {
-                SDL2_DirectXToolStripMenuItem.Checked = true;
+                SDLRendererToolStripMenuItem.Checked = true;
             }
 
             //ピクセルフォーマットを追加
@@ -158,8 +158,8 @@ namespace ZenroDor.GarbetiaFrm
             CalculateFrameRateSW.Reset();
             CalculateFrameRateSW.Start();
 
-            waveAreaLabel.Text = Garbetia.shanaffplay_loading;
-            waveAreaLabel.Invalidate();
+            GarbetiaTheme.Text = Garbetia.shanaffplay_loading;
+            GarbetiaTheme.Invalidate();
         }
 
 
@@ -207,47 +207,47 @@ namespace ZenroDor.GarbetiaFrm
         {
             // Every other font is built from skinFont's name and size. Only the time controls also
             // copy its style.
-            this.Font = waveAreaLabel.Font = skinFont;
+            this.Font = GarbetiaTheme.Font = skinFont;
 
-            fpsViewerLabel.Font = new Font(waveAreaLabel.Font.Name, waveAreaLabel.Font.Size);
-            formatViewerLabel.Font = new Font(waveAreaLabel.Font.Name, waveAreaLabel.Font.Size);
-            waveAreaLabel.Invalidate();
+            contextMenuStrip1.Font = new Font(GarbetiaTheme.Font.Name, GarbetiaTheme.Font.Size);
+            loadinglabel.Font = new Font(GarbetiaTheme.Font.Name, GarbetiaTheme.Font.Size);
+            GarbetiaTheme.Invalidate();
 
-            wavAreaTotalTimeASXL.Font = new Font(waveAreaLabel.Font.Name, waveAreaLabel.Font.Size, waveAreaLabel.Font.Style);
-            waveAreaTotalTimeASXL.Font = new Font(waveAreaLabel.Font.Name, waveAreaLabel.Font.Size, waveAreaLabel.Font.Style);
-            waveAreaTotalTimeHourPRGFILL.Font = new Font(waveAreaLabel.Font.Name, waveAreaLabel.Font.Size, waveAreaLabel.Font.Style);
-            waveAreaTotalTimeMinutePRGFILL.Font = new Font(waveAreaLabel.Font.Name, waveAreaLabel.Font.Size, waveAreaLabel.Font.Style);
-            waveAreaTotalTimeSecondPRGFILL.Font = new Font(waveAreaLabel.Font.Name, waveAreaLabel.Font.Size, waveAreaLabel.Font.Style);
-            waveAreaTotalTimeFramePRGFILL.Font = new Font(waveAreaLabel.Font.Name, waveAreaLabel.Font.Size, waveAreaLabel.Font.Style);
-            wavAreaStartTimeASXL.Font = new Font(waveAreaLabel.Font.Name, waveAreaLabel.Font.Size, waveAreaLabel.Font.Style);
-            waveAreaStartTimeASXL.Font = new Font(waveAreaLabel.Font.Name, waveAreaLabel.Font.Size, waveAreaLabel.Font.Style);
-            waveAreaStartTimeHourPRGFILL.Font = new Font(waveAreaLabel.Font.Name, waveAreaLabel.Font.Size, waveAreaLabel.Font.Style);
-            waveAreaStartTimeMinutePRGFILL.Font = new Font(waveAreaLabel.Font.Name, waveAreaLabel.Font.Size, waveAreaLabel.Font.Style);
-            waveAreaStartTimeSecondPRGFILL.Font = new Font(waveAreaLabel.Font.Name, waveAreaLabel.Font.Size, waveAreaLabel.Font.Style);
-            waveAreaStartTimeFramePRGFILL.Font = new Font(waveAreaLabel.Font.Name, waveAreaLabel.Font.Size, waveAreaLabel.Font.Style);
+            ppbutton.Font = new Font(GarbetiaTheme.Font.Name, GarbetiaTheme.Font.Size, GarbetiaTheme.Font.Style);
+            cbutton.Font = new Font(GarbetiaTheme.Font.Name, GarbetiaTheme.Font.Size, GarbetiaTheme.Font.Style);
+            nextkeyButton.Font = new Font(GarbetiaTheme.Font.Name, GarbetiaTheme.Font.Size, GarbetiaTheme.Font.Style);
+            prevkeyButton.Font = new Font(GarbetiaTheme.Font.Name, GarbetiaTheme.Font.Size, GarbetiaTheme.Font.Style);
+            fsbutton.Font = new Font(GarbetiaTheme.Font.Name, GarbetiaTheme.Font.Size, GarbetiaTheme.Font.Style);
+            nmbutton.Font = new Font(GarbetiaTheme.Font.Name, GarbetiaTheme.Font.Size, GarbetiaTheme.Font.Style);
+            pmbutton.Font = new Font(GarbetiaTheme.Font.Name, GarbetiaTheme.Font.Size, GarbetiaTheme.Font.Style);
+            menubutton.Font = new Font(GarbetiaTheme.Font.Name, GarbetiaTheme.Font.Size, GarbetiaTheme.Font.Style);
+            volupbutton.Font = new Font(GarbetiaTheme.Font.Name, GarbetiaTheme.Font.Size, GarbetiaTheme.Font.Style);
+            voldnbutton.Font = new Font(GarbetiaTheme.Font.Name, GarbetiaTheme.Font.Size, GarbetiaTheme.Font.Style);
+            supbutton.Font = new Font(GarbetiaTheme.Font.Name, GarbetiaTheme.Font.Size, GarbetiaTheme.Font.Style);
+            sdnbutton.Font = new Font(GarbetiaTheme.Font.Name, GarbetiaTheme.Font.Size, GarbetiaTheme.Font.Style);
 
-            wavAreaTotalTimeASXL.Invalidate();
-            waveAreaTotalTimeASXL.Invalidate();
-            waveAreaTotalTimeHourPRGFILL.Invalidate();
-            waveAreaTotalTimeMinutePRGFILL.Invalidate();
-            waveAreaTotalTimeSecondPRGFILL.Invalidate();
-            waveAreaTotalTimeFramePRGFILL.Invalidate();
-            wavAreaStartTimeASXL.Invalidate();
-            waveAreaStartTimeASXL.Invalidate();
-            waveAreaStartTimeHourPRGFILL.Invalidate();
-            waveAreaStartTimeMinutePRGFILL.Invalidate();
-            waveAreaStartTimeSecondPRGFILL.Invalidate();
-            waveAreaStartTimeFramePRGFILL.Invalidate();
+            ppbutton.Invalidate();
+            cbutton.Invalidate();
+            nextkeyButton.Invalidate();
+            prevkeyButton.Invalidate();
+            fsbutton.Invalidate();
+            nmbutton.Invalidate();
+            pmbutton.Invalidate();
+            menubutton.Invalidate();
+            volupbutton.Invalidate();
+            voldnbutton.Invalidate();
+            supbutton.Invalidate();
+            sdnbutton.Invalidate();
 
             // The argument label uses a monospaced font only when one is installed. If neither is
             // found it keeps the form font.
-            if (DisplayHelper.IsFontinstalled("Consolas"))
+            if (DisplayHelper.IsFontInstalled("Consolas"))
             {
-                ffplayArgsLabel.Font = new Font("Consolas", waveAreaLabel.Font.Size);
+                OutInfolabel.Font = new Font("Consolas", GarbetiaTheme.Font.Size);
             }
-            else if (DisplayHelper.IsFontinstalled("D2Coding"))
+            else if (DisplayHelper.IsFontInstalled("D2Coding"))
             {
-                ffplayArgsLabel.Font = new Font("D2Coding", waveAreaLabel.Font.Size);
+                OutInfolabel.Font = new Font("D2Coding", GarbetiaTheme.Font.Size);
             }
         }
 
@@ -257,7 +257,7 @@ namespace ZenroDor.GarbetiaFrm
             string ki_volume = "";
             // The volume is read back from the label the player writes to, so it carries over from
             // the last run. If parsing yields nothing, the stored value stays.
-            LogParser.ParseVolume(playerVolumeNumLabel.Text, ref ki_volume);
+            LogParser.ParseVolume(getinfotextBox.Text, ref ki_volume);
 
             if (ki_volume != "")
             {
@@ -279,12 +279,12 @@ namespace ZenroDor.GarbetiaFrm
             }
 
             //ウインドウハンドルコード取得
-            string window_hwnd_kid = " -window_hwnd " + waveAreaPanel.Handle.ToString();
-            string window_text_hwnd_kid = " -window_text_hwnd " + playerVolumeNumLabel.Handle.ToString();
-            string control_hwnd_kid = " -control_hwnd " + playTimemethodMarkASXL.Handle.ToString();
-            string frame_text_hwnd_kid = " -frame_text_hwnd " + playerFrameNumLabel.Handle.ToString();
-            string duration_hwnd_kid = " -duration_hwnd " + playTimeTotalMarkASXL.Handle.ToString();
-            string gui_message_hwnd_kid = " -gui_message_hwnd " + encodingMessageLabel.Handle.ToString();
+            string window_hwnd_kid = " -window_hwnd " + videoPanel.Handle.ToString();
+            string window_text_hwnd_kid = " -window_text_hwnd " + getinfotextBox.Handle.ToString();
+            string control_hwnd_kid = " -control_hwnd " + controlhwndtextBox.Handle.ToString();
+            string frame_text_hwnd_kid = " -frame_text_hwnd " + frametextBox.Handle.ToString();
+            string duration_hwnd_kid = " -duration_hwnd " + durationhwndtextBox.Handle.ToString();
+            string gui_message_hwnd_kid = " -gui_message_hwnd " + guimessagehwndtextBox.Handle.ToString();
 
             //refresh判定
             string refresh_kid = "";
@@ -328,33 +328,32 @@ namespace ZenroDor.GarbetiaFrm
                 refresh_time = "";
             }
 
-            yellowASXL_MouseUp();
-
             string vulkankid = "";
-            if (SDL2_VulkanToolStripMenuItem.Checked)
+            if (VulkanRendererToolStripMenuItem.Checked)
             {
                 vulkankid = " -enable_vulkan";
             }
             string vulkanparamskid = "";
             // The swapchain colorspace parameter is added only when Vulkan, usehdr, nvidia and the
             // Dolby Vision item are all set.
-            if (SDL2_VulkanToolStripMenuItem.Checked && usehdr && nvidia)
+            if (VulkanRendererToolStripMenuItem.Checked && usehdr && nvidia)
             {
-                if (DolbyVisionToolStripMenuItem.Checked)
+                if (UseHDRToolStripMenuItem.Checked)
                 {
                     vulkanparamskid = " -vulkan_params swapchain_colorspace=1";
                 }
             }
 
             string frame_motion_vector_kid = "";
-            if (Motion_VectorToolStripMenuItem.Checked)
+            if (macroblockTypesToolStripMenuItem.Checked)
             {
-                frame_motion_vector_kid = " -debug vis_mb_type";
+                // Macroblock types go to the player log (the player's -debug flag is mb_type).
+                frame_motion_vector_kid = " -debug mb_type";
             }
 
             string flags2_export_mvs_ls_kid = "";
             string decode_motion_abg_ls_kid = "";
-            if (ffplay_motion_field_vectorsToolStripMenuItem.Checked)
+            if (motionVectorsToolStripMenuItem.Checked)
             {
                 flags2_export_mvs_ls_kid = " -flags2 +export_mvs";
                 decode_motion_abg_ls_kid = "codecview=mv=pf+bf+bb,";
@@ -385,7 +384,7 @@ namespace ZenroDor.GarbetiaFrm
 
             //視聴補助ツール
             string Histogram_Viewer = "";
-            if (HistogramToolStripMenuItem.Checked)
+            if (histogramToolStripMenuItem.Checked)
             {
                 Histogram_Viewer = "split=2[a][b],[b]histogram,format=yuva444p[hh],[a][hh]overlay,";
             }
@@ -395,28 +394,28 @@ namespace ZenroDor.GarbetiaFrm
                 Vectorscope_Viewer = "format=yuva444p9,split=2[m][v],[v]vectorscope=b=0.7:m=color3:g=green[v],[m][v]overlay=x=W-w:y=H-h,";
             }
             string Compact_Waveform_Viewer = "";
-            if (CompactPaladeToolStripMenuItem.Checked)
+            if (WaveformMonitorToolStripMenuItem.Checked)
             {
                 Compact_Waveform_Viewer = "split=2[a][b],[b]waveform=g=green:s=ire:fl=15:i=.1:f=chroma:bgopacity=.5,format=yuva444p[bb],[a][bb]overlay,";
             }
             string Parade_Waveform_Viewer = "";
-            if (ParadeToolStripMenuItem.Checked)
+            if (WaveformToolStripMenuItem.Checked)
             {
                 Parade_Waveform_Viewer = "split[a][b];[a]format=gray,waveform,split[c][d];[b]pad=iw:ih+256[padded];[c]geq=g=1:b=1[red];[d]geq=r=1:b=1,crop=in_w:220:0:16[mid];[red][mid]overlay=0:16[wave];[padded][wave]overlay=0:H-h,";
             }
             string GRWA_Waveform_Viewer = "";
-            if (GRWA_WaveformToolStripMenuItem.Checked)
+            if (WaveformWithEnvelopeToolStripMenuItem.Checked)
             {//GRWA use rec709
                 GRWA_Waveform_Viewer = "format=yuv420p,split[a][b];[a]waveform=e=3:input=all,split=3[c][d][e];[e]crop=in_w:20:0:235,lutyuv=v=180[low];[c]crop=in_w:16:0:0,lutyuv=y=val:v=180[high];[d]crop=in_w:220:0:16,lutyuv=v=110[mid];[b][high][mid][low]vstack=4,";
             }
 
             string rgbpsv_wavform_viewer = "";
-            if (RGBparadeAndWaveformToolStripMenuItem.Checked)
+            if (HistogramAndWaveformToolStripMenuItem.Checked)
             {
                 rgbpsv_wavform_viewer = "format=gbrp,split=4[a][b][c][d],[d]histogram=display_mode=0:level_height=244[dd],[a]waveform=m=1:d=0:r=0:c=7:input=all[aa],[b]waveform=m=0:d=0:r=0:c=7:input=all[bb],[c][aa]vstack[V],[bb][dd]vstack[V2],[V][V2]hstack,";
             }
             string YC_Viewer = "";
-            if (YCparadeAndWaveformToolStripMenuItem.Checked)
+            if (VectorscopeAndWaveformToolStripMenuItem.Checked)
             {
                 YC_Viewer = "format=yuv444p,split=4[a][b][c][d],[a]waveform[aa],[b][aa]vstack[V],[c]waveform=m=0[cc],[d]vectorscope=color4[dd],[cc][dd]vstack[V2],[V][V2]hstack,";
             }
@@ -424,7 +423,7 @@ namespace ZenroDor.GarbetiaFrm
             // With Vulkan checked the pixel-format menu is ignored and the placeholder stays. It
             // is stripped further down, so no format filter is forced on the Vulkan path.
             string tmp_pixfmt = "format=unspecified";
-            if (!SDL2_VulkanToolStripMenuItem.Checked)
+            if (!VulkanRendererToolStripMenuItem.Checked)
             {
                 var kID = pixelFormatToolStripMenuItem.DropDownItems.GetEnumerator();
                 try
@@ -472,9 +471,10 @@ namespace ZenroDor.GarbetiaFrm
                     Histogram_Viewer + Vectorscope_Viewer + Compact_Waveform_Viewer + Parade_Waveform_Viewer + GRWA_Waveform_Viewer + rgbpsv_wavform_viewer + YC_Viewer + tmp_pixfmt + "\"";
             }
             // When no pixel format was chosen, the "format=unspecified" placeholder is removed
-            // together with its leading comma. The chain then ends at the last real filter, which
-            // keeps its trailing comma when an overlay was added.
+            // together with its leading comma, and so is the comma a viewer chain ends with, so
+            // the graph ends at the last real filter.
             tmp_ffplayargs2 = tmp_ffplayargs2.Replace(",format=unspecified", "");
+            tmp_ffplayargs2 = tmp_ffplayargs2.Replace(",\"", "\"");
             // If nothing was selected and no -vf was given, the graph holds only the placeholder.
             // Then -vf is left out of the command line entirely.
             if (tmp_ffplayargs2 == " -vf \"format=unspecified\"")
@@ -512,11 +512,11 @@ namespace ZenroDor.GarbetiaFrm
         private void OnFormClosing(object sender, FormClosingEventArgs e)
         {
             // The timer is stopped first so it cannot fire while the form is being torn down.
-            cleartimer.Enabled = false;
+            timer1.Enabled = false;
             string ki_volume = "";
             // The volume is saved again on close, so a change made during playback is kept even
             // without a relaunch.
-            LogParser.ParseVolume(playerVolumeNumLabel.Text, ref ki_volume);
+            LogParser.ParseVolume(getinfotextBox.Text, ref ki_volume);
 
             if (ki_volume != "")
             {
@@ -542,11 +542,11 @@ namespace ZenroDor.GarbetiaFrm
             ReadTimeFromTextBoxes();
             try
             {
-                if (playerVolumeNumLabel.Text != "")
+                if (getinfotextBox.Text != "")
                 {
                     // fpsstr takes the label text from ", " onwards. If the separator is missing,
                     // IndexOf returns -1, Substring throws, and fpsstr keeps its previous value.
-                    fpsstr = playerVolumeNumLabel.Text.Substring(playerVolumeNumLabel.Text.IndexOf(", "));
+                    fpsstr = getinfotextBox.Text.Substring(getinfotextBox.Text.IndexOf(", "));
                 }
                 else
                 {

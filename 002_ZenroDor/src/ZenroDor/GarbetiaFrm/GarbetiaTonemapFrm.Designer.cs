@@ -105,7 +105,7 @@ namespace ZenroDor.GarbetiaFrm
                 GarbetiaTheme.BorderColor = Frm.SkinColorBorder;
                 GarbetiaTheme.TextColor = Frm.SkinColorFont;
 
-                closeButton.HoverColor = DisplayHelper.GetEmphasisColor(Frm.SkinColorBack);
+                closeButton.HoverColor = DisplayHelper.GetHoverColor(Frm.SkinColorBack);
                 closeButton.NormalColor = Frm.SkinColorBack;
                 closeButton.GradientBottomColor = Frm.SkinColorBack;
                 closeButton.HighlightColor = Frm.SkinColorBack;
@@ -172,7 +172,7 @@ namespace ZenroDor.GarbetiaFrm
                         GarbetiaTheme.BorderColor = BorderColor;
                         GarbetiaTheme.TextColor = FontColor;
 
-                        closeButton.HoverColor = DisplayHelper.GetEmphasisColor(BackColor);
+                        closeButton.HoverColor = DisplayHelper.GetHoverColor(BackColor);
                         closeButton.NormalColor = BackColor;
                         closeButton.GradientBottomColor = BackColor;
                         closeButton.HighlightColor = BackColor;
@@ -273,7 +273,7 @@ namespace ZenroDor.GarbetiaFrm
                 this.Location = new Point(this.Owner.Left, this.Owner.Top);
             }
             WindowDpiHelper.KeepFormOnScreen(this);
-            DisplayHelper.QueryMonitorDpiAsync(this);
+            DisplayHelper.FadeIn(this);
         }
 
         protected override void WndProc(ref Message m)
@@ -313,14 +313,14 @@ namespace ZenroDor.GarbetiaFrm
             try
             {
                 WindowDpiHelper.ApplyScaleFactor(ref currentUIDpi, ref GarbetiaClientFont, ref BaseFontSize, ref BaseFontDPI, ref currentFormScale);
-                GarbetiaTheme.HeaderHeight = DisplayHelper.GetPointX(22 * currentUIDpi);
+                GarbetiaTheme.HeaderHeight = DisplayHelper.RoundToInt(22 * currentUIDpi);
                 GarbetiaTheme.TextTop = MainFrm.SkinTitleBarTopPadding;
                 SetCallBackSkinFont();
                 this.Scale(new SizeF(currentFormScale, currentFormScale));
                 {
                     if (OriginalWidth > 0 && OriginalHigh > 0)
                     {
-                        this.Size = new Size(DisplayHelper.GetPointX(OriginalWidth * currentFormScale), DisplayHelper.GetPointX(OriginalHigh * currentFormScale));
+                        this.Size = new Size(DisplayHelper.RoundToInt(OriginalWidth * currentFormScale), DisplayHelper.RoundToInt(OriginalHigh * currentFormScale));
                     }
                 }
                 SetCallBackFont();
@@ -357,7 +357,7 @@ namespace ZenroDor.GarbetiaFrm
             closeButton.Invalidate();
             try
             {
-                closeButton.Location = new Point(this.Width - closeButton.Width - DisplayHelper.GetPointX(3 * currentUIDpi), GarbetiaTheme.HeaderHeight - closeButton.Height);
+                closeButton.Location = new Point(this.Width - closeButton.Width - DisplayHelper.RoundToInt(3 * currentUIDpi), GarbetiaTheme.HeaderHeight - closeButton.Height);
             }
             catch
             {

@@ -183,7 +183,7 @@ namespace ZenroDor.GarbetiaFrm {
 			logoyUpDown.Text = Frm.logoy;
 
 			logowUpDown.Text = Frm.logow;
-			logohUpDown.Text = Frm.logoh;
+			logohUpDown.Text = Frm.LogoHeight;
 
 			// The codes 7, 9, 1 and 3 select the four corner buttons and must match those written
 			// in okbutton_Click. Any other value, including null, falls back to top-left.
@@ -295,7 +295,7 @@ namespace ZenroDor.GarbetiaFrm {
 			Frm.logoy = logoyUpDown.Value.ToString();
 
 			Frm.logow = logowUpDown.Value.ToString();
-			Frm.logoh = logohUpDown.Value.ToString();
+			Frm.LogoHeight = logohUpDown.Value.ToString();
 
 			// Load and the default button always check one corner, so a code is written here. If
 			// none were checked, the previous logoalign would be kept.

@@ -188,7 +188,7 @@ namespace ZenroDor.GarbetiaFrm
                 titleHeader.BorderColor = Frm.SkinColorBorder;
                 titleHeader.TextColor = Frm.SkinColorFont;
 
-                closeButton.HoverColor = DisplayHelper.GetContrastColor(Frm.SkinColorBack);
+                closeButton.HoverColor = DisplayHelper.GetHoverColor(Frm.SkinColorBack);
                 closeButton.NormalColor = Frm.SkinColorBack;
                 closeButton.GradientBottomColor = Frm.SkinColorBack;
                 closeButton.HighlightColor = Frm.SkinColorBack;
@@ -303,7 +303,7 @@ namespace ZenroDor.GarbetiaFrm
                     titleHeader.BorderColor = ActiveBorder;
                     titleHeader.TextColor = ActiveFont;
 
-                    closeButton.HoverColor = DisplayHelper.GetContrastColor(ActiveBack);
+                    closeButton.HoverColor = DisplayHelper.GetHoverColor(ActiveBack);
                     closeButton.NormalColor = closeButton.GradientBottomColor = closeButton.HighlightColor = ActiveBack;
                     closeButton.TextColor = ActiveFont;
                     closeButton.NormalBorderColor = closeButton.HoverBorderColor = ActiveBack;

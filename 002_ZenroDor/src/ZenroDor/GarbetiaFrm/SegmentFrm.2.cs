@@ -28,7 +28,7 @@ namespace ZenroDor.GarbetiaFrm
             decimal endFraction = endSeconds.Value - (decimal)endSec;
 
             //체크박스 시작시간 적용대상
-            if (startCheck.Checked == true)
+            if (stimecheckBox.Checked == true)
             {
                 try
                 {
@@ -56,7 +56,7 @@ namespace ZenroDor.GarbetiaFrm
                 MainForm.startss = "";
             }
             //체크박스 끝시간 적용대상
-            if (endCheck.Checked == true)
+            if (endtimecheckBox.Checked == true)
             {
                 try
                 {
@@ -85,25 +85,25 @@ namespace ZenroDor.GarbetiaFrm
 
             // For any rotationIndex other than 1 or 2 this mapping is used. The result is joined
             // below in top, bottom, left, right order.
-            decimal top = cropLeft.Value;
-            decimal bottom = cropTop.Value;
-            decimal left = cropRight.Value;
-            decimal right = cropBottom.Value;
+            decimal top = LeftNumericUpDown.Value;
+            decimal bottom = TopNumericUpDown.Value;
+            decimal left = RightNumericUpDown.Value;
+            decimal right = BottomNumericUpDown.Value;
 
             //회전숫자 영상 회전값에 적용.
             if (rotationIndex == 1)
             {
-                top = cropTop.Value;
-                bottom = cropRight.Value;
-                left = cropBottom.Value;
-                right = cropLeft.Value; 
+                top = TopNumericUpDown.Value;
+                bottom = RightNumericUpDown.Value;
+                left = BottomNumericUpDown.Value;
+                right = LeftNumericUpDown.Value; 
             }
             if (rotationIndex == 2)
             {
-                top = cropBottom.Value;
-                bottom = cropLeft.Value;
-                left = cropTop.Value;
-                right = cropRight.Value; 
+                top = BottomNumericUpDown.Value;
+                bottom = LeftNumericUpDown.Value;
+                left = TopNumericUpDown.Value;
+                right = RightNumericUpDown.Value; 
             }
 
             // All zero margins are stored as an empty string below.
@@ -185,20 +185,20 @@ namespace ZenroDor.GarbetiaFrm
                 {
                     if (rotationActive != 0)
                     {
-                        topCropMask.Height = timelinePanel.Height * Convert.ToInt32(cropTop.Value) / rotationActive;
-                        topCropMask.Refresh();
-                        bottomCropMask.Height = timelinePanel.Height * Convert.ToInt32(cropBottom.Value) / rotationActive;
-                        bottomCropMask.Refresh();
+                        TopPanel.Height = timelinePanel.Height * Convert.ToInt32(TopNumericUpDown.Value) / rotationActive;
+                        TopPanel.Refresh();
+                        BottomPanel.Height = timelinePanel.Height * Convert.ToInt32(BottomNumericUpDown.Value) / rotationActive;
+                        BottomPanel.Refresh();
 
-                        leftCropMask.Width = timelinePanel.Width * Convert.ToInt32(cropLeft.Value) / rotationEnabled;
-                        leftCropMask.Refresh();
-                        rightCropMask.Width = timelinePanel.Width * Convert.ToInt32(cropRight.Value) / rotationEnabled;
-                        rightCropMask.Refresh();
+                        LeftPanel.Width = timelinePanel.Width * Convert.ToInt32(LeftNumericUpDown.Value) / rotationEnabled;
+                        LeftPanel.Refresh();
+                        RightPanel.Width = timelinePanel.Width * Convert.ToInt32(RightNumericUpDown.Value) / rotationEnabled;
+                        RightPanel.Refresh();
                     }
                 }
                 // The label is updated even when the masks were skipped. Any exception leaves the
                 // label and masks as they were.
-                resultSizeLabel.Text = ((decimal)rotationEnabled - cropLeft.Value - cropRight.Value).ToString() + "x" + ((decimal)rotationActive - cropTop.Value - cropBottom.Value).ToString();
+                SizeTextBox.Text = ((decimal)rotationEnabled - LeftNumericUpDown.Value - RightNumericUpDown.Value).ToString() + "x" + ((decimal)rotationActive - TopNumericUpDown.Value - BottomNumericUpDown.Value).ToString();
             }
             catch
             {
@@ -208,80 +208,36 @@ namespace ZenroDor.GarbetiaFrm
         private void ApplyFonts()
         {
             // Each control gets its own Font built from previewPanel's name, size and style.
-            Font = previewPanel.Font = infoFont; contextMenu.Font = new Font(previewPanel.Font.Name, previewPanel.Font.Size);
+            Font = previewPanel.Font = infoFont;
             segmentMenu.Font = new Font(previewPanel.Font.Name, previewPanel.Font.Size);
             previewPanel.Invalidate();
-            textControl1.Font = new Font(previewPanel.Font.Name, previewPanel.Font.Size, previewPanel.Font.Style);
-            textControl2.Font = new Font(previewPanel.Font.Name, previewPanel.Font.Size, previewPanel.Font.Style);
-            textControl3.Font = new Font(previewPanel.Font.Name, previewPanel.Font.Size, previewPanel.Font.Style);
-
-            textControl4.Font = new Font(previewPanel.Font.Name, previewPanel.Font.Size, previewPanel.Font.Style);
-            textControl5.Font = new Font(previewPanel.Font.Name, previewPanel.Font.Size, previewPanel.Font.Style);
-            textControl6.Font = new Font(previewPanel.Font.Name, previewPanel.Font.Size, previewPanel.Font.Style);
-            textControl7.Font = new Font(previewPanel.Font.Name, previewPanel.Font.Size, previewPanel.Font.Style);
-
-            textControl8.Font = new Font(previewPanel.Font.Name, previewPanel.Font.Size, previewPanel.Font.Style);
-            textControl9.Font = new Font(previewPanel.Font.Name, previewPanel.Font.Size, previewPanel.Font.Style);
-            textControl10.Font = new Font(previewPanel.Font.Name, previewPanel.Font.Size, previewPanel.Font.Style);
-            textControl11.Font = new Font(previewPanel.Font.Name, previewPanel.Font.Size, previewPanel.Font.Style);
-            pauseButton.Font = new Font(previewPanel.Font.Name, previewPanel.Font.Size, previewPanel.Font.Style);
-            playButton.Font = new Font(previewPanel.Font.Name, previewPanel.Font.Size, previewPanel.Font.Style);
-            textControl12.Font = new Font(previewPanel.Font.Name, previewPanel.Font.Size, previewPanel.Font.Style);
-            textControl13.Font = new Font(previewPanel.Font.Name, previewPanel.Font.Size, previewPanel.Font.Style);
-
-            textControl14.Font = new Font(previewPanel.Font.Name, previewPanel.Font.Size, previewPanel.Font.Style);
-            textControl15.Font = new Font(previewPanel.Font.Name, previewPanel.Font.Size, previewPanel.Font.Style);
-            textControl16.Font = new Font(previewPanel.Font.Name, previewPanel.Font.Size, previewPanel.Font.Style);
-            textControl17.Font = new Font(previewPanel.Font.Name, previewPanel.Font.Size, previewPanel.Font.Style);
-
-            textControl18.Font = new Font(previewPanel.Font.Name, previewPanel.Font.Size, previewPanel.Font.Style);
-            textControl19.Font = new Font(previewPanel.Font.Name, previewPanel.Font.Size, previewPanel.Font.Style);
-            textControl20.Font = new Font(previewPanel.Font.Name, previewPanel.Font.Size, previewPanel.Font.Style);
-            textControl1.Invalidate();
-            textControl2.Invalidate();
-            textControl3.Invalidate();
-            textControl4.Invalidate();
-            textControl5.Invalidate();
-            textControl6.Invalidate();
-            textControl7.Invalidate();
-            textControl8.Invalidate();
-            textControl9.Invalidate();
-            textControl10.Invalidate();
-            textControl11.Invalidate();
-            pauseButton.Invalidate();
-            playButton.Invalidate();
-            textControl12.Invalidate();
-            textControl13.Invalidate();
-            textControl14.Invalidate();
-            textControl15.Invalidate();
-            textControl16.Invalidate();
-            textControl17.Invalidate();
-            textControl18.Invalidate();
-            textControl19.Invalidate();
-            textControl20.Invalidate();
+            stgbutton.Font = new Font(previewPanel.Font.Name, previewPanel.Font.Size, previewPanel.Font.Style);
+            enablepanel.Font = new Font(previewPanel.Font.Name, previewPanel.Font.Size, previewPanel.Font.Style);
+            stgbutton.Invalidate();
+            enablepanel.Invalidate();
             // A monospaced font is preferred for the position text and the frame list. If neither
             // font is installed, both keep their current font.
             if (DisplayHelper.IsFontInstalled("Consolas"))
             {
-                positionLabel.Font = new Font("Consolas", previewPanel.Font.Size);
+                OutInfolabel2.Font = new Font("Consolas", previewPanel.Font.Size);
                 segmentList.Font = new Font("Consolas", previewPanel.Font.Size);
             }
             else if (DisplayHelper.IsFontInstalled("D2Coding"))
             {
-                positionLabel.Font = new Font("D2Coding", previewPanel.Font.Size);
+                OutInfolabel2.Font = new Font("D2Coding", previewPanel.Font.Size);
                 segmentList.Font = new Font("D2Coding", previewPanel.Font.Size);
             }
         }
 
         private void OnStartCheckChanged(object sender, EventArgs e)
         {
-            if (startCheck.Checked == true)
+            if (stimecheckBox.Checked == true)
             {
-                startTimePanel.Enabled = true;
+                spanel.Enabled = true;
             }
             else
             {
-                startTimePanel.Enabled = false;
+                spanel.Enabled = false;
             }
             // Moves focus away from the checkbox; the return value is not used.
             bool dff = previewPanel.Focus();
@@ -289,13 +245,13 @@ namespace ZenroDor.GarbetiaFrm
 
         private void OnEndCheckChanged(object sender, EventArgs e)
         {
-            if (endCheck.Checked == true)
+            if (endtimecheckBox.Checked == true)
             {
-                endTimePanel.Enabled = true;
+                epanel.Enabled = true;
             }
             else
             {
-                endTimePanel.Enabled = false;
+                epanel.Enabled = false;
             }
             bool dff = previewPanel.Focus();
         }
@@ -323,8 +279,8 @@ namespace ZenroDor.GarbetiaFrm
                 try
                 {
                     // On a conversion failure both frame values keep their previous values.
-                    videoHost.MovedFrame = Convert.ToInt32(CommandLine.TimeToFrame(outputPathBox.Text));//움직인 프레임
-                    videoHost.LoadedFrame = Convert.ToInt32(CommandLine.TimeToFrame(currentTimeText));//로드했던 프레임
+                    videoHost.MovedFrame = Convert.ToInt32(CommandLine.ConvertMStoS(outputPathBox.Text));//움직인 프레임
+                    videoHost.LoadedFrame = Convert.ToInt32(CommandLine.ConvertMStoS(currentTimeText));//로드했던 프레임
                 }
                 catch
                 {
@@ -338,17 +294,17 @@ namespace ZenroDor.GarbetiaFrm
             {
                 string ttss = "";
                 string ttss2 = "";
-                // The text before the first comma is the pts field in frameInfoBox and the time
-                // field in timeInfoBox.
-                int index5 = frameInfoBox.Text.IndexOf(",");
-                int index24 = timeInfoBox.Text.IndexOf(",");
+                // The text before the first comma is the pts field in frametextBox and the time
+                // field in getinfotextBox.
+                int index5 = frametextBox.Text.IndexOf(",");
+                int index24 = getinfotextBox.Text.IndexOf(",");
                 if (index5 > -1)
                 {
-                    ttss = frameInfoBox.Text.Substring(0, index5);//pts구간
+                    ttss = frametextBox.Text.Substring(0, index5);//pts구간
                 }
                 if (index24 > -1)
                 {
-                    ttss2 = timeInfoBox.Text.Substring(0, index24);//time구간
+                    ttss2 = getinfotextBox.Text.Substring(0, index24);//time구간
                 }
                 // The pts field wins over the time field, and a NaN value in either is skipped.
                 if (ttss != "")
@@ -391,21 +347,21 @@ namespace ZenroDor.GarbetiaFrm
                 // The catch treats both cases as stopped.
                 if (Ffplayrun.HasExited == false)
                 {
-                    bool a = playButton.Enabled = pauseButton.Enabled = stepButton.Enabled = true;
-                    stoppedNotice.Visible = false;
+                    bool a = enablepanel.Enabled = stgbutton.Enabled = engbutton.Enabled = true;
+                    infolabel.Visible = false;
                 }
                 else
                 {
-                    bool a = playButton.Enabled = pauseButton.Enabled = stepButton.Enabled = false;
-                    stoppedNotice.Visible = true;
+                    bool a = enablepanel.Enabled = stgbutton.Enabled = engbutton.Enabled = false;
+                    infolabel.Visible = true;
                 }
             }
             catch
             {
-                bool a = playButton.Enabled = pauseButton.Enabled = stepButton.Enabled = false;
-                stoppedNotice.Visible = true;
+                bool a = enablepanel.Enabled = stgbutton.Enabled = engbutton.Enabled = false;
+                infolabel.Visible = true;
             }
-            positionLabel.Text = currentTimeText + timeSuffix + frameSuffix;
+            OutInfolabel2.Text = currentTimeText + timeSuffix + frameSuffix;
             if (ffplayReading == true)
             {
                 try
@@ -436,11 +392,11 @@ namespace ZenroDor.GarbetiaFrm
             ReadPositionText();
             try
             {
-                if (timeInfoBox.Text != "")
+                if (getinfotextBox.Text != "")
                 {
                     // If there is no ", " in the text, Substring throws and timeSuffix keeps its
                     // previous value.
-                    timeSuffix = timeInfoBox.Text.Substring(timeInfoBox.Text.IndexOf(", "));
+                    timeSuffix = getinfotextBox.Text.Substring(getinfotextBox.Text.IndexOf(", "));
                 }
                 else
                 {
@@ -461,7 +417,7 @@ namespace ZenroDor.GarbetiaFrm
                 return;
             }
             frameInfoBusy = true;
-            frameInfoText = frameInfoBox.Text;
+            frameInfoText = frametextBox.Text;
 
             // The frame types are masked before any parsing, so the suffix and the list both see
             // the masked text.
@@ -608,10 +564,10 @@ namespace ZenroDor.GarbetiaFrm
                         bool a = Focus();
 
                         // The crop masks are shown only once both sizes are known.
-                        topCropMask.Visible = true;
-                        bottomCropMask.Visible = true;
-                        leftCropMask.Visible = true;
-                        rightCropMask.Visible = true;
+                        TopPanel.Visible = true;
+                        BottomPanel.Visible = true;
+                        LeftPanel.Visible = true;
+                        RightPanel.Visible = true;
                     }
                 }
                 try

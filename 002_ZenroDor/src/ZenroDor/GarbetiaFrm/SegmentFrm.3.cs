@@ -14,11 +14,11 @@ namespace ZenroDor.GarbetiaFrm
 			{
 				// Keeps a 3-pixel gap scaled by DPI. If scaling throws, the unscaled gap of 3 is
 				// used.
-				secondaryPanel.Location = new Point(base.Width - secondaryPanel.Width - DisplayHelper.ScaleToInt(3f * dpiScale), previewPanel.TopPosition - secondaryPanel.Height);
+				secondaryPanel.Location = new Point(base.Width - secondaryPanel.Width - DisplayHelper.RoundToInt(3f * dpiScale), previewPanel.HeaderHeight - secondaryPanel.Height);
 			}
 			catch
 			{
-				secondaryPanel.Location = new Point(base.Width - secondaryPanel.Width - 3, previewPanel.TopPosition - secondaryPanel.Height);
+				secondaryPanel.Location = new Point(base.Width - secondaryPanel.Width - 3, previewPanel.HeaderHeight - secondaryPanel.Height);
 			}
 			FitVideoToPanel();
 			// Crop limits depend on both aspect values, so they are refreshed only when both are
@@ -50,9 +50,9 @@ namespace ZenroDor.GarbetiaFrm
 
 		private void OnPlayPauseClick(object sender, EventArgs e)
 		{
-			// With radioButton3 disabled there is nothing to toggle, so the player is restarted
+			// With enablepanel disabled there is nothing to toggle, so the player is restarted
 			// instead.
-			if (!radioButton3.Enabled)
+			if (!enablepanel.Enabled)
 			{
 				StopPlayback(null, null);
 				return;
@@ -96,17 +96,17 @@ namespace ZenroDor.GarbetiaFrm
 		{
 			// Mouse down starts a timer that resends the key each tick. Mouse up or leaving the
 			// button stops it, so dragging off the button with it held does not keep repeating.
-			vPlay.Enabled = true;
+			pasteRepeatTimer.Enabled = true;
 		}
 
 		private void OnPasteRepeatStop(object sender, MouseEventArgs e)
 		{
-			vPlay.Enabled = false;
+			pasteRepeatTimer.Enabled = false;
 		}
 
 		private void OnPasteRepeatLeave(object sender, EventArgs e)
 		{
-			vPlay.Enabled = false;
+			pasteRepeatTimer.Enabled = false;
 		}
 
 		private void OnPasteRepeatTick(object sender, EventArgs e)
@@ -133,17 +133,17 @@ namespace ZenroDor.GarbetiaFrm
 
 		private void OnCopyRepeatStart(object sender, MouseEventArgs e)
 		{
-			bPlay.Enabled = true;
+			copyRepeatTimer.Enabled = true;
 		}
 
 		private void OnCopyRepeatStop(object sender, MouseEventArgs e)
 		{
-			bPlay.Enabled = false;
+			copyRepeatTimer.Enabled = false;
 		}
 
 		private void OnCopyRepeatLeave(object sender, EventArgs e)
 		{
-			bPlay.Enabled = false;
+			copyRepeatTimer.Enabled = false;
 		}
 
 		private void OnCopyRepeatTick(object sender, EventArgs e)
@@ -165,17 +165,17 @@ namespace ZenroDor.GarbetiaFrm
 
 		private void OnSeekBackRepeatStart(object sender, MouseEventArgs e)
 		{
-			pVpPlay.Enabled = true;
+			seekBackTimer.Enabled = true;
 		}
 
 		private void OnSeekBackRepeatStop(object sender, MouseEventArgs e)
 		{
-			pVpPlay.Enabled = false;
+			seekBackTimer.Enabled = false;
 		}
 
 		private void OnSeekBackRepeatLeave(object sender, EventArgs e)
 		{
-			pVpPlay.Enabled = false;
+			seekBackTimer.Enabled = false;
 		}
 
 		private void OnSeekBackClick(object sender, EventArgs e)
@@ -202,17 +202,17 @@ namespace ZenroDor.GarbetiaFrm
 
 		private void OnSeekForwardRepeatStart(object sender, MouseEventArgs e)
 		{
-			fVpPlay.Enabled = true;
+			seekForwardTimer.Enabled = true;
 		}
 
 		private void OnSeekForwardRepeatStop(object sender, MouseEventArgs e)
 		{
-			fVpPlay.Enabled = false;
+			seekForwardTimer.Enabled = false;
 		}
 
 		private void OnSeekForwardRepeatLeave(object sender, EventArgs e)
 		{
-			fVpPlay.Enabled = false;
+			seekForwardTimer.Enabled = false;
 		}
 
 		private void OnSeekForwardClick(object sender, EventArgs e)
@@ -286,10 +286,6 @@ namespace ZenroDor.GarbetiaFrm
 				timelinePanel = new Panel();
 				videoPanel.Controls.Add(timelinePanel);
 				timelinePanel.Dock = DockStyle.Fill;
-				anotherpanelforchildhandle.Visible = false;
-				imageHeightLabel.Visible = false;
-				playsourceLabel.Visible = false;
-				imageWidthLabel.Visible = false;
 			}
 			// This always ends by starting the player again, even after a kill.
 			StartPlayer();
@@ -329,7 +325,7 @@ namespace ZenroDor.GarbetiaFrm
 					}
 					num++;
 				}
-				radioButton5.Checked = true;
+				stimecheckBox.Checked = true;
 				OnStartCheckChanged(null, null);
 			}
 			catch
@@ -340,7 +336,7 @@ namespace ZenroDor.GarbetiaFrm
 
 		private void OnApplyCropClick(object sender, EventArgs e)
 		{
-			ApplyCropValues(subfolder1);
+			ApplyCropValues(currentTimeText);
 		}
 
 		private void ApplyOutputValues(string filename)
@@ -367,7 +363,7 @@ namespace ZenroDor.GarbetiaFrm
 					}
 					num++;
 				}
-				radioButton15.Checked = true;
+				endtimecheckBox.Checked = true;
 				OnEndCheckChanged(null, null);
 			}
 			catch
@@ -378,45 +374,45 @@ namespace ZenroDor.GarbetiaFrm
 
 		private void OnApplyOutputClick(object sender, EventArgs e)
 		{
-			ApplyOutputValues(subfolder1);
+			ApplyOutputValues(currentTimeText);
 		}
 
 		private void UpdateCropLimits()
 		{
-			// Each margin pair must fit inside the frame: numericUpDown2 + numericUpDown3 <=
-			// rotationEnabled. For example, with 1920 and numericUpDown3 = 1280, numericUpDown2
-			// may reach 640. If numericUpDown3 alone exceeds the size, numericUpDown2 drops to 0
-			// and numericUpDown3 is clamped.
-			if (rotationEnabled - numericUpDown3.Value < default(decimal))
+			// Each margin pair must fit inside the frame: LeftNumericUpDown + RightNumericUpDown <=
+			// rotationEnabled. For example, with 1920 and RightNumericUpDown = 1280, LeftNumericUpDown
+			// may reach 640. If RightNumericUpDown alone exceeds the size, LeftNumericUpDown drops to 0
+			// and RightNumericUpDown is clamped.
+			if (rotationEnabled - RightNumericUpDown.Value < default(decimal))
 			{
-				numericUpDown2.Maximum = default(decimal);
-				numericUpDown2.Value = default(decimal);
-				numericUpDown3.Maximum = rotationEnabled;
-				numericUpDown3.Value = rotationEnabled;
+				LeftNumericUpDown.Maximum = default(decimal);
+				LeftNumericUpDown.Value = default(decimal);
+				RightNumericUpDown.Maximum = rotationEnabled;
+				RightNumericUpDown.Value = rotationEnabled;
 			}
 			else
 			{
-				numericUpDown2.Maximum = rotationEnabled - numericUpDown3.Value;
-				numericUpDown3.Maximum = rotationEnabled - numericUpDown2.Value;
+				LeftNumericUpDown.Maximum = rotationEnabled - RightNumericUpDown.Value;
+				RightNumericUpDown.Maximum = rotationEnabled - LeftNumericUpDown.Value;
 			}
-			if (rotationActive - numericUpDown8.Value < default(decimal))
+			if (rotationActive - BottomNumericUpDown.Value < default(decimal))
 			{
-				numericUpDown9.Maximum = default(decimal);
-				numericUpDown9.Value = default(decimal);
-				numericUpDown8.Maximum = rotationActive;
-				numericUpDown8.Value = rotationActive;
+				TopNumericUpDown.Maximum = default(decimal);
+				TopNumericUpDown.Value = default(decimal);
+				BottomNumericUpDown.Maximum = rotationActive;
+				BottomNumericUpDown.Value = rotationActive;
 			}
 			else
 			{
-				numericUpDown9.Maximum = rotationActive - numericUpDown8.Value;
-				numericUpDown8.Maximum = rotationActive - numericUpDown9.Value;
+				TopNumericUpDown.Maximum = rotationActive - BottomNumericUpDown.Value;
+				BottomNumericUpDown.Maximum = rotationActive - TopNumericUpDown.Value;
 			}
 			// Minimums are set last so every field keeps a floor of zero after the Maximum changes
 			// above.
-			numericUpDown2.Minimum = default(decimal);
-			numericUpDown3.Minimum = default(decimal);
-			numericUpDown9.Minimum = default(decimal);
-			numericUpDown8.Minimum = default(decimal);
+			LeftNumericUpDown.Minimum = default(decimal);
+			RightNumericUpDown.Minimum = default(decimal);
+			TopNumericUpDown.Minimum = default(decimal);
+			BottomNumericUpDown.Minimum = default(decimal);
 		}
 
 		private void ApplyCropRectangle(string croppaddata)
@@ -446,25 +442,25 @@ namespace ZenroDor.GarbetiaFrm
 				string[] array2 = array;
 				// Order matters: cases 0 and 1 store the size minus the crop, and cases 2 and 3
 				// then subtract the offset. For example, 1920x1080 with "1280:720:100:50" gives
-				// numericUpDown2 = 100, numericUpDown3 = 540, numericUpDown9 = 50 and
-				// numericUpDown8 = 310.
+				// LeftNumericUpDown = 100, RightNumericUpDown = 540, TopNumericUpDown = 50 and
+				// BottomNumericUpDown = 310.
 				foreach (string text3 in array2)
 				{
 					switch (num)
 					{
 					case 0:
-						numericUpDown3.Value = videoWidth - Convert.ToInt32(text3);
+						RightNumericUpDown.Value = videoWidth - Convert.ToInt32(text3);
 						break;
 					case 1:
-						numericUpDown8.Value = videoHeight - Convert.ToInt32(text3);
+						BottomNumericUpDown.Value = videoHeight - Convert.ToInt32(text3);
 						break;
 					case 2:
-						numericUpDown2.Value = Convert.ToDecimal(text3);
-						numericUpDown3.Value -= Convert.ToDecimal(text3);
+						LeftNumericUpDown.Value = Convert.ToDecimal(text3);
+						RightNumericUpDown.Value -= Convert.ToDecimal(text3);
 						break;
 					case 3:
-						numericUpDown9.Value = Convert.ToDecimal(text3);
-						numericUpDown8.Value -= Convert.ToDecimal(text3);
+						TopNumericUpDown.Value = Convert.ToDecimal(text3);
+						BottomNumericUpDown.Value -= Convert.ToDecimal(text3);
 						break;
 					}
 					num++;
@@ -474,10 +470,10 @@ namespace ZenroDor.GarbetiaFrm
 			{
 				// On any failure, including a value outside a control's current Maximum, all four
 				// margins reset to zero and the limits are recomputed.
-				numericUpDown2.Value = default(decimal);
-				numericUpDown9.Value = default(decimal);
-				numericUpDown3.Value = default(decimal);
-				numericUpDown8.Value = default(decimal);
+				LeftNumericUpDown.Value = default(decimal);
+				TopNumericUpDown.Value = default(decimal);
+				RightNumericUpDown.Value = default(decimal);
+				BottomNumericUpDown.Value = default(decimal);
 				UpdateCropLimits();
 			}
 		}
@@ -560,8 +556,8 @@ namespace ZenroDor.GarbetiaFrm
 				{
 					return;
 				}
-				int num2 = Height - panel6.Height - panel2.Height - panel1.Height - videoHost.Height;
-				infoToolTip.Show(CommandLine.FormatTime((int)num) + "(" + ((int)(num / videoHost.Vid_lenght * 100.0)).ToString() + "%)", this, new Point(e.X, num2));
+				int num2 = Height - panel7.Height - panel2.Height - panel1.Height - videoHost.Height;
+				infoToolTip.Show(CommandLine.ConvertStoMS((int)num) + "(" + ((int)(num / videoHost.Vid_lenght * 100.0)).ToString() + "%)", this, new Point(e.X, num2));
 			}
 			catch
 			{
@@ -570,7 +566,6 @@ namespace ZenroDor.GarbetiaFrm
 			{
 				DisplayHelper.NativeMethods.SendSeekMessage(513u, bkeyframe, e, timelinePanel.Width, videoHost.Width, windowHandleBox.Text, outputPathBox.Text);
 				OnRefreshTimerTick(null, null);
-				ffmpegimage.Update();
 			}
 		}
 	}

@@ -20,7 +20,7 @@ namespace ZenroDor.GarbetiaFrm
             // Only left clicks seek. The timeline and preview widths are passed along with the
             // click.
             if (e.Button != MouseButtons.Left) return;
-            NativeMethods.SendTimelineSeek(514u, this.bkeyframe, e, this.timelinePanel.Width, this.videoHost.Width, this.windowHandleBox.Text, this.outputPathBox.Text);
+            NativeMethods.SendSeekMessage(514u, this.bkeyframe, e, this.timelinePanel.Width, this.videoHost.Width, this.windowHandleBox.Text, this.outputPathBox.Text);
         }
         private void ApplyColorScheme(bool inactive)
         {
@@ -49,7 +49,7 @@ namespace ZenroDor.GarbetiaFrm
 
                         this.previewPanel.TextColor = fontColor;
 
-                        this.secondaryPanel.HoverColor = DisplayHelper.BlendSkinColor(backColor);
+                        this.secondaryPanel.HoverColor = DisplayHelper.GetHoverColor(backColor);
                         this.secondaryPanel.NormalColor = backColor;
                         this.secondaryPanel.GradientBottomColor = backColor;
                         this.secondaryPanel.HighlightColor = backColor;
@@ -328,8 +328,8 @@ namespace ZenroDor.GarbetiaFrm
                 {
                     Font = infoFont,
                     Multiline = true,
-                    BackColor = Frm.GetDarkMode ? Frm.dkPMBackColor : Frm.dkBackColor,
-                    ForeColor = Frm.dkForeColor,
+                    BackColor = MainForm.GetDarkMode ? MainForm.dkPMBackColor : MainForm.dkBackColor,
+                    ForeColor = MainForm.dkForeColor,
                     Dock = DockStyle.Fill,
                     MaxLength = Int32.MaxValue,
                     ReadOnly = true,
@@ -339,7 +339,7 @@ namespace ZenroDor.GarbetiaFrm
                 };
                 // Reading Handle creates the native control, which SetWindowTheme needs before the
                 // window is shown.
-                if (Frm.GetDarkMode)
+                if (MainForm.GetDarkMode)
                 {
                     int ret1 = NativeMethods.SetWindowTheme(context.TextInput.Handle, "darkmode_explorer", null);
                 }

@@ -74,7 +74,7 @@ namespace ZenroDor.GarbetiaFrm
 			}
 			// The time is sent only after all carries, so the receiver never sees a half-updated
 			// value.
-			if (autoSeekControl.Enabled) { sendTime(); }
+			if (enablepanel.Enabled) { sendTime(); }
 			isCascading = false;
 		}
 		
@@ -120,10 +120,10 @@ namespace ZenroDor.GarbetiaFrm
 		
 		void SeekToSelectedTimestamp(object sender, EventArgs e)
 		{
-			if (segmentList.SelectedEntry == null) { return; }
+			if (segmentList.ClickedItem == null) { return; }
 			try 
 			{
-				string itemText = segmentList.Items[segmentList.SelectedEntry.Index].Text;
+				string itemText = segmentList.Items[segmentList.ClickedItem.Index].Text;
 				// 12 is the length of ", timestamp=", so the substring starts right after it.
 				int markerIndex = itemText.IndexOf(", timestamp=" );
 				string timestamp = itemText.Substring(markerIndex + 12);
@@ -140,11 +140,11 @@ namespace ZenroDor.GarbetiaFrm
 		
 		void CopySelectedTimestamp(object sender, EventArgs e)
 		{
-			if (segmentList.SelectedEntry == null) { return; }
+			if (segmentList.ClickedItem == null) { return; }
 			try 
 			{
 				// Text shorter than 11 characters throws here and nothing is copied.
-				string timestamp = segmentList.Items[segmentList.SelectedEntry.Index].Text.Substring(0, 11);
+				string timestamp = segmentList.Items[segmentList.ClickedItem.Index].Text.Substring(0, 11);
 				if (timestamp.IndexOf("pts" ) == -1) 
 				{
 					Clipboard.SetText(timestamp);
@@ -216,7 +216,7 @@ namespace ZenroDor.GarbetiaFrm
 			// margins.
 			if ( this.Cursor == Cursors.Default ) 
 			{
-				cropLeft.Value = cropTop.Value = cropRight.Value = cropBottom.Value = 0;
+				LeftNumericUpDown.Value = TopNumericUpDown.Value = RightNumericUpDown.Value = BottomNumericUpDown.Value = 0;
 				this.Cursor = Cursors.Cross;
 			} 
 			else 
@@ -233,7 +233,7 @@ namespace ZenroDor.GarbetiaFrm
 				{
 					cropStartX = e.X; 
 					cropStartY = e.Y; 
-					cropRedrawTimer.Enabled = true;
+					cropPaintTimer.Enabled = true;
 				}
 			}
 		}
@@ -243,7 +243,7 @@ namespace ZenroDor.GarbetiaFrm
 			if (cropStartX == -1 || cropStartY == -1 || cropEndX == -1 || cropEndY == -1) { return; }
 			// Drawing goes straight onto the surface's device context, so it is lost on the next
 			// repaint; the paint handler draws it again.
-			IntPtr hDc = DisplayHelper.NativeMethods.GetDC(cropSurface.Handle);
+			IntPtr hDc = DisplayHelper.NativeMethods.GetDC(playerpanel.Handle);
 			using ( Graphics formGraphics = Graphics.FromHdc( hDc ) ) 
 			{
 				// Pen width follows the scale, e.g. 2 * 1.5 = 3 pixels at 144 DPI.
@@ -256,14 +256,14 @@ namespace ZenroDor.GarbetiaFrm
 				// outline.
 				if ( lastCropRect != cropRect ) 
 				{
-					cropSurface.Refresh();
+					playerpanel.Refresh();
 					formGraphics.DrawRectangle(myPen, cropRect);
 					lastCropRect = cropRect;
 				}
 				formGraphics.DrawRectangle( myPen, cropRect );
 				myPen.Dispose();
 			}
-			DisplayHelper.NativeMethods.ReleaseDC(cropSurface.Handle,hDc);
+			DisplayHelper.NativeMethods.ReleaseDC(playerpanel.Handle,hDc);
 		}
 
 		void OnCropPaint(object sender, EventArgs e)
@@ -328,18 +328,18 @@ namespace ZenroDor.GarbetiaFrm
 							int cropLeftValue = left * rotationEnabled / timelinePanel.Width;
 							// Negative or too-large values, as from a drag outside the video, are
 							// skipped rather than clamped.
-							if( cropLeftValue <= cropLeft.Maximum && cropLeftValue > -1 ) 	
+							if( cropLeftValue <= LeftNumericUpDown.Maximum && cropLeftValue > -1 ) 	
 							{
-								cropLeft.Value = cropLeftValue;
+								LeftNumericUpDown.Value = cropLeftValue;
 							}
 						}
 						if ( top > -1 ) 
 						{
 							top -= videoPanel.Top;
 							int cropTopValue = top * rotationActive / timelinePanel.Height;
-							if( cropTopValue <= cropTop.Maximum && cropTopValue > -1 ) 	
+							if( cropTopValue <= TopNumericUpDown.Maximum && cropTopValue > -1 ) 	
 							{
-								cropTop.Value = cropTopValue;
+								TopNumericUpDown.Value = cropTopValue;
 							}
 						}
 						if ( right > -1 ) 
@@ -348,18 +348,18 @@ namespace ZenroDor.GarbetiaFrm
 							// Right 700 and a drag ending at 600 give 100.
 							right = videoPanel.Right - right;
 							int cropRightValue = right * rotationEnabled / timelinePanel.Width;
-							if( cropRightValue <= cropRight.Maximum && cropRightValue > -1 ) 	
+							if( cropRightValue <= RightNumericUpDown.Maximum && cropRightValue > -1 ) 	
 							{
-								cropRight.Value = cropRightValue;
+								RightNumericUpDown.Value = cropRightValue;
 							}
 						}
 						if ( bottom > -1 ) 
 						{
 							bottom = videoPanel.Bottom - bottom;
 							int cropBottomValue = bottom * rotationActive / timelinePanel.Height;
-							if( cropBottomValue <= cropBottom.Maximum && cropBottomValue > -1 ) 	
+							if( cropBottomValue <= BottomNumericUpDown.Maximum && cropBottomValue > -1 ) 	
 							{
-								cropBottom.Value = cropBottomValue;
+								BottomNumericUpDown.Value = cropBottomValue;
 							}
 						}
 					} 
@@ -367,8 +367,8 @@ namespace ZenroDor.GarbetiaFrm
 					// -1 marks "no point"; DrawCropRectangle draws nothing until all four
 					// coordinates are set again.
 					cropStartX = cropStartY = cropEndX = cropEndY = -1;
-					cropRedrawTimer.Enabled = false;
-					cropSurface.Refresh();
+					cropPaintTimer.Enabled = false;
+					playerpanel.Refresh();
 					this.Cursor = Cursors.Default;
 				}
 			}
@@ -453,7 +453,7 @@ namespace ZenroDor.GarbetiaFrm
 				Location = new System.Drawing.Point(Owner.Left, Owner.Top);
 			}
 			WindowDpiHelper.KeepFormOnScreen(this);
-			DisplayHelper.ApplyWindowTheme(this);
+			DisplayHelper.FadeIn(this);
 		}
 		
 		/// <summary>
@@ -508,8 +508,8 @@ namespace ZenroDor.GarbetiaFrm
 			{
 				WindowDpiHelper.ApplyScaleFactor(ref scaleFactor, ref infoFont, ref previousDpi, ref currentDpi, ref dpiScale);
 				//imposto le dimensioni del titolo
-				previewPanel.TitleBarHeight = DisplayHelper.RoundToInt(22f * scaleFactor);
-				previewPanel.TitleBarTopPadding = MainFrm.SkinTitleBarTopPadding;
+				previewPanel.HeaderHeight = DisplayHelper.RoundToInt(22f * scaleFactor);
+				previewPanel.TextTop = MainFrm.SkinTitleBarTopPadding;
 				ApplyFonts();
 				Scale(new SizeF(dpiScale, dpiScale));
 				if (savedWidth > 0) 
@@ -572,9 +572,8 @@ namespace ZenroDor.GarbetiaFrm
 			infoFontSize = infoFontSize * dpiScale;
 			secondaryPanel.Font = new System.Drawing.Font("Verdana", infoFontSize);
 			secondaryPanel.Invalidate();
-			// This is a static value that is read outside this form.
-			ScriptManager.DEFAULT_UI_DPI = scaleFactor;
-			UpdateControlLayout(false);
+			// The group box scales its caption offset by this factor.
+			playergroupBox.DEFAULT_UI_DPI = scaleFactor;
 			OnFormResize(null, null);
 		}
 	}

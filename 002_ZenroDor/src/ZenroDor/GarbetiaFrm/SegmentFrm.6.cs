@@ -96,7 +96,7 @@ namespace ZenroDor.GarbetiaFrm
 			/// </summary>
 			internal void ApplyDarkTitleBar(Object sender, EventArgs e)
 			{
-				if (Owner.Frm.GetDarkMode)
+				if (Owner.MainForm.GetDarkMode)
 				{
 					//タイトルバーダークモード適用
 					bool val = App.Controls.DarkTitleBar.ApplyDarkMode(Window.Handle, true);

@@ -761,7 +761,7 @@ namespace ZenroDor.GarbetiaFrm
             segmentList.AllowItemDrag = false;
             segmentList.InsertionIndex = -1;
             segmentList.InsertionMode = ZenroDor.GarbetiaComp.InsertionMode.Before;
-            segmentList.DarkTheme = false;
+            segmentList.DarkMode = false;
             segmentList.HighlightOnHover = false;
             segmentList.Location = new System.Drawing.Point(1, 1);
             segmentList.MultiSelect = false;

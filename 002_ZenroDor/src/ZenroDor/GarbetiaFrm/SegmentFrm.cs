@@ -12,30 +12,30 @@ namespace ZenroDor.GarbetiaFrm
     {
         private void ApplyDarkTheme()
         {
-            this.TitleLabel.BackColor = MainForm.dkPMBackColor;
-            this.TitleLabel.ForeColor = MainForm.dkMainForeColor;
+            this.segmentpanel.BackColor = MainForm.dkPMBackColor;
+            this.segmentpanel.ForeColor = MainForm.dkMainForeColor;
             // In dark mode the panels take the darker PM back colour, otherwise dkBackColor.
-            this.garbetiaPanel2.BackColor = MainForm.GetDarkMode ? MainForm.dkPMBackColor : MainForm.dkBackColor;
-            this.cropPanel.BackColor = MainForm.GetDarkMode ? MainForm.dkPMBackColor : MainForm.dkBackColor;
-            this.garbetiaPanel2.ForeColor = this.cropPanel.ForeColor = MainForm.dkMainForeColor;
-            this.SaveButton.DarkTheme = MainForm.GetDarkMode;
-            foreach (ImageButton button in new ImageButton[] { this.croptabPage, this.cropImageButton, this.segmenttabPage, this.cancelbutton, this.okbutton, this.ShortcutsButton, this.loopcancelbutton, this.setendtimebutton, this.settimebutton, this.toolButton9, this.toolButton8, this.supbutton, this.sdnbutton, this.toolButton7, this.toolButton6, this.toolButton5, this.toolButton4, this.toolButton3, this.toolButton2, this.toolButton1, this.ppbutton })
+            this.Segpanel.BackColor = MainForm.GetDarkMode ? MainForm.dkPMBackColor : MainForm.dkBackColor;
+            this.Croppanel.BackColor = MainForm.GetDarkMode ? MainForm.dkPMBackColor : MainForm.dkBackColor;
+            this.Segpanel.ForeColor = this.Croppanel.ForeColor = MainForm.dkMainForeColor;
+            this.refreshButton.DarkTheme = MainForm.GetDarkMode;
+            foreach (ImageButton button in new ImageButton[] { this.croptabButton, this.QCButton, this.segmenttabButton, this.cancelbutton, this.okbutton, this.ShortcutsButton, this.loopcancelbutton, this.engbutton, this.stgbutton, this.pmbutton, this.nmbutton, this.supbutton, this.sdnbutton, this.fsbutton, this.voldnbutton, this.volupbutton, this.transposeButton, this.prevkeyButton, this.nextkeyButton, this.cbutton, this.ppbutton })
             {
                 button.DarkTheme = MainForm.GetDarkMode;
             }
-            this.segmenttabPage.NormalColor = MainForm.tabActiveColor;
-            this.cropImageButton.ButtonImage = MainForm.GetDarkMode ? GarbetiaImages.crop_dark : GarbetiaImages.crop;
-            this.cropSizeLabel.BackColor = MainForm.dkPMBackColor;
-            this.cropSizeLabel.ForeColor = MainForm.dkForeColor;
+            this.segmenttabButton.NormalColor = MainForm.tabActiveColor;
+            this.QCButton.ButtonImage = MainForm.GetDarkMode ? GarbetiaImages.crop_dark : GarbetiaImages.crop;
+            this.SizeTextBox.BackColor = MainForm.dkPMBackColor;
+            this.SizeTextBox.ForeColor = MainForm.dkForeColor;
             Label label = this.infolabel;
-            Panel panel = this.panel4;
-            // infolabel and panel4 always share one background colour.
+            Panel panel = this.playerpanel;
+            // infolabel and playerpanel always share one background colour.
             Color color2 = MainForm.GetDarkMode ? Color.FromArgb(50, 50, 50) : Color.Gray;
             Color color = color2;
             panel.BackColor = color2;
             label.BackColor = color;
             // numericControls is only populated once this method has run.
-            this.numericControls = new FlatNumericUpDown[] { this.startHours, this.startMinutes, this.startSeconds, this.endHours, this.endMinutes, this.endSeconds, this.cropLeft, this.cropTop, this.cropBottom, this.cropRight };
+            this.numericControls = new FlatNumericUpDown[] { this.startHours, this.startMinutes, this.startSeconds, this.endHours, this.endMinutes, this.endSeconds, this.LeftNumericUpDown, this.TopNumericUpDown, this.BottomNumericUpDown, this.RightNumericUpDown };
             foreach (FlatNumericUpDown control in this.numericControls)
             {
                 control.BackColor = MainForm.GetDarkMode ? MainForm.dkPMBackColor : MainForm.dkBackColor;
@@ -46,13 +46,13 @@ namespace ZenroDor.GarbetiaFrm
             }
             this.segmentList.BackColor = MainForm.dkLTVBackColor;
             this.segmentList.ForeColor = MainForm.dkForeColor;
-            this.segmentList.DarkTheme = MainForm.GetDarkMode;
+            this.segmentList.DarkMode = MainForm.GetDarkMode;
             this.videoHost.BackColor = MainForm.dkPMBackColor;
-            this.videoHost.FillColor = this.videoHost.GradientColor = MainForm.progressBarColor;
-            this.videoHost.BarBorderColor = MainForm.progressBarBorderColor;
-            this.shortcutsListView.BackColor = MainForm.dkPMBackColor;
-            this.shortcutsListView.ForeColor = MainForm.dkMainForeColor;
-            this.shortcutsListView.BorderColor = MainForm.dkBorderColor;
+            this.videoHost.FillColor = this.videoHost.HighlightColor = MainForm.progressBarColor;
+            this.videoHost.FrameColor = MainForm.progressBarBorderColor;
+            this.playergroupBox.BackColor = MainForm.dkPMBackColor;
+            this.playergroupBox.ForeColor = MainForm.dkMainForeColor;
+            this.playergroupBox.BorderColor = MainForm.dkBorderColor;
             mnBorderColor = MainForm.GetDarkMode ? Color.Gray : Color.Silver;
             mnBackColor = MainForm.GetDarkMode ? Color.FromArgb(30, 30, 30) : Color.White;
             mnSelColor = MainForm.GetDarkMode ? Color.FromArgb(50, 50, 50) : Color.SkyBlue;
@@ -84,10 +84,10 @@ namespace ZenroDor.GarbetiaFrm
             this.ppbutton.Text = Garbetia.segmentfrm_ppbutton;
             this.sdnbutton.Text = Garbetia.segmentfrm_sdnbutton;
             this.supbutton.Text = Garbetia.segmentfrm_supbutton;
-            this.segmenttabPage.Text = Garbetia.segmentfrm_segmenttabPage;
+            this.segmenttabButton.Text = Garbetia.segmentfrm_segmenttabPage;
             this.stimecheckBox.Text = Garbetia.segmentfrm_stimecheckBox;
             this.endtimecheckBox.Text = Garbetia.segmentfrm_endtimecheckBox;
-            this.croptabPage.Text = Garbetia.segmentfrm_croptabPage;
+            this.croptabButton.Text = Garbetia.segmentfrm_croptabPage;
             this.LeftLabel.Text = Garbetia.segmentfrm_LeftLabel;
             this.TopLabel.Text = Garbetia.segmentfrm_TopLabel;
             this.BottomLabel.Text = Garbetia.segmentfrm_BottomLabel;
@@ -97,8 +97,8 @@ namespace ZenroDor.GarbetiaFrm
             this.cancelbutton.Text = Garbetia.segmentfrm_cancelbutton;
             this.loopcancelbutton.Text = Garbetia.segmentfrm_loopcancelbutton;
             this.rangeCheckBox.Text = Garbetia.segmentfrm_autocropdetectcheckBox;
-            this.settimebutton.Text = Garbetia.segmentfrm_settime;
-            this.setendtimebutton.Text = Garbetia.segmentfrm_settime;
+            this.stgbutton.Text = Garbetia.segmentfrm_settime;
+            this.engbutton.Text = Garbetia.segmentfrm_settime;
             this.infolabel.Text = Garbetia.segmentfrm_infolabel;
             this.ShortcutsButton.Text = Garbetia.segmentfrm_ShortcutsButton;
             this.seekingToolStripMenuItem.Text = Garbetia.segmentfrm_seekingToolStripMenuItem;
@@ -116,7 +116,7 @@ namespace ZenroDor.GarbetiaFrm
                 this.previewPanel.GradientEndColor = MainForm.SkinColorBack;
                 this.previewPanel.BorderColor = MainForm.SkinColorBorder;
                 this.previewPanel.TextColor = MainForm.SkinColorFont;
-                this.secondaryPanel.HoverColor = DisplayHelper.AdjustColor(MainForm.SkinColorBack);
+                this.secondaryPanel.HoverColor = DisplayHelper.GetHoverColor(MainForm.SkinColorBack);
                 this.secondaryPanel.NormalColor = MainForm.SkinColorBack;
                 this.secondaryPanel.GradientBottomColor = MainForm.SkinColorBack;
                 this.secondaryPanel.HighlightColor = MainForm.SkinColorBack;
@@ -160,7 +160,7 @@ namespace ZenroDor.GarbetiaFrm
                     {
                         this.startSeconds.Value = fSed;
                     }
-                    this.startTimePanel.Enabled = true;
+                    this.spanel.Enabled = true;
                     this.stimecheckBox.Checked = true;
                 }
                 catch
@@ -168,13 +168,13 @@ namespace ZenroDor.GarbetiaFrm
                     this.startHours.Value = decimal.Zero;
                     this.startMinutes.Value = decimal.Zero;
                     this.startSeconds.Value = decimal.Zero;
-                    this.startTimePanel.Enabled = false;
+                    this.spanel.Enabled = false;
                     this.stimecheckBox.Checked = false;
                 }
             }
             else
             {
-                this.startTimePanel.Enabled = false;
+                this.spanel.Enabled = false;
                 this.stimecheckBox.Checked = false;
             }
             // This follows the same rules as the start time. "0" or empty disables the end time,
@@ -198,7 +198,7 @@ namespace ZenroDor.GarbetiaFrm
                     {
                         this.endSeconds.Value = tSed;
                     }
-                    this.endTimePanel.Enabled = true;
+                    this.epanel.Enabled = true;
                     this.endtimecheckBox.Checked = true;
                 }
                 catch
@@ -206,13 +206,13 @@ namespace ZenroDor.GarbetiaFrm
                     this.endHours.Value = decimal.Zero;
                     this.endMinutes.Value = decimal.Zero;
                     this.endSeconds.Value = decimal.Zero;
-                    this.endTimePanel.Enabled = false;
+                    this.epanel.Enabled = false;
                     this.endtimecheckBox.Checked = false;
                 }
             }
             else
             {
-                this.endTimePanel.Enabled = false;
+                this.epanel.Enabled = false;
                 this.endtimecheckBox.Checked = false;
             }
             // The crop dimensions are parsed first. ParseCropSize swallows its own failures, so a
@@ -231,45 +231,45 @@ namespace ZenroDor.GarbetiaFrm
                         string[] COPSTR = MainForm.cropvalue.Split(new string[] { "," }, StringSplitOptions.None);
                         try
                         {
-                            this.cropLeft.Value = Convert.ToDecimal(COPSTR[0]);
+                            this.LeftNumericUpDown.Value = Convert.ToDecimal(COPSTR[0]);
                         }
                         catch
                         {
-                            this.cropLeft.Value = decimal.Zero;
+                            this.LeftNumericUpDown.Value = decimal.Zero;
                         }
                         try
                         {
-                            this.cropTop.Value = Convert.ToDecimal(COPSTR[1]);
+                            this.TopNumericUpDown.Value = Convert.ToDecimal(COPSTR[1]);
                         }
                         catch
                         {
-                            this.cropTop.Value = decimal.Zero;
+                            this.TopNumericUpDown.Value = decimal.Zero;
                         }
                         try
                         {
-                            this.cropRight.Value = Convert.ToDecimal(COPSTR[2]);
+                            this.RightNumericUpDown.Value = Convert.ToDecimal(COPSTR[2]);
                         }
                         catch
                         {
-                            this.cropRight.Value = decimal.Zero;
+                            this.RightNumericUpDown.Value = decimal.Zero;
                         }
                         try
                         {
-                            this.cropBottom.Value = Convert.ToDecimal(COPSTR[3]);
+                            this.BottomNumericUpDown.Value = Convert.ToDecimal(COPSTR[3]);
                         }
                         catch
                         {
-                            this.cropBottom.Value = decimal.Zero;
+                            this.BottomNumericUpDown.Value = decimal.Zero;
                         }
                     }
                     else
                     {
-                        this.cropLeft.Value = decimal.Zero;
-                        this.cropTop.Value = decimal.Zero;
-                        this.cropRight.Value = decimal.Zero;
-                        this.cropBottom.Value = decimal.Zero;
+                        this.LeftNumericUpDown.Value = decimal.Zero;
+                        this.TopNumericUpDown.Value = decimal.Zero;
+                        this.RightNumericUpDown.Value = decimal.Zero;
+                        this.BottomNumericUpDown.Value = decimal.Zero;
                     }
-                    this.cropPanel.Enabled = true;
+                    this.Croppanel.Enabled = true;
                 }
                 else
                 {
@@ -324,17 +324,17 @@ namespace ZenroDor.GarbetiaFrm
         {
             rotationActive = 0;
             rotationEnabled = 0;
-            this.cropLeft.Maximum = decimal.Zero;
-            this.cropRight.Maximum = decimal.Zero;
-            this.cropTop.Maximum = decimal.Zero;
-            this.cropBottom.Maximum = decimal.Zero;
-            this.cropLeft.Value = decimal.Zero;
-            this.cropTop.Value = decimal.Zero;
-            this.cropRight.Value = decimal.Zero;
-            this.cropBottom.Value = decimal.Zero;
+            this.LeftNumericUpDown.Maximum = decimal.Zero;
+            this.RightNumericUpDown.Maximum = decimal.Zero;
+            this.TopNumericUpDown.Maximum = decimal.Zero;
+            this.BottomNumericUpDown.Maximum = decimal.Zero;
+            this.LeftNumericUpDown.Value = decimal.Zero;
+            this.TopNumericUpDown.Value = decimal.Zero;
+            this.RightNumericUpDown.Value = decimal.Zero;
+            this.BottomNumericUpDown.Value = decimal.Zero;
 
-            this.cropSizeLabel.Text = "0x0";
-            this.cropPanel.Enabled = false;
+            this.SizeTextBox.Text = "0x0";
+            this.Croppanel.Enabled = false;
         }
 
         /// <summary>
@@ -357,12 +357,11 @@ namespace ZenroDor.GarbetiaFrm
             try { MainForm.RapidNodeChanger("/AppSettings/segment_cropdetect", Convert.ToString(MainForm.segment_cropdetect)); }
             catch { }
             // The timers are stopped so that none of them fires after the form is gone.
-            this.playbackTimer.Enabled = false;
             this.refreshTimer.Enabled = false;
-            this.timer1.Enabled = false;
+            this.refreshTimer.Enabled = false;
             // The saved volume is only replaced when ParseVolume yields a non-empty value.
             string value = "";
-            LogParser.ParseVolume(this.volumeTextBox.Text, ref value);
+            LogParser.ParseVolume(this.getinfotextBox.Text, ref value);
             if (value != "")
             {
                 MainForm.SDL_volume2 = value;
@@ -430,9 +429,9 @@ namespace ZenroDor.GarbetiaFrm
             // Reading Handle creates the window handle if it does not exist yet. Each control's
             // handle is passed to the player process as an argument.
             string SegmentFrmhwn = " -window_hwnd " + timelinePanel.Handle.ToString();
-            string Volumehwn = " -window_text_hwnd " + volumeTextBox.Handle.ToString();//显示音量句柄
+            string Volumehwn = " -window_text_hwnd " + getinfotextBox.Handle.ToString();//显示音量句柄
             string ControlPanelhwn = " -control_hwnd " + windowHandleBox.Handle.ToString();//控制面板句柄
-            string FrameTextPanelhwn = " -frame_text_hwnd " + frameTextBox.Handle.ToString();
+            string FrameTextPanelhwn = " -frame_text_hwnd " + frametextBox.Handle.ToString();
             string DurationTextPanelhwn = " -duration_hwnd " + outputPathBox.Handle.ToString();//计算总时长句柄
             string useVulkan = "";
             if (isvulkan)
@@ -442,7 +441,7 @@ namespace ZenroDor.GarbetiaFrm
             // The volume from the text box is stored and saved before launch so the player starts
             // with the latest value. An unparsable entry keeps the previous SDL_volume2.
             string value = "";
-            LogParser.ParseVolume(this.volumeTextBox.Text, ref value);
+            LogParser.ParseVolume(this.getinfotextBox.Text, ref value);
             if (value != "")
             {
                 MainForm.SDL_volume2 = value;
@@ -487,13 +486,13 @@ namespace ZenroDor.GarbetiaFrm
 
                 // The playback timer is only enabled after the process has started. A launch
                 // failure skips it and is swallowed by the catch below.
-                this.playbackTimer.Enabled = true;
+                this.refreshTimer.Enabled = true;
 
                 if (ffplayReading == true)
                 {
                     // Calling RunWorkerAsync on a busy BackgroundWorker throws, so a reader that
                     // is already running is left alone.
-                    if (!catchffplayalllog.IsBusy) { catchffplayalllog.RunWorkerAsync(); }
+                    if (!ffplayWorker.IsBusy) { ffplayWorker.RunWorkerAsync(); }
                 }
             }
             catch

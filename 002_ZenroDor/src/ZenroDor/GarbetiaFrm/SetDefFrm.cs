@@ -314,7 +314,7 @@ namespace ZenroDor.GarbetiaFrm {
             }
             WindowDpiHelper.KeepFormOnScreen(this);
             // Opacity is 0 from the designer, so the form stays invisible until this call.
-            DisplayHelper.FadeInForm(this);
+            DisplayHelper.FadeIn(this);
         }
 
         protected override void WndProc(ref Message m) {

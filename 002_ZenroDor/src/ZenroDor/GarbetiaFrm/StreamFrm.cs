@@ -232,7 +232,7 @@ namespace ZenroDor.GarbetiaFrm
 				this.StrTheme.GradientEnd = this.Frm.SkinColorBack;
 				this.StrTheme.BorderColor = this.Frm.SkinColorBorder;
 				this.StrTheme.TextColor = this.Frm.SkinColorFont;
-				this.closeButton.HoverColor = DisplayHelper.GetHotColor(this.Frm.SkinColorBack);
+				this.closeButton.HoverColor = DisplayHelper.GetHoverColor(this.Frm.SkinColorBack);
 				this.closeButton.NormalColor = this.Frm.SkinColorBack;
 				this.closeButton.GradientBottomColor = this.Frm.SkinColorBack;
 				this.closeButton.HighlightColor = this.Frm.SkinColorBack;
@@ -425,7 +425,7 @@ namespace ZenroDor.GarbetiaFrm
 					this.StrTheme.GradientEnd = color;
 					this.StrTheme.BorderColor = color2;
 					this.StrTheme.TextColor = color3;
-					this.closeButton.HoverColor = DisplayHelper.GetHotColor(color);
+					this.closeButton.HoverColor = DisplayHelper.GetHoverColor(color);
 					this.closeButton.NormalColor = color;
 					this.closeButton.GradientBottomColor = color;
 					this.closeButton.HighlightColor = color;
@@ -565,7 +565,7 @@ namespace ZenroDor.GarbetiaFrm
 			{
 				WindowDpiHelper.ApplyScaleFactor(ref this.uiScale, ref this.uiFont, ref this.previousDpi, ref this.currentDpi, ref this.dpiScale);
 				// Header height 22 at 96 DPI, 33 at a uiScale of 1.5.
-				this.StrTheme.HeaderHeight = DisplayHelper.ToInt(22f * this.uiScale);
+				this.StrTheme.HeaderHeight = DisplayHelper.RoundToInt(22f * this.uiScale);
 				this.StrTheme.TextTop = MainFrm.SkinTitleBarTopPadding;
 				this.ApplyUIFont();
 				// Scales the form and its children by dpiScale relative to their current bounds.
@@ -575,7 +575,7 @@ namespace ZenroDor.GarbetiaFrm
 				// 900x600.
 				if (this.savedWidth > 0 && this.savedHeight > 0)
 				{
-					base.Size = new Size(DisplayHelper.ToInt((float)this.savedWidth * this.dpiScale), DisplayHelper.ToInt((float)this.savedHeight * this.dpiScale));
+					base.Size = new Size(DisplayHelper.RoundToInt((float)this.savedWidth * this.dpiScale), DisplayHelper.RoundToInt((float)this.savedHeight * this.dpiScale));
 				}
 				this.UpdateCloseButton();
 			}
@@ -616,7 +616,7 @@ namespace ZenroDor.GarbetiaFrm
 			{
 				// Right-aligned with a 3 px margin scaled by uiScale, with its bottom on the
 				// header's bottom edge.
-				this.closeButton.Location = new Point(base.Width - this.closeButton.Width - DisplayHelper.ToInt(3f * this.uiScale), this.StrTheme.HeaderHeight - this.closeButton.Height);
+				this.closeButton.Location = new Point(base.Width - this.closeButton.Width - DisplayHelper.RoundToInt(3f * this.uiScale), this.StrTheme.HeaderHeight - this.closeButton.Height);
 			}
 			catch
 			{

@@ -82,7 +82,7 @@ namespace ZenroDor.GarbetiaFrm
             // ListView 관련
             sublistView.BackColor = Frm.dkLTVBackColor;
             sublistView.ForeColor = Frm.dkForeColor;
-            sublistView.DarkTheme = Frm.GetDarkMode;
+            sublistView.DarkMode = Frm.GetDarkMode;
 
             // GroupBox 관련
             groupBox.BackColor = Frm.dkPMBackColor;         // 그룹박스를 도킹한 Panel 색
@@ -117,7 +117,7 @@ namespace ZenroDor.GarbetiaFrm
                 GarbetiaTheme.GradientEnd = Frm.SkinColorBack;
                 GarbetiaTheme.BorderColor = Frm.SkinColorBorder;
                 GarbetiaTheme.TextColor = Frm.SkinColorFont;
-                closeButton.HoverColor = DisplayHelper.GetGrayColor(Frm.SkinColorBack);
+                closeButton.HoverColor = DisplayHelper.GetHoverColor(Frm.SkinColorBack);
 
                 closeButton.NormalColor = Frm.SkinColorBack;
                 closeButton.GradientBottomColor = Frm.SkinColorBack;
@@ -543,7 +543,7 @@ namespace ZenroDor.GarbetiaFrm
                         GarbetiaTheme.GradientEnd = mc1;
                         GarbetiaTheme.BorderColor = mcolor;
                         GarbetiaTheme.TextColor = mastercolor;
-                        closeButton.HoverColor = DisplayHelper.GetGrayColor(mc1);
+                        closeButton.HoverColor = DisplayHelper.GetHoverColor(mc1);
 
                         closeButton.NormalColor = mc1;
                         closeButton.GradientBottomColor = mc1;
@@ -628,7 +628,7 @@ namespace ZenroDor.GarbetiaFrm
                 Location = new Point(Owner.Left, Owner.Top);
             }
             WindowDpiHelper.KeepFormOnScreen(this);
-            DisplayHelper.ApplyClearTypeFont(this);
+            DisplayHelper.FadeIn(this);
         }
 
         // WM_DPICHANGED:[0x02E0]
@@ -692,7 +692,7 @@ namespace ZenroDor.GarbetiaFrm
                 // ApplyScaleFactor updates all five values by ref. Scale then applies
                 // w_scaleFactor to the current control sizes.
                 WindowDpiHelper.ApplyScaleFactor(ref m_CONTROLDPI, ref DefaultFont, ref m_DpiX, ref m_ScreenDpi, ref w_scaleFactor);
-                GarbetiaTheme.HeaderHeight = DisplayHelper.ScaleSize(22F * m_CONTROLDPI);
+                GarbetiaTheme.HeaderHeight = DisplayHelper.RoundToInt(22F * m_CONTROLDPI);
                 GarbetiaTheme.TextTop = MainFrm.SkinTitleBarTopPadding;
                 setFont();
 
@@ -703,7 +703,7 @@ namespace ZenroDor.GarbetiaFrm
                 {
                     if (defFormHeight > 0)
                     {
-                        this.Size = new Size(DisplayHelper.ScaleSize(defFormWidth * w_scaleFactor), DisplayHelper.ScaleSize(defFormHeight * w_scaleFactor));
+                        this.Size = new Size(DisplayHelper.RoundToInt(defFormWidth * w_scaleFactor), DisplayHelper.RoundToInt(defFormHeight * w_scaleFactor));
                     }
                 }
                 GarbetiaUI_LockSizeLocation_Adjust(); //컨트롤 사이즈 조절
@@ -749,7 +749,7 @@ namespace ZenroDor.GarbetiaFrm
             {
                 // Sits 3 px (scaled) in from the right edge, with its bottom flush with the
                 // header.
-                closeButton.Location = new Point(this.Width - closeButton.Width - DisplayHelper.ScaleSize(3F * m_CONTROLDPI), GarbetiaTheme.HeaderHeight - closeButton.Height);
+                closeButton.Location = new Point(this.Width - closeButton.Width - DisplayHelper.RoundToInt(3F * m_CONTROLDPI), GarbetiaTheme.HeaderHeight - closeButton.Height);
             }
             catch
             {
@@ -761,8 +761,8 @@ namespace ZenroDor.GarbetiaFrm
             {
                 // These are recomputed from the 96-DPI bases on each call rather than compounded:
                 // at 1.5 they become ScaleSize(462) and ScaleSize(162).
-                Substyle_width_308 = DisplayHelper.ScaleSize(308F * m_CONTROLDPI);
-                Substyle_width_108 = DisplayHelper.ScaleSize(108F * m_CONTROLDPI);
+                Substyle_width_308 = DisplayHelper.RoundToInt(308F * m_CONTROLDPI);
+                Substyle_width_108 = DisplayHelper.RoundToInt(108F * m_CONTROLDPI);
             }
             catch
             {
@@ -772,8 +772,8 @@ namespace ZenroDor.GarbetiaFrm
             try
             {
                 // The bases match the designer column widths of 135 and 175.
-                this.sublistView.Columns[0].Width = DisplayHelper.ScaleSize(135F * m_CONTROLDPI);
-                this.sublistView.Columns[1].Width = DisplayHelper.ScaleSize(175F * m_CONTROLDPI);
+                this.sublistView.Columns[0].Width = DisplayHelper.RoundToInt(135F * m_CONTROLDPI);
+                this.sublistView.Columns[1].Width = DisplayHelper.RoundToInt(175F * m_CONTROLDPI);
             }
             catch
             {
@@ -1004,10 +1004,10 @@ namespace ZenroDor.GarbetiaFrm
             this.sublistView.FullRowSelect = true;
             this.sublistView.HeaderStyle = ColumnHeaderStyle.Nonclickable;
             this.sublistView.HideSelection = false;
-            this.sublistView.AllowItemReorder = true;
+            this.sublistView.AllowItemDrag = true;
             this.sublistView.InsertionIndex = -1;
             this.sublistView.InsertionMode = InsertionMode.Before;
-            this.sublistView.DarkTheme = false;
+            this.sublistView.DarkMode = false;
             this.sublistView.EnableCustomDraw = false;
             this.sublistView.Location = new Point(20, 11);
             this.sublistView.MultiSelect = false;

@@ -373,7 +373,7 @@ namespace ZenroDor.GarbetiaFrm
 			}
 			
 			App.Controls.WindowDpiHelper.KeepFormOnScreen(this);
-			App.Controls.DisplayHelper.ApplyTheme(this);
+			App.Controls.DisplayHelper.FadeIn(this);
 		}
 		
 		protected override void WndProc(ref System.Windows.Forms.Message m)
@@ -407,14 +407,14 @@ namespace ZenroDor.GarbetiaFrm
 			try{
 				App.Controls.WindowDpiHelper.ApplyScaleFactor(ref ScaleFactor, ref SFont, ref ScaleRatio, ref frmScale, ref newScale);
 				
-				GarbetiaTheme.HeaderHeight = App.Controls.DisplayHelper.ToPixels(22 * ScaleFactor);
+				GarbetiaTheme.HeaderHeight = App.Controls.DisplayHelper.RoundToInt(22 * ScaleFactor);
 				GarbetiaTheme.TextTop = MainFrm.SkinTitleBarTopPadding;
 				
 				URLFrmFontModify();
 				
 				this.Scale(new System.Drawing.SizeF(newScale,newScale));
 				if (DPIwidth > 0 && DPIheight > 0) {
-					this.Size = new System.Drawing.Size(App.Controls.DisplayHelper.ToPixels(DPIwidth * newScale),App.Controls.DisplayHelper.ToPixels(DPIheight * newScale));
+					this.Size = new System.Drawing.Size(App.Controls.DisplayHelper.RoundToInt(DPIwidth * newScale),App.Controls.DisplayHelper.RoundToInt(DPIheight * newScale));
 				}
 				
 				ModifyButtonPos();
@@ -451,7 +451,7 @@ namespace ZenroDor.GarbetiaFrm
             closeButton.Invalidate();
             try
             {
-                closeButton.Location = new System.Drawing.Point(this.Width - closeButton.Width - App.Controls.DisplayHelper.ToPixels(3 * ScaleFactor), GarbetiaTheme.HeaderHeight - closeButton.Height );
+                closeButton.Location = new System.Drawing.Point(this.Width - closeButton.Width - App.Controls.DisplayHelper.RoundToInt(3 * ScaleFactor), GarbetiaTheme.HeaderHeight - closeButton.Height );
             }
             catch
             {

@@ -30,7 +30,7 @@ namespace ZenroDor.GarbetiaFrm
                 WindowDpiHelper.ApplyScaleFactor(ref this.scaleper, ref this.Form_14_Default, ref this.beforeLeft, ref this.beforeRight, ref this.resizefontsize);
                 // The header is 22 points at 96 DPI, scaled by DPI over 96. For example, at 1.5 it
                 // becomes 33 points before conversion to pixels.
-                GarbetiaTheme.HeaderHeight = DisplayHelper.MakePointSizeToPixel(22f * this.scaleper);
+                GarbetiaTheme.HeaderHeight = DisplayHelper.RoundToInt(22f * this.scaleper);
                 GarbetiaTheme.TextTop = MainFrm.SkinTitleBarTopPadding;
                 UpdateUIFont();
                 // resizefontsize is filled by ApplyScaleFactor just above, so this scale must come
@@ -41,7 +41,7 @@ namespace ZenroDor.GarbetiaFrm
                 if (this.resizewidth > 0)
                 {
                     if (this.resizeheght > 0)
-                        this.Size = new Size(DisplayHelper.MakePointSizeToPixel(this.resizewidth * this.resizefontsize), DisplayHelper.MakePointSizeToPixel(this.resizeheght * this.resizefontsize));
+                        this.Size = new Size(DisplayHelper.RoundToInt(this.resizewidth * this.resizefontsize), DisplayHelper.RoundToInt(this.resizeheght * this.resizefontsize));
                 }
                 mVisibleChangeFont();
             }
@@ -76,7 +76,7 @@ namespace ZenroDor.GarbetiaFrm
                 this.GarbetiaTheme.GradientEnd = this.Frm.SkinColorBack;
                 this.GarbetiaTheme.BorderColor = this.Frm.SkinColorBorder;
                 this.GarbetiaTheme.TextColor = this.Frm.SkinColorFont;
-                this.closebutton.HoverColor = DisplayHelper.DarkenColor(this.Frm.SkinColorBack);
+                this.closebutton.HoverColor = DisplayHelper.GetHoverColor(this.Frm.SkinColorBack);
                 this.closebutton.NormalColor = this.Frm.SkinColorBack;
                 this.closebutton.GradientBottomColor = this.Frm.SkinColorBack;
                 this.closebutton.HighlightColor = this.Frm.SkinColorBack;
@@ -137,7 +137,7 @@ namespace ZenroDor.GarbetiaFrm
                     this.GarbetiaTheme.GradientEnd = NewBackColor;
                     this.GarbetiaTheme.BorderColor = NewBorderColor;
                     this.GarbetiaTheme.TextColor = NewFontColor;
-                    this.closebutton.HoverColor = DisplayHelper.DarkenColor(NewBackColor);
+                    this.closebutton.HoverColor = DisplayHelper.GetHoverColor(NewBackColor);
                     this.closebutton.NormalColor = NewBackColor;
                     this.closebutton.GradientBottomColor = NewBackColor;
                     this.closebutton.HighlightColor = NewBackColor;
@@ -280,7 +280,7 @@ namespace ZenroDor.GarbetiaFrm
             }
             // Centring on the owner can push the dialog partly off screen.
             WindowDpiHelper.KeepFormOnScreen(this);
-            DisplayHelper.FixFontFormActivated(this);
+            DisplayHelper.FadeIn(this);
         }
 
         protected override void WndProc(ref Message m)
@@ -362,7 +362,7 @@ namespace ZenroDor.GarbetiaFrm
             {
                 // The close button is right-aligned with a 3-point scaled margin and its bottom
                 // sits on the header's bottom edge.
-                this.closebutton.Location = new System.Drawing.Point(this.Width - closebutton.Width - DisplayHelper.MakePointSizeToPixel(3f * this.scaleper), this.GarbetiaTheme.HeaderHeight - closebutton.Height);
+                this.closebutton.Location = new System.Drawing.Point(this.Width - closebutton.Width - DisplayHelper.RoundToInt(3f * this.scaleper), this.GarbetiaTheme.HeaderHeight - closebutton.Height);
             }
             catch { this.closebutton.Location = new System.Drawing.Point(this.Width - closebutton.Width - 3, this.GarbetiaTheme.HeaderHeight - closebutton.Height); }
         }

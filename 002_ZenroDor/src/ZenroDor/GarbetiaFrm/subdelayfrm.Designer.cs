@@ -126,7 +126,7 @@ namespace ZenroDor.GarbetiaFrm
 				GarbetiaTheme.BorderColor           = Frm.SkinColorBorder;
 				GarbetiaTheme.TextColor             = Frm.SkinColorFont;
 				
-				closeButton.HoverColor           = DisplayHelper.BrightnessChange(Frm.SkinColorBack);
+				closeButton.HoverColor           = DisplayHelper.GetHoverColor(Frm.SkinColorBack);
 				closeButton.NormalColor          = Frm.SkinColorBack;
 				closeButton.GradientBottomColor  = Frm.SkinColorBack;
 				closeButton.HighlightColor       = Frm.SkinColorBack;
@@ -136,7 +136,8 @@ namespace ZenroDor.GarbetiaFrm
 			}
 			
 			filelabel.Text                   = Frm.subNAME;
-			subdelaynumericUpDown.Value      = System.Convert.ToDecimal(Frm.subdelayv) * decimal.MinusOne;
+			// A new row has no delay stored yet: an empty value opens as 0 instead of throwing.
+			subdelaynumericUpDown.Value      = System.Convert.ToDecimal(Frm.subdelayv == "" ? "0" : Frm.subdelayv) * decimal.MinusOne;
 			
 			pclassPathCheck();
 			int n = -1;
@@ -266,7 +267,7 @@ namespace ZenroDor.GarbetiaFrm
                     GarbetiaTheme.BorderColor = fff;
                     GarbetiaTheme.TextColor = mmm;
 
-                    closeButton.HoverColor = DisplayHelper.BrightnessChange(ccc);
+                    closeButton.HoverColor = DisplayHelper.GetHoverColor(ccc);
                     closeButton.NormalColor = ccc;
                     closeButton.GradientBottomColor = ccc;
                     closeButton.HighlightColor = ccc;
@@ -336,7 +337,7 @@ namespace ZenroDor.GarbetiaFrm
 				this.Location = new Point(Owner.Left, Owner.Top);
 			}
 			WindowDpiHelper.KeepFormOnScreen(this);
-			DisplayHelper.ResolutionChecker(this);
+			DisplayHelper.FadeIn(this);
 		}
 
 		private void Form5_ResizeBegin(object sender, EventArgs e)
@@ -382,14 +383,14 @@ namespace ZenroDor.GarbetiaFrm
 			try
 			{
 				WindowDpiHelper.ApplyScaleFactor(ref scaleRatio, ref origFont, ref previousDpi, ref currentDpi, ref dpiScale);
-				GarbetiaTheme.HeaderHeight = DisplayHelper.ToInt(22f * scaleRatio);
+				GarbetiaTheme.HeaderHeight = DisplayHelper.RoundToInt(22f * scaleRatio);
 				GarbetiaTheme.TextTop = MainFrm.SkinTitleBarTopPadding;
 				Uiset();
 				this.Scale(new System.Drawing.SizeF(dpiScale, dpiScale));
 				if (savedWidth > 0)
 				{
 					if (savedHeight > 0)
-						this.Size = new System.Drawing.Size(DisplayHelper.ToInt(savedWidth * dpiScale), DisplayHelper.ToInt(savedHeight * dpiScale));
+						this.Size = new System.Drawing.Size(DisplayHelper.RoundToInt(savedWidth * dpiScale), DisplayHelper.RoundToInt(savedHeight * dpiScale));
 				}
 				ScalingItem();
 			}
@@ -417,7 +418,7 @@ namespace ZenroDor.GarbetiaFrm
 			closeButton.Invalidate();
 			try
 			{
-				closeButton.Location = new Point(this.Width - closeButton.Width - DisplayHelper.ToInt(3f * scaleRatio), GarbetiaTheme.HeaderHeight - closeButton.Height);
+				closeButton.Location = new Point(this.Width - closeButton.Width - DisplayHelper.RoundToInt(3f * scaleRatio), GarbetiaTheme.HeaderHeight - closeButton.Height);
 			}
 			catch
 			{

@@ -6,9 +6,9 @@ using System.Security.Principal;
 using System.Globalization;
 using ZenroDor.GarbetiaComp;
 
-namespace ZenroDor.GarbetiaUtil
+namespace App.Controls
 {
-    class GarbetiaFunction
+    partial class DisplayHelper
     {
         public const Int32 WS_BORDER    = 0x00800000;
         public const Int32 WS_CAPTION   = 0x00C00000;
@@ -94,8 +94,8 @@ namespace ZenroDor.GarbetiaUtil
             lv.Columns[lv.Columns.Count - 1].Width += sum;
         }
 
-        /*********** MoveListViewItem ************/
-        public void MoveListViewItem(ref GarbetiaListView listviewv, bool isup)
+        /*********** OrderUpDown ************/
+        public void OrderUpDown(ref EncodeListView listviewv, bool isup)
         {
             string swaptext;
             int selectedindex;
@@ -151,21 +151,24 @@ namespace ZenroDor.GarbetiaUtil
                 listviewv.Focus();
             }
         }
-        /*********** end MoveListViewItem ************/
+        /*********** end OrderUpDown ************/
 
-        internal static class NativeMethods
+        internal static partial class NativeMethods
         {
             
             #region DLL
 
             [System.Runtime.InteropServices.DllImport("kernel32.dll")]
-            private static extern IntPtr OpenThread(ThreadAccess dwDesiredAccess, bool bInheritHandle, uint dwThreadId);
+            private static extern IntPtr OpenProcess(Int32 dwDesiredAccess, bool bInheritHandle, Int32 dwProcessId);
 
             [System.Runtime.InteropServices.DllImport("kernel32.dll")]
-            private static extern UInt32 SuspendThread(IntPtr hThread);
+            private static extern bool CloseHandle(IntPtr hObject);
 
-            [System.Runtime.InteropServices.DllImport("kernel32.dll")]
-            private static extern int ResumeThread(IntPtr hThread);
+            [System.Runtime.InteropServices.DllImport("ntdll.dll")]
+            private static extern Int32 NtSuspendProcess(IntPtr hProcess);
+
+            [System.Runtime.InteropServices.DllImport("ntdll.dll")]
+            private static extern Int32 NtResumeProcess(IntPtr hProcess);
  
             [System.Runtime.InteropServices.DllImport("uxtheme.dll", ExactSpelling = true, CharSet = CharSet.Unicode)]
             public extern static Int32 SetWindowTheme(IntPtr hWnd, String pszSubAppName, String pszSubIdList);
@@ -188,52 +191,35 @@ namespace ZenroDor.GarbetiaUtil
             
             #endregion
 
+            private const Int32 PROCESS_SUSPEND_RESUME = 0x0800;
+
             /// <summary>
-            /// Suspends every thread of the process; Process.GetProcessById throws for an unknown
-            /// PID. A thread that cannot be opened stops the loop, leaving later threads running.
+            /// Suspends the whole process through its handle (Mono lists no thread ids, so the
+            /// threads are not walked one by one). An unknown PID gives no handle and does nothing.
             /// </summary>
             public static void SuspendProcess(int PID)
             {
-                var proc = Process.GetProcessById(PID);
+                IntPtr hProcess = OpenProcess(PROCESS_SUSPEND_RESUME, false, PID);
 
-                if (proc.ProcessName == string.Empty)
+                if (hProcess == IntPtr.Zero)
                     return;
 
-                foreach (ProcessThread pT in proc.Threads)
-                {
-                    // Thread handles from OpenThread are never closed here.
-                    IntPtr pOpenThread = OpenThread(ThreadAccess.SUSPEND_RESUME, false, (uint)pT.Id);
-
-                    if (pOpenThread == IntPtr.Zero)
-                    {
-                        break;
-                    }
-
-                    SuspendThread(pOpenThread);
-                }
+                NtSuspendProcess(hProcess);
+                CloseHandle(hProcess);
             }
 
             /// <summary>
-            /// Resumes threads one step each; ResumeThread decrements a suspend count, so each
-            /// resume must match an earlier suspend.
+            /// Lets the process run again after SuspendProcess.
             /// </summary>
             public static void ResumeProcess(int PID)
             {
-                var proc = Process.GetProcessById(PID);
+                IntPtr hProcess = OpenProcess(PROCESS_SUSPEND_RESUME, false, PID);
 
-                if (proc.ProcessName == string.Empty)
+                if (hProcess == IntPtr.Zero)
                     return;
 
-                foreach (ProcessThread pT in proc.Threads)
-                {
-                    IntPtr pOpenThread = OpenThread(ThreadAccess.SUSPEND_RESUME, false, (uint)pT.Id);
-
-                    if (pOpenThread == IntPtr.Zero)
-                    {
-                        break;
-                    }
-                    ResumeThread(pOpenThread);
-                }
+                NtResumeProcess(hProcess);
+                CloseHandle(hProcess);
             }
 
             [Flags]
@@ -255,7 +241,7 @@ namespace ZenroDor.GarbetiaUtil
         [ComImport]
         [Guid("EA1AFB91-9E28-4B86-90E9-9E9F8A5EEFAF")]
         [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
-        internal interface ITaskbarList
+        internal interface ITaskbarProgress
         {
             void HrInit();
             void AddTab(IntPtr hWnd);
@@ -264,7 +250,7 @@ namespace ZenroDor.GarbetiaUtil
             void SetActiveAlt(IntPtr hWnd);
             void MarkFullscreenWindow(IntPtr hWnd, bool fFullscreen);
             void SetProgressValue(IntPtr hWnd, ulong Completed, ulong Total);
-            void SetProgressState(IntPtr hWnd, TbpFlag Flags);
+            void SetProgressState(IntPtr hWnd, TaskbarProgressState Flags);
             void RegisterTab(IntPtr hWndTab, IntPtr hWndMDI);
             void UnregisterTab(IntPtr hWndTab);
             void SetTabOrder(IntPtr hWndTab, IntPtr hwndInsertBefore);
@@ -280,7 +266,7 @@ namespace ZenroDor.GarbetiaUtil
 
 
         [Flags]
-        public enum TbpFlag : uint
+        public enum TaskbarProgressState : uint
         {
             NoProgress = 0x00000,
             Indeterminate = 0x1,

@@ -1,4 +1,5 @@
 using System;
+using App.Controls;
 
 namespace ZenroDor.GarbetiaUtil
 {
@@ -159,7 +160,7 @@ namespace ZenroDor.GarbetiaUtil
                 SARSizeHeightV = SARV.Substring(SARV.IndexOf('x') + 1);
             }
             // The rest needs both a scale filter and a known source size.
-            if ((GarbetiaString.filter_search_text("scale", str)) && (SARSizeWidthV != "") && (SARSizeHeightV != ""))
+            if ((CommandLine.HasFilter("scale", str)) && (SARSizeWidthV != "") && (SARSizeHeightV != ""))
             {
                 ScaleSizeWidthV = GarbetiaFilter.filteropen("scale", "vf", 0, str);
                 ScaleSizeHeightV = GarbetiaFilter.filteropen("scale", "vf", 1, str);
@@ -197,13 +198,13 @@ namespace ZenroDor.GarbetiaUtil
 
                 string shanamode = "";
                 string shanamodev = "";
-                if (GarbetiaString.filter_search_text("shanapad", str) == true)
+                if (CommandLine.HasFilter("shanapad", str) == true)
                 {
                     // Index -1 reads the whole value of the marker, such as "DAR", "SAR" or "4:3".
                     shanamodev = GarbetiaFilter.filteropen("shanapad", "vf", -1, str);
                     shanamode = "shanapad";
                 }
-                else if (GarbetiaString.filter_search_text("shanacrop", str) == true)
+                else if (CommandLine.HasFilter("shanacrop", str) == true)
                 {
                     shanamodev = GarbetiaFilter.filteropen("shanacrop", "vf", -1, str);
                     shanamode = "shanacrop";
@@ -253,7 +254,7 @@ namespace ZenroDor.GarbetiaUtil
                     // A transpose before scale turns the picture, so the target aspect is flipped
                     // to match.
                     string beforcommnad = str.Substring(0, str.IndexOf("scale"));
-                    if (GarbetiaString.filter_search_text("transpose", beforcommnad) == true)
+                    if (CommandLine.HasFilter("transpose", beforcommnad) == true)
                     {
                         string tmpstr = ChangePadSizeWidthV;
                         ChangePadSizeWidthV = ChangePadSizeHeightV;

@@ -1,13 +1,13 @@
 using System;
 
-namespace ZenroDor.GarbetiaUtil
+namespace App.Controls
 {
     /// <summary>
     /// Helpers for time conversion and for searching filter option text.
     /// </summary>
-    class GarbetiaString
+    static partial class CommandLine
     {
-        public static string TimeToHMS(int time)
+        public static string ConvertStoMS(int time)
         {
             // Converts whole seconds to zero-padded "HH:MM:SS"; for example, 3725 gives
             // "01:02:05". Hours of 100 or more print with more digits.
@@ -24,7 +24,7 @@ namespace ZenroDor.GarbetiaUtil
         /// Reads "H:M:S" parts in order, so "1:02:03.5" gives 3723.5 seconds. Every part after the
         /// second counts as plain seconds.
         /// </summary>
-        public static float HMSToTime(string hmsstr)
+        public static float ConvertMStoS(string hmsstr)
         {
             string[] hms = hmsstr.Split(new Char[] { ':' });
             int k = 0;
@@ -48,7 +48,7 @@ namespace ZenroDor.GarbetiaUtil
             }
             return rtime;
         }
-        public static bool afvf_search_text(string afvfstr, string textbox)
+        public static bool HasOption(string afvfstr, string textbox)
         {
             if (afvfstr != null)
             {
@@ -98,7 +98,7 @@ namespace ZenroDor.GarbetiaUtil
         /// starts with parameter followed by "=", a space, a quote, or nothing. This keeps "scale"
         /// from matching a longer name that starts with "scale".
         /// </summary>
-        public static bool filter_search_text(string parameter, string textstr)
+        public static bool HasFilter(string parameter, string textstr)
         {
             if (parameter != null)
             {

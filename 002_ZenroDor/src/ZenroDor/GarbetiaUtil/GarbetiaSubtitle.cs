@@ -3,12 +3,12 @@ using System.Text;
 using System.Drawing;
 
 
-namespace ZenroDor.GarbetiaUtil
+namespace App.Controls
 {
     /// <summary>
     /// Converts SAMI subtitle files to ASS.
     /// </summary>
-    class GarbetiaSubtitle
+    partial class SubtitleConverter
     {
         /// <summary>
         /// Adds milliseconds to hmstime as "H:MM:SS.cc"; for example, 3723450 gives "1:02:03.45".
@@ -17,10 +17,10 @@ namespace ZenroDor.GarbetiaUtil
         /// </summary>
         private void hmsconvert(string time,ref string hmstime)
         {
-            if (GarbetiaFunction.IsNumeric(time) == false)
+            if (DisplayHelper.IsNumeric(time) == false)
             {
                 time = System.Text.RegularExpressions.Regex.Replace(time, @"\D", "");
-                if (GarbetiaFunction.IsNumeric(time) == false) return;
+                if (DisplayHelper.IsNumeric(time) == false) return;
             }
             float flat = (Convert.ToSingle(time) / 1000);
             string[] stuff = Convert.ToString(flat).Split(new Char[] { '.' });
@@ -203,16 +203,12 @@ namespace ZenroDor.GarbetiaUtil
             outstr = str.Trim();
         }
         /// <summary>
-        /// Reads a SAMI file and returns the full ASS text. A non-empty stylemode replaces the
+        /// The ASS text up to the [Events] Format line. A non-empty stylemode replaces the
         /// default Format and Style lines.
         /// </summary>
-        public string smitoass(string smifilepath,string stylemode)
+        private string AssHeader(string stylemode)
         {
-            bool foundp = false;
-            string str = "";
-            string timestr1 = "";
-            string timestr2 = "";
-            string assdiagback = "[Script Info]" + System.Environment.NewLine + "; GarbetiaSubtitle v1.2, Jane Doe" + System.Environment.NewLine + "; Homepage: http://subtitles.example" + System.Environment.NewLine + ";" + System.Environment.NewLine + "ScriptType: v4.00+" + System.Environment.NewLine + "Collisions: Normal" + System.Environment.NewLine + "PlayResX: 384" + System.Environment.NewLine + "PlayResY: 288" + System.Environment.NewLine + "Timer: 100.0000" + System.Environment.NewLine + System.Environment.NewLine;
+            string assdiagback = "[Script Info]" + System.Environment.NewLine + "; GarbetiaSubtitle v1.2, Jane Doe" + System.Environment.NewLine + "; Homepage: http://subtitles.example" + System.Environment.NewLine + ";" + System.Environment.NewLine + "ScriptType: v4.00+" + System.Environment.NewLine + "Collisions: Normal" + System.Environment.NewLine + "PlayResX: 384" + System.Environment.NewLine + "PlayResY: 288" + System.Environment.NewLine + "Timer: 100.0000" + System.Environment.NewLine + (scaledBorder ? "ScaledBorderAndShadow: yes" + System.Environment.NewLine : "") + System.Environment.NewLine;
             string assstyle1 = "[V4+ Styles]" + System.Environment.NewLine;
             string assstyle2 = "Format: Name, Fontname, Fontsize, PrimaryColour, SecondaryColour, OutlineColour, BackColour, Bold, Italic, Underline, StrikeOut, ScaleX, ScaleY, Spacing, Angle, BorderStyle, Outline, Shadow, Alignment, MarginL, MarginR, MarginV, Encoding" + System.Environment.NewLine + "Style: Default,,22,&H00FFFFFF,&H0000FFFF,&H00000000,&H80000000,-1,0,0,0,100,100,0,0,1,1.5,2,2,10,10,20,1";
             if (stylemode != "")
@@ -221,10 +217,23 @@ namespace ZenroDor.GarbetiaUtil
             }
 
             string assstr = assdiagback + assstyle1 + assstyle2 + System.Environment.NewLine + System.Environment.NewLine + "[Events]" + System.Environment.NewLine + "Format: Layer, Start, End, Style, Actor, MarginL, MarginR, MarginV, Effect, Text" + System.Environment.NewLine;
+            return assstr;
+        }
+        /// <summary>
+        /// Reads a SAMI file and returns the full ASS text. A non-empty smiclass keeps only the
+        /// paragraphs of that class (as SubDelayFrm lists them, e.g. "KRCC").
+        /// </summary>
+        public string ConvertSmi(string smifilepath, string stylemode, string smiclass)
+        {
+            bool foundp = false;
+            string str = "";
+            string timestr1 = "";
+            string timestr2 = "";
+            string assstr = AssHeader(stylemode);
             bool crashstr = false;
             string[] crashstrv = new string[] { "" };
             int crashstrvi = 0;
-            using (System.IO.StreamReader sr = new System.IO.StreamReader(smifilepath, Encoding.Default))
+            using (System.IO.StreamReader sr = new System.IO.StreamReader(smifilepath, CommandLine.GetFileEncoding(smifilepath)))
             {
                 // When one line holds more than one <sync start=, it is split, and the loop takes
                 // the pieces one after another before reading the next line.
@@ -266,12 +275,22 @@ namespace ZenroDor.GarbetiaUtil
                             substr = substr.Replace("\"", "");
                             substr = substr.Replace("'", "");
                             substr = substr.Trim();
-                            if (GarbetiaFunction.IsNumeric(substr) == false)
+                            if (DisplayHelper.IsNumeric(substr) == false)
                             {
                                 substr = System.Text.RegularExpressions.Regex.Replace(substr, @"\D", "");
-                                if (GarbetiaFunction.IsNumeric(substr) == false) substr = "";
+                                if (DisplayHelper.IsNumeric(substr) == false) substr = "";
                             }
                             time = substr;
+                        }
+                    }
+                    // With a class given, a sync on the line of another class's paragraph is
+                    // ignored, so it neither ends the open cue nor starts one.
+                    if (smiclass != "" && time != "")
+                    {
+                        int pindex = str.IndexOf("<p class=", StringComparison.CurrentCultureIgnoreCase);
+                        if (pindex != -1 && str.Substring(pindex + 9).Split('>')[0].Replace("=", "").Trim() != smiclass)
+                        {
+                            time = "";
                         }
                     }
                     // A cue ends when the next sync time appears. A blank or &nbsp; text only
@@ -302,11 +321,12 @@ namespace ZenroDor.GarbetiaUtil
 
                     if (dindex1 != -1)
                     {
-                        foundp = true;
                         string substr2 = str;
                         string substr = substr2.Substring(dindex1 + diagstr1.Length);
                         int index2 = substr.IndexOf(">", StringComparison.CurrentCultureIgnoreCase);
-                        if (index2 != -1)
+                        // Text after a paragraph of another class is skipped up to the next <p.
+                        foundp = (smiclass == "") || (index2 != -1 && substr.Substring(0, index2).Replace("=", "").Trim() == smiclass);
+                        if (index2 != -1 && foundp == true)
                         {
                             substr = substr.Substring(index2 + 1);
                             timestr2 = timestr2 + substr.Trim();

@@ -1,0 +1,97 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using App.Controls;
+using ZenroDor.GarbetiaLang;
+
+namespace ZenroDor.GarbetiaFrm
+{
+    /// <summary>
+    /// Program name and version, the about text, and links to the web page and licence.
+    /// </summary>
+    public class AboutFrm : Form
+    {
+        private MainFrm Frm { get; set; }
+
+        private Label namelabel;
+        private TextBox alltextBox;
+        private Button infoButton;
+        private Button licenseButton;
+        private Button okbutton;
+
+        public AboutFrm(MainFrm frm)
+        {
+            Frm = frm;
+            InitializeComponent();
+        }
+
+        private void InitializeComponent()
+        {
+            namelabel = new Label();
+            namelabel.Text = Garbetia.aboutfrm_namelabel + " " + Application.ProductVersion;
+            namelabel.Location = new Point(10, 10);
+            namelabel.Size = new Size(380, 20);
+
+            alltextBox = new TextBox();
+            alltextBox.Text = Garbetia.aboutfrm_alltext;
+            alltextBox.Multiline = true;
+            alltextBox.ReadOnly = true;
+            alltextBox.ScrollBars = ScrollBars.Vertical;
+            alltextBox.Location = new Point(10, 35);
+            alltextBox.Size = new Size(380, 150);
+
+            infoButton = new Button();
+            infoButton.Text = Garbetia.aboutfrm_infoButton;
+            infoButton.Location = new Point(10, 195);
+            infoButton.Size = new Size(110, 26);
+            infoButton.Click += new EventHandler(infoButton_Click);
+
+            licenseButton = new Button();
+            licenseButton.Text = Garbetia.aboutfrm_licenseButton;
+            licenseButton.Location = new Point(125, 195);
+            licenseButton.Size = new Size(110, 26);
+            licenseButton.Click += new EventHandler(licenseButton_Click);
+
+            okbutton = new Button();
+            okbutton.Text = Garbetia.aboutfrm_okbutton;
+            okbutton.Location = new Point(305, 195);
+            okbutton.Size = new Size(85, 26);
+            okbutton.DialogResult = DialogResult.OK;
+
+            Text = Garbetia.about_GarbetiaTheme;
+            ClientSize = new Size(400, 230);
+            FormBorderStyle = FormBorderStyle.FixedDialog;
+            MaximizeBox = false;
+            MinimizeBox = false;
+            ShowInTaskbar = false;
+            StartPosition = FormStartPosition.CenterParent;
+            AcceptButton = okbutton;
+            CancelButton = okbutton;
+            if (MainFrm.setUIFont != null)
+            {
+                Font = MainFrm.setUIFont;
+            }
+            if (Frm.skinchange)
+            {
+                BackColor = Frm.SkinColorBack;
+                ForeColor = Frm.SkinColorFont;
+            }
+            else
+            {
+                BackColor = Frm.dkPMBackColor;
+                ForeColor = Frm.dkMainForeColor;
+            }
+            Controls.AddRange(new Control[] { namelabel, alltextBox, infoButton, licenseButton, okbutton });
+        }
+
+        private void infoButton_Click(object sender, EventArgs e)
+        {
+            DisplayHelper.OpenUrl("https://updates.example/");
+        }
+
+        private void licenseButton_Click(object sender, EventArgs e)
+        {
+            DisplayHelper.OpenUrl("https://updates.example/license/");
+        }
+    }
+}
