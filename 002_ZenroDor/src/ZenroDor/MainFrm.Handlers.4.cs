@@ -276,7 +276,7 @@ namespace ZenroDor
             List<GarbetiaRSSInfo> list = new List<GarbetiaRSSInfo>();
             try
             {
-                using (XmlReader reader = XmlReader.Create("https://updates.example/rss.xml"))
+                using (XmlReader reader = XmlReader.Create(rssURL))
                 {
                     SyndicationFeed feed = SyndicationFeed.Load(reader);
                     foreach (SyndicationItem item in feed.Items)

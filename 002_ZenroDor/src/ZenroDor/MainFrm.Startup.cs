@@ -58,6 +58,10 @@ namespace ZenroDor
 
             // The designer starts the window transparent; it is shown once laid out and themed.
             Opacity = 1;
+
+            // The news feed is read now and then every minute, off the UI thread.
+            backgroundWorker2.RunWorkerAsync();
+            timer1.Start();
         }
 
         private void MainFrm_Activated(object sender, EventArgs e)

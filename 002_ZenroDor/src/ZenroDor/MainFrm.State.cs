@@ -108,7 +108,7 @@ namespace ZenroDor
         public bool shutdownsign;
         private bool exit_confirm;
         private bool skipclosing;
-        private bool newverfinished;
+        public bool newverfinished;
         private bool outputPathChanged;
         public string FFARCH = "";
         private string BellFilePath = "";
@@ -128,7 +128,8 @@ namespace ZenroDor
         private string multiencmt = "";
         public string[] gpu_list = new string[16];
         public int gpu_list_index;
-        private string newverstr = "";
+        public string newverstr = "";
+        private string rssURL = "https://updates.example/rss.xml";
         private string ffmpegVersion = "";
         private string ffmpegparam = "";
         private string loadstringbuffer1 = "";

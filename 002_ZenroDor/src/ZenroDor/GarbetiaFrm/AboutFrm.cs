@@ -14,6 +14,7 @@ namespace ZenroDor.GarbetiaFrm
         private MainFrm Frm { get; set; }
 
         private Label namelabel;
+        private Label verlabel;
         private TextBox alltextBox;
         private Button infoButton;
         private Button licenseButton;
@@ -28,17 +29,27 @@ namespace ZenroDor.GarbetiaFrm
         private void InitializeComponent()
         {
             namelabel = new Label();
-            namelabel.Text = Garbetia.aboutfrm_namelabel + " " + Application.ProductVersion;
+            namelabel.Text = Garbetia.aboutfrm_namelabel;
             namelabel.Location = new Point(10, 10);
             namelabel.Size = new Size(380, 20);
+
+            // This version, then what the update check found: still checking, failed, or a
+            // different version.
+            verlabel = new Label();
+            verlabel.Text = Garbetia.about_nowver + " " + Application.ProductVersion + Environment.NewLine
+                + (!Frm.newverfinished ? Garbetia.about_newver_chk
+                : Frm.newverstr == "" ? Garbetia.about_newver_fail
+                : Frm.newverstr != Application.ProductVersion ? Garbetia.about_newver + " " + Frm.newverstr : "");
+            verlabel.Location = new Point(10, 32);
+            verlabel.Size = new Size(380, 36);
 
             alltextBox = new TextBox();
             alltextBox.Text = Garbetia.aboutfrm_alltext;
             alltextBox.Multiline = true;
             alltextBox.ReadOnly = true;
             alltextBox.ScrollBars = ScrollBars.Vertical;
-            alltextBox.Location = new Point(10, 35);
-            alltextBox.Size = new Size(380, 150);
+            alltextBox.Location = new Point(10, 72);
+            alltextBox.Size = new Size(380, 113);
 
             infoButton = new Button();
             infoButton.Text = Garbetia.aboutfrm_infoButton;
@@ -81,7 +92,7 @@ namespace ZenroDor.GarbetiaFrm
                 BackColor = Frm.dkPMBackColor;
                 ForeColor = Frm.dkMainForeColor;
             }
-            Controls.AddRange(new Control[] { namelabel, alltextBox, infoButton, licenseButton, okbutton });
+            Controls.AddRange(new Control[] { namelabel, verlabel, alltextBox, infoButton, licenseButton, okbutton });
         }
 
         private void infoButton_Click(object sender, EventArgs e)
