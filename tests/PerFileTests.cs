@@ -30,29 +30,30 @@ namespace Tests
             object[] a = { info.EncInfo, info.EncStat };
             form.GetType().GetMethod("BuildEncodeArguments", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, a);
             var e = info.EncInfo;
-            return e.inputparamV + e.startparamPRE + " -y -i \"" + form.GetType().Name + "\" " + e.filterparamV + e.filterparamA + e.endparam + " " + e.encparamV;
+            return e.inputparamV + e.startparamPRE + " -y -i \"" + form.GetType().Name + "\" " + e.assfileopen + e.logofileopen + e.subfileopen + e.filter_complex + e.filterparamV + e.filterparamA + e.endparam + " " + e.encparamV;
         }
 
-        /// <summary>Runs the menu handler; when its dialog T shows, act sets it and presses a button.</summary>
-        internal static void WithDialog<T>(ZenroDor.MainFrm form, string handler, Action<T> act) where T : Form
+        /// <summary>Runs the menu handler; each dialog T it shows in turn is set and closed by the next act.</summary>
+        internal static void WithDialog<T>(ZenroDor.MainFrm form, string handler, params Action<T>[] acts) where T : Form
         {
             Exception failure = null;
-            EventHandler idle = null;
-            idle = (s, e) =>
+            T last = null;
+            int n = 0;
+            EventHandler idle = (s, e) =>
             {
                 T dialog = Application.OpenForms.OfType<T>().FirstOrDefault();
-                if (dialog == null || !dialog.Visible)
+                if (dialog == null || dialog == last || !dialog.Visible)
                     return;
-                Application.Idle -= idle;
-                try { act(dialog); } catch (Exception ex) { failure = ex; }
+                last = dialog;
+                try { acts[n++](dialog); } catch (Exception ex) { failure = failure ?? ex; }
                 if (dialog.Visible)
                     dialog.Close();
             };
             Application.Idle += idle;
             Media.Call(form, handler, form, EventArgs.Empty);
             Application.Idle -= idle;
-            if (failure != null)
-                throw new Exception("dialog step failed", failure);
+            if (failure != null || n != acts.Length)
+                throw new Exception("dialog steps: " + n, failure);
         }
 
         static string Settings => Path.Combine(Application.StartupPath, "settings", "shanaapp.xml");
@@ -101,20 +102,39 @@ namespace Tests
         }
 
         [Fact]
-        public void SubtitleDelayOpensOnARowWithoutSubtitlesAndShiftsTheSubtitle()
+        public void SubtitleDelayLanguageAndChoiceReachTheArguments()
         {
-            ListViewItem row = null;
+            File.WriteAllText(Path.Combine(Media.Folder, "in.srt"), "1\n00:00:00,500 --> 00:00:01,500\nInside\n");
+            string video = Media.Make("subs.mkv", "-f lavfi -i testsrc=size=320x240:rate=25 -i " + Path.Combine(Media.Folder, "in.srt") + " -t 2 -c:v libx264 -pix_fmt yuv420p -c:s ass");
+            File.WriteAllText(Path.ChangeExtension(video, ".smi"), "<SAMI><BODY>\n<SYNC Start=500><P Class=KRCC>Korean\n<SYNC Start=500><P Class=ENCC>English\n</BODY></SAMI>\n");
+            ListViewItem plain = null, subs = null;
+            string smiArgs = null, streamArgs = null, ass = null;
             MainWindowTests.RunProgram(form =>
             {
-                row = AddRow(form, TwoAudio);
-                row.SubItems[18].Text = "";
-                WithDialog<SubDelayFrm>(form, "subdelayToolStripMenuItem_Click", f =>
+                plain = AddRow(form, TwoAudio);
+                plain.SubItems[18].Text = "";
+                subs = AddRow(form, video);
+                TextBox filter = Media.Field<TextBox>(form, "manualFilterBox");
+                filter.Text = " -vf \"shanasubtitle=1\"";
+                WithDialog<SubDelayFrm>(form, "subdelayToolStripMenuItem_Click", f => Click(f, "OKButton_Click"), f =>
                 {
-                    Media.Field<NumericUpDown>(f, "subdelaynumericUpDown").Value = 1.5m;
+                    Media.Field<NumericUpDown>(f, "subdelaynumericUpDown").Value = 0.5m;
+                    Media.Field<ComboBox>(f, "PCLASScomboBox").Text = "ENCC";
                     Click(f, "OKButton_Click");
                 });
+                smiArgs = Args(form, subs.Index);
+                ass = File.ReadAllText(Path.Combine(Application.StartupPath, "settings", "encoding" + subs.SubItems[6].Text + ".ass"));
+                plain.Selected = false;
+                Media.Call(form, "listviewcontextMenuStrip_Opening", form, new System.ComponentModel.CancelEventArgs());
+                Media.Field<ToolStripMenuItem>(form, "SubtitleSelToolStripMenuItem").DropDownItems.Cast<ToolStripItem>().Single(i => i.Text.StartsWith("0:1: Subtitle")).PerformClick();
+                streamArgs = Args(form, subs.Index);
+                filter.Text = "";
             });
-            Assert.Equal("-1.5", row.SubItems[18].Text);
+            Assert.Equal(new[] { "0", "-0.5", "ENCC", "0:1" }, new[] { plain.SubItems[18].Text, subs.SubItems[18].Text, subs.SubItems[34].Text, subs.SubItems[17].Text });
+            Assert.Contains(".ass':fontname='':subdelay=-0.5\"", smiArgs);
+            Assert.Contains(",English", ass);
+            Assert.DoesNotContain("Korean", ass);
+            Assert.Contains(" -vf \"subtitles=filename='" + video + "':si=0:subdelay=-0.5\"", streamArgs);
         }
 
         [Fact]

@@ -144,6 +144,15 @@ namespace ZenroDor
             subdelayToolStripMenuItem.Enabled = editable;
             StreamSelectionToolStripMenuItem.Enabled = editable;
             AudioDelayToolStripMenuItem.Enabled = editable;
+            // The subtitle menu lists "none", the subtitle files beside the source and the
+            // row's subtitle streams (column 16).
+            SubtitleSelToolStripMenuItem.Enabled = editable;
+            if (selected)
+            {
+                int index = fileListView.SelectedIndices[0];
+                subMenu(index, SubtitleSelToolStripMenuItem);
+                subMenuItem_Event(index, fileListView.Items[index].SubItems[16].Text, SubtitleSelToolStripMenuItem);
+            }
         }
         #endregion
 

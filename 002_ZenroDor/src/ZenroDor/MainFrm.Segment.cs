@@ -1,11 +1,13 @@
 ﻿namespace ZenroDor
 {
 	using System;
+	using System.IO;
+	using App.Controls;
 	using System.Windows.Forms;
 	using ZenroDor.GarbetiaLang;
 
-	// Row removal and the segment editor's hand-over, moved here from MainFrm.5.cs (another
-	// build, left out of the compile) for the live handlers that call them.
+	// Row removal, the segment editor's hand-over and the subtitle menu, moved here from
+	// MainFrm.5.cs (another build, left out of the compile) for the live handlers that call them.
 	public partial class MainFrm : Form
 	{
 		// The segment window's size, kept from one opening to the next.
@@ -112,6 +114,252 @@
 			// Total time is recalculated even when no row was selected, since cuts may have
 			// changed durations.
 			this.NItemsCount();
+		}
+
+		/// <summary>
+		/// The menu is rebuilt from scratch on each call. Item 0 is always the "none" entry and
+		/// starts checked; a file type is offered only when a sidecar file with that extension
+		/// exists next to the source.
+		/// </summary>
+		private void subMenu(int selectedindex, ToolStripMenuItem itemMenu)
+		{
+			itemMenu.DropDownItems.Clear();
+			itemMenu.DropDownItems.Add(Garbetia.main_none);
+			itemMenu.DropDownItems[itemMenu.DropDownItems.Count - 1].Click += this.subType_Click;
+			((ToolStripMenuItem)itemMenu.DropDownItems[0]).Checked = true;
+			// Column 2 holds the source path and column 17 the current subtitle selection. An
+			// empty path leaves only the "none" entry.
+			string sourcePath = this.fileListView.Items[selectedindex].SubItems[2].Text;
+			string selectedSub = this.fileListView.Items[selectedindex].SubItems[17].Text;
+			if (sourcePath != "")
+			{
+				if (File.Exists(DisplayHelper.GetOutputString(sourcePath) + ".smi"))
+				{
+					itemMenu.DropDownItems.Add("SMI");
+					itemMenu.DropDownItems[itemMenu.DropDownItems.Count - 1].Click += this.subType_Click;
+					if (selectedSub == "SMI")
+					{
+						((ToolStripMenuItem)itemMenu.DropDownItems[0]).Checked = false;
+						((ToolStripMenuItem)itemMenu.DropDownItems[itemMenu.DropDownItems.Count - 1]).Checked = true;
+					}
+				}
+				if (File.Exists(DisplayHelper.GetOutputString(sourcePath) + ".srt"))
+				{
+					itemMenu.DropDownItems.Add("SRT");
+					itemMenu.DropDownItems[itemMenu.DropDownItems.Count - 1].Click += this.subType_Click;
+					if (selectedSub == "SRT")
+					{
+						((ToolStripMenuItem)itemMenu.DropDownItems[0]).Checked = false;
+						((ToolStripMenuItem)itemMenu.DropDownItems[itemMenu.DropDownItems.Count - 1]).Checked = true;
+					}
+				}
+				// A .sub file alone is listed as SUB, while a .sub with a matching .idx is listed
+				// as IDX. The two conditions exclude each other, so at most one of them appears.
+				if (File.Exists(DisplayHelper.GetOutputString(sourcePath) + ".sub") && !File.Exists(DisplayHelper.GetOutputString(sourcePath) + ".idx"))
+				{
+					itemMenu.DropDownItems.Add("SUB");
+					itemMenu.DropDownItems[itemMenu.DropDownItems.Count - 1].Click += this.subType_Click;
+					if (selectedSub == "SUB")
+					{
+						((ToolStripMenuItem)itemMenu.DropDownItems[0]).Checked = false;
+						((ToolStripMenuItem)itemMenu.DropDownItems[itemMenu.DropDownItems.Count - 1]).Checked = true;
+					}
+				}
+				if (File.Exists(DisplayHelper.GetOutputString(sourcePath) + ".sub") && File.Exists(DisplayHelper.GetOutputString(sourcePath) + ".idx"))
+				{
+					itemMenu.DropDownItems.Add("IDX");
+					itemMenu.DropDownItems[itemMenu.DropDownItems.Count - 1].Click += this.subType_Click;
+					if (selectedSub == "IDX")
+					{
+						((ToolStripMenuItem)itemMenu.DropDownItems[0]).Checked = false;
+						((ToolStripMenuItem)itemMenu.DropDownItems[itemMenu.DropDownItems.Count - 1]).Checked = true;
+					}
+				}
+				if (File.Exists(DisplayHelper.GetOutputString(sourcePath) + ".sup"))
+				{
+					itemMenu.DropDownItems.Add("SUP");
+					itemMenu.DropDownItems[itemMenu.DropDownItems.Count - 1].Click += this.subType_Click;
+					if (selectedSub == "SUP")
+					{
+						((ToolStripMenuItem)itemMenu.DropDownItems[0]).Checked = false;
+						((ToolStripMenuItem)itemMenu.DropDownItems[itemMenu.DropDownItems.Count - 1]).Checked = true;
+					}
+				}
+				if (File.Exists(DisplayHelper.GetOutputString(sourcePath) + ".ass"))
+				{
+					itemMenu.DropDownItems.Add("ASS");
+					itemMenu.DropDownItems[itemMenu.DropDownItems.Count - 1].Click += this.subType_Click;
+					if (selectedSub == "ASS")
+					{
+						((ToolStripMenuItem)itemMenu.DropDownItems[0]).Checked = false;
+						((ToolStripMenuItem)itemMenu.DropDownItems[itemMenu.DropDownItems.Count - 1]).Checked = true;
+					}
+				}
+				if (File.Exists(DisplayHelper.GetOutputString(sourcePath) + ".ssa"))
+				{
+					itemMenu.DropDownItems.Add("SSA");
+					itemMenu.DropDownItems[itemMenu.DropDownItems.Count - 1].Click += this.subType_Click;
+					if (selectedSub == "SSA")
+					{
+						((ToolStripMenuItem)itemMenu.DropDownItems[0]).Checked = false;
+						((ToolStripMenuItem)itemMenu.DropDownItems[itemMenu.DropDownItems.Count - 1]).Checked = true;
+					}
+				}
+			}
+		}
+
+		private void subMenuItem_Event(int selectedindex, string subItem, ToolStripMenuItem itemMenu)
+		{
+			if (subItem != "")
+			{
+				int index = 0;
+				string header = "";
+				string selectedStream = this.fileListView.Items[selectedindex].SubItems[17].Text;
+				// subItem is '|'-separated. The first entry is a header and is never added as a
+				// menu item; each later entry becomes one item.
+				foreach (string entry in subItem.Split(new string[]
+				{
+					"|"
+				}, StringSplitOptions.None))
+				{
+					if (index == 0)
+					{
+						header = entry;
+					}
+					else
+					{
+						itemMenu.DropDownItems.Add(entry.Replace(Environment.NewLine, ""));
+						itemMenu.DropDownItems[itemMenu.DropDownItems.Count - 1].Click += this.videoType_Click;
+						// Entries shorter than the header are still added to the menu but are
+						// never marked as the selected stream.
+						if (entry.Length >= header.Length)
+						{
+							string streamId = "";
+							int partIndex = 0;
+							foreach (string part in entry.Split(new string[]
+							{
+								":"
+							}, StringSplitOptions.None))
+							{
+								if (partIndex == 0)
+								{
+									streamId = part;
+								}
+								else
+								{
+									// Only the first two ':'-fields make up the stream id,
+									// matching the parsing in videoType_Click.
+									if (partIndex != 1)
+									{
+										break;
+									}
+									streamId = streamId + ":" + part;
+								}
+								partIndex++;
+							}
+							if (streamId != "")
+							{
+								if (streamId.IndexOf('(') > -1)
+								{
+									streamId = streamId.Substring(0, streamId.IndexOf('('));
+								}
+								if (streamId.IndexOf('[') > -1)
+								{
+									streamId = streamId.Substring(0, streamId.IndexOf('['));
+								}
+							}
+							// Column 17 holds the selected subtitle, either a stream id or a file
+							// type name. When it matches, the check moves from the first item to
+							// this one.
+							if (selectedStream == streamId)
+							{
+								((ToolStripMenuItem)itemMenu.DropDownItems[0]).Checked = false;
+								((ToolStripMenuItem)itemMenu.DropDownItems[itemMenu.DropDownItems.Count - 1]).Checked = true;
+							}
+						}
+					}
+					index++;
+				}
+			}
+		}
+
+		private void subType_Click(object sender, EventArgs e)
+		{
+			ToolStripMenuItem menuItem = (ToolStripMenuItem)sender;
+			if (this.fileListView.SelectedIndices.Count != 0)
+			{
+				this.fileListView.Items[this.fileListView.SelectedIndices[0]].SubItems[17].Text = menuItem.Text;
+				this.preset_render();
+			}
+		}
+
+		private void videoType_Click(object sender, EventArgs e)
+		{
+			ToolStripMenuItem menuItem = (ToolStripMenuItem)sender;
+			string streamId = "";
+			string streamType = "";
+			int partIndex = 0;
+			if (menuItem.Text != "")
+			{
+				// Menu text is read as "input:stream:type:..."; the first two fields form the
+				// stream id, the third is the type, and anything after it is ignored.
+				foreach (string part in menuItem.Text.Split(new string[]
+				{
+					":"
+				}, StringSplitOptions.None))
+				{
+					if (partIndex == 0)
+					{
+						streamId = part;
+					}
+					else if (partIndex == 1)
+					{
+						streamId = streamId + ":" + part;
+					}
+					else if (partIndex == 2)
+					{
+						streamType = part.Trim();
+					}
+					else
+					{
+						break;
+					}
+					partIndex++;
+				}
+			}
+			if (streamId != "")
+			{
+				// Any "(" or "[" suffix is cut from the id, so "0:2(eng)" and "0:2[0x1f]" both
+				// become "0:2". The same rule is used when the menu is built, so the ids compare
+				// equal.
+				if (streamId.IndexOf('(') > -1)
+				{
+					streamId = streamId.Substring(0, streamId.IndexOf('('));
+				}
+				if (streamId.IndexOf('[') > -1)
+				{
+					streamId = streamId.Substring(0, streamId.IndexOf('['));
+				}
+			}
+			if (streamId == "" && streamType == "")
+			{
+				return;
+			}
+			// A stream choice is written back to the row only when the third ':'-separated field
+			// of the menu text is exactly "Subtitle"; other stream types only refresh the info.
+			if (this.fileListView.SelectedIndices.Count != 0 && streamType == "Subtitle")
+			{
+				string streamInfo = this.fileListView.Items[this.fileListView.SelectedIndices[0]].SubItems[16].Text;
+				if (streamInfo != "")
+				{
+					// Only the part before the first '|' is replaced; the '|' and everything after
+					// it are kept. For example "0:2|rest" with streamId "0:3" becomes "0:3|rest".
+					int separator = streamInfo.IndexOf('|');
+					this.fileListView.Items[this.fileListView.SelectedIndices[0]].SubItems[16].Text = streamId + streamInfo.Substring(separator);
+					this.fileListView.Items[this.fileListView.SelectedIndices[0]].SubItems[17].Text = streamId;
+				}
+			}
+			this.preset_render();
 		}
 
 		/// <summary>
