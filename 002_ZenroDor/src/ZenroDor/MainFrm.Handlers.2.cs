@@ -14,7 +14,7 @@ namespace ZenroDor
     {
         /// <summary>
         /// Adds one row per file; each is probed and its row filled from the current settings.
-        /// Files the probe finds no stream in are added unchecked and marked failed.
+        /// Files the probe finds no stream in are added unchecked and marked as errors.
         /// </summary>
         private void AddFiles(string[] files)
         {
@@ -52,6 +52,7 @@ namespace ZenroDor
             {
             }
             RefreshLayoutAndTitle(null, null);
+            NItemsCount();
         }
 
         private void AddFileRow(string path)
@@ -111,7 +112,7 @@ namespace ZenroDor
             if (info.VideoStreams == "" && info.AudioStreams == "")
             {
                 item.Checked = false;
-                item.SubItems[1].Text = Garbetia.main_fail;
+                item.SubItems[1].Text = Garbetia.main_error;
                 item.BackColor = errorColor;
             }
             else
@@ -173,6 +174,7 @@ namespace ZenroDor
                 fileListView.Items.RemoveAt(i);
             }
             RefreshLayoutAndTitle(null, null);
+            NItemsCount();
         }
 
         private void arButton_Click(object sender, EventArgs e)
@@ -303,6 +305,8 @@ namespace ZenroDor
             {
                 e.NewValue = e.CurrentValue;
             }
+            // The checked count is read once the check has changed.
+            BeginInvoke((MethodInvoker)NItemsCount);
         }
         #endregion
 
@@ -400,7 +404,7 @@ namespace ZenroDor
             }
             try
             {
-                string viewer = Application.StartupPath + "\\tools\\BrabeVex.exe";
+                string viewer = Path.Combine(Application.StartupPath, "tools", "BrabeVex.exe");
                 Process process = new Process();
                 if (Environment.OSVersion.Platform == PlatformID.Win32NT)
                 {

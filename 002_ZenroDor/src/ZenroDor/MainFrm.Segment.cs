@@ -24,6 +24,7 @@
 				}
 				listViewItem.Remove();
 			}
+			this.NItemsCount();
 		}
 
 		private void segmentcuttoolStripButton_Click(object sender, EventArgs e)

@@ -117,6 +117,37 @@ namespace App.Controls
             base.OnMouseDown(e);
         }
 
+        // Mono's ListViewItem.Checked ignores a NewValue an ItemCheck handler puts back, so a
+        // refused change is undone once it is made.
+        private int refusedCheck = -1;
+        private bool undoingCheck;
+
+        protected override void OnItemCheck(ItemCheckEventArgs e)
+        {
+            if (undoingCheck)
+            {
+                return;
+            }
+            base.OnItemCheck(e);
+            refusedCheck = e.NewValue == e.CurrentValue ? e.Index : -1;
+        }
+
+        protected override void OnItemChecked(ItemCheckedEventArgs e)
+        {
+            if (undoingCheck)
+            {
+                return;
+            }
+            if (e.Item.Index == refusedCheck)
+            {
+                undoingCheck = true;
+                e.Item.Checked = !e.Item.Checked;
+                undoingCheck = false;
+                return;
+            }
+            base.OnItemChecked(e);
+        }
+
         protected override void OnItemDrag(ItemDragEventArgs e)
         {
             base.OnItemDrag(e);
