@@ -26,6 +26,7 @@
 				}
 				listViewItem.Remove();
 			}
+			this.NItemsCount();
 		}
 
 		private void segmentcuttoolStripButton_Click(object sender, EventArgs e)
