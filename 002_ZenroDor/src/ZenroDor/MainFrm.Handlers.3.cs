@@ -696,7 +696,7 @@ namespace ZenroDor
 
         private void UseKeyFrameNavigationToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            KeyFrameNavigationItem.Checked = !KeyFrameNavigationItem.Checked;
+            // The item checks itself (CheckOnClick); only the setting is written here.
             try { RapidNodeChanger("/AppSettings/UseKeyFrameNavigationToolStripMenuItem", Convert.ToString(KeyFrameNavigationItem.Checked)); } catch { }
         }
 
@@ -760,7 +760,8 @@ namespace ZenroDor
             ffplayFrm.incprob = output ? "" : item.SubItems[39].Text;
             ffplayFrm.ffplayargs0 = output ? "" : GetHardwareDecodeArgs(index, true, string.Empty, string.Empty, false, item.SubItems[20].Text);
             ffplayFrm.ffplayargs1 = " \"" + path + "\"";
-            ffplayFrm.ffplayargs2 = withFilters ? (AlwaysSaveOption.Checked ? manualFilterBox.Text : item.SubItems[7].Text) : "";
+            // The row's tone map placeholder is replaced as for encoding.
+            ffplayFrm.ffplayargs2 = withFilters ? ApplyTonemapFilter(AlwaysSaveOption.Checked ? manualFilterBox.Text : item.SubItems[7].Text, index, item.SubItems[41].Text) : "";
             ffplayFrm.ffplayargs3 = withFilters ? (AlwaysSaveOption.Checked ? manualAudioRateBox.Text : item.SubItems[8].Text) : "";
             string subtitle = " -sn";
             if (!output && item.SubItems[17].Text.IndexOf(':') > 0)
@@ -768,7 +769,14 @@ namespace ZenroDor
                 subtitle = " -sst " + item.SubItems[17].Text.Substring(item.SubItems[17].Text.IndexOf(':') + 1);
             }
             ffplayFrm.ffplayargs4 = subtitle;
-            ffplayFrm.isvulkan = VulkanRendererItem.Checked;
+            ffplayFrm.rotate = GetResizeMode(index);
+            ffplayFrm.titlename = item.Text;
+            ffplayFrm.bkeyframe = KeyFrameNavigationItem.Checked;
+            // As in the segment editor: HDR sources, or filters containing "ycgco", follow the HDR
+            // renderer setting, all others the default one; Preview can be kept on SDL.
+            bool isHdr = false;
+            string videoFilter = GetVideoFilter(index, ref isHdr, string.Empty);
+            ffplayFrm.isvulkan = (isHdr || videoFilter.IndexOf("ycgco") > -1 ? HdrVulkanRendererItem.Checked : VulkanRendererItem.Checked) && !(withFilters && PreviewSdlOnlyItem.Checked);
             FFplayFrmDisposer disposer = new FFplayFrmDisposer();
             disposer.FFplayFrm = ffplayFrm;
             ffplayFrm.FormClosed += new FormClosedEventHandler(disposer.DisposeFFplayFrm);

@@ -207,9 +207,23 @@ namespace ZenroDor.GarbetiaFrm
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing && components != null)
+            if (disposing)
             {
-                components.Dispose();
+                // Closing the window ends the player it started.
+                try
+                {
+                    if (!Ffplayrun.HasExited)
+                    {
+                        Ffplayrun.Kill();
+                    }
+                }
+                catch
+                {
+                }
+                if (components != null)
+                {
+                    components.Dispose();
+                }
             }
             base.Dispose(disposing);
         }
