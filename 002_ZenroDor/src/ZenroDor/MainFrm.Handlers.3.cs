@@ -690,7 +690,6 @@ namespace ZenroDor
 
         private void RenderSubtitleAttachedFontsToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            RenderSubtitleFontsItem.Checked = !RenderSubtitleFontsItem.Checked;
             try { RapidNodeChanger("/AppSettings/RenderSubtitleAttachedFontsToolStripMenuItem", Convert.ToString(RenderSubtitleFontsItem.Checked)); } catch { }
         }
 

@@ -98,7 +98,6 @@ namespace ZenroDor
 
         private void listIconToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            ListIconItem.Checked = !ListIconItem.Checked;
             fileListView.SmallImageList = ListIconItem.Checked ? imageList1 : null;
             try { RapidNodeChanger("/AppSettings/listIconToolStripMenuItem", Convert.ToString(ListIconItem.Checked)); } catch { }
         }

@@ -675,7 +675,6 @@ namespace ZenroDor
 
         private void enclogopenToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            OpenLogOption.Checked = !OpenLogOption.Checked;
             try { RapidNodeChanger("/AppSettings/enclogopenToolStripMenuItem", Convert.ToString(OpenLogOption.Checked)); } catch { }
         }
 
