@@ -486,12 +486,14 @@ namespace ZenroDor
         {
             string presetDir = Application.StartupPath + "\\presets";
             Directory.CreateDirectory(presetDir);
-            using (SaveFileDialog dialog = new SaveFileDialog())
+            using (XmlSaveFrm dialog = new XmlSaveFrm(this))
             {
-                dialog.Filter = Garbetia.main_xml_file + "|*.xml";
-                dialog.InitialDirectory = presetDir;
-                dialog.DefaultExt = "xml";
                 if (dialog.ShowDialog(this) != DialogResult.OK)
+                {
+                    return;
+                }
+                string path = presetDir + "\\" + dialog.PresetName + ".xml";
+                if (File.Exists(path) && MessageBox.Show(Garbetia.xmlsave_savechk, Garbetia.xmlsave_notice, MessageBoxButtons.YesNo) != DialogResult.Yes)
                 {
                     return;
                 }
@@ -501,8 +503,9 @@ namespace ZenroDor
                 {
                     RowToSettings(fileListView.SelectedIndices[0]);
                 }
-                SavePresetFile(dialog.FileName);
+                SavePresetFile(path);
                 SetSettingsSnapshot(backup);
+                MessageBox.Show(Garbetia.xmlsave_set_save, Garbetia.xmlsave_notice);
             }
         }
 

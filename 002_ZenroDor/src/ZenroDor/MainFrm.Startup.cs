@@ -50,6 +50,20 @@ namespace ZenroDor
         {
             // Presets: the old folder is merged in, the tree filled and the folder watched.
             MovePresetFiles();
+            // The settings of the last run: the user settings, or the preset last picked (the
+            // default preset at the first start).
+            if (IsUserPreset)
+            {
+                loadSettings_ffmpeg(ffmpegparam);
+            }
+            else
+            {
+                if (PresetLinkLabel.Text == "")
+                {
+                    PresetLinkLabel.Text = "default";
+                }
+                LoadSettings(Application.StartupPath + "\\presets\\" + PresetLinkLabel.Text + ".xml");
+            }
             LoadPresetTree();
             if (Directory.Exists(Application.StartupPath + "\\presets"))
             {

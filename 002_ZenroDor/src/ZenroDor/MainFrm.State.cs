@@ -130,7 +130,8 @@ namespace ZenroDor
         public int gpu_list_index;
         private string newverstr = "";
         private string ffmpegVersion = "";
-        private string ffmpegparam = "";
+        // The user settings file in settings\ (saved on closing, copied to shanaparam.xml).
+        private string ffmpegparam = "shanauser.xml";
         private string loadstringbuffer1 = "";
 
         // Encoding run
@@ -205,12 +206,13 @@ namespace ZenroDor
         public string defpre = "";
         public string defprefix = "";
         public string defextension = "";
-        public string defenc = "";
+        public string defenc = " -f mp4" + System.Environment.NewLine + " -c:v libx264 -crf:v 23.0" + System.Environment.NewLine + " -c:a aac -b:a 128k";
         public string defx264opts = "";
         public string deffilterV = "";
         public string deffilterA = "";
         public string substyle = "";
-        public string defsubstyle = "";
+        // The ASS style lines the subtitle writer (GarbetiaSubtitle.AssHeader) uses by default.
+        public string defsubstyle = "Format: Name, Fontname, Fontsize, PrimaryColour, SecondaryColour, OutlineColour, BackColour, Bold, Italic, Underline, StrikeOut, ScaleX, ScaleY, Spacing, Angle, BorderStyle, Outline, Shadow, Alignment, MarginL, MarginR, MarginV, Encoding" + System.Environment.NewLine + "Style: Default,,22,&H00FFFFFF,&H0000FFFF,&H00000000,&H80000000,-1,0,0,0,100,100,0,0,1,1.5,2,2,10,10,20,1";
         public string fontnameSE = "";
         public string deffontnameSE = "";
         public string tonemapParam = "";

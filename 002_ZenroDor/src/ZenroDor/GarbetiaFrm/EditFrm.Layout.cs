@@ -1150,6 +1150,11 @@ namespace ZenroDor.GarbetiaFrm
             QuantizerRadio.Click += new EventHandler(OnQuantizerRadioChanged);
             BitrateRadio.Click += new EventHandler(OnBitrateChanged);
             bitrateBox.Leave += new EventHandler(OnBitrateChanged);
+            crfInput.ValueChanged += new EventHandler(ApplyEditedRateValue);
+            qpInput.ValueChanged += new EventHandler(ApplyEditedRateValue);
+            compressionLevelInput.ValueChanged += new EventHandler(ApplyEditedRateValue);
+            threadCountInput.ValueChanged += new EventHandler(ApplyEditedRateValue);
+            gopSizeInput.ValueChanged += new EventHandler(ApplyEditedRateValue);
             CopyModeRadio.Click += new EventHandler(BitrateModeChecked);
             LosslessRadio.Click += new EventHandler(QuantizerModeChecked);
             bitrateBox.KeyPress += new KeyPressEventHandler(DigitsOnlyKeyPress);

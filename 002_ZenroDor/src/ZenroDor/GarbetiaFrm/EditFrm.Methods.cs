@@ -41,6 +41,20 @@ namespace ZenroDor.GarbetiaFrm
         }
 
         /// <summary>
+        /// OK writes only the value boxes visible then, and none is while another tab is open: a
+        /// value the user changes is written at once.
+        /// </summary>
+        private void ApplyEditedRateValue(object sender, EventArgs e)
+        {
+            if (!((Control)sender).ContainsFocus) return;
+            if (sender == crfInput) ApplyCrfValue();
+            else if (sender == qpInput) ApplyQpValue();
+            else if (sender == compressionLevelInput) ApplyCompressionLevel();
+            else if (sender == threadCountInput) ApplyThreadCount();
+            else if (sender == gopSizeInput) ApplyGopSize();
+        }
+
+        /// <summary>
         /// The three webp options: loop, qscale:v and compression_level:v. False clears them.
         /// </summary>
         private void ApplyWebpOption1(bool enabled)

@@ -1,0 +1,105 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using ZenroDor.GarbetiaFrm;
+using ZenroDor.GarbetiaUtil;
+using Xunit;
+
+namespace Tests
+{
+    public class SettingsTests
+    {
+        /// <summary>
+        /// Runs start (a handler that opens dialogs) and hands each dialog shown, in turn, to the next
+        /// step; a step returns false to wait for another form.
+        /// </summary>
+        static void Dialogs(Action start, params Func<Form, bool>[] steps)
+        {
+            int next = 0;
+            Exception failure = null;
+            var seen = new HashSet<Form>();
+            EventHandler idle = (s, e) =>
+            {
+                Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && !f.IsDisposed);
+                if (next >= steps.Length || top == null || top is ZenroDor.MainFrm || seen.Contains(top))
+                    return;
+                try { if (steps[next](top)) { seen.Add(top); next++; } }
+                catch (Exception ex) { failure = ex; next = steps.Length; top.Close(); }
+            };
+            Application.Idle += idle;
+            try { start(); }
+            finally { Application.Idle -= idle; }
+            if (failure != null)
+                throw new Exception("dialog step failed", failure);
+            Assert.Equal(steps.Length, next);
+        }
+
+        static T F<T>(object o, string name) { return Media.Field<T>(o, name); }
+
+        static void Type(Control box, string text) { box.Focus(); box.Text = text; }
+
+        /// <summary>The ffmpeg arguments the program builds for row 0.</summary>
+        static GarbetiaFFmpeg.EncThreadInfo Build(ZenroDor.MainFrm form)
+        {
+            var info = new GarbetiaFFmpeg.EncThreadInfo();
+            GarbetiaFFmpeg.EncThreadInfoInit(ref info, 0);
+            Media.Call(form, "BuildEncodeArguments", info.EncInfo, info.EncStat);
+            info.EncInfo.inputPath = F<ListView>(form, "fileListView").Items[0].SubItems[2].Text;
+            GarbetiaFFmpeg.EncoderProcessInit(false, ref info, "x64", "");
+            return info;
+        }
+
+        static string Probe(string file)
+        {
+            var p = Process.Start(new ProcessStartInfo("ffprobe", "-v error -show_entries stream=codec_name,width,height -of csv=p=0 \"" + file + "\"") { UseShellExecute = false, RedirectStandardOutput = true });
+            string output = p.StandardOutput.ReadToEnd();
+            p.WaitForExit();
+            return output;
+        }
+
+        static bool MessageBox(Form f) { if (f.GetType().Name != "MessageBoxForm") return false; f.Close(); return true; }
+
+        [Fact]
+        public void EditorSettingsMakeTheEncoderArgumentsAndTheStandInEncodesThem()
+        {
+            string output = null, args = null;
+            MainWindowTests.RunProgram(form =>
+            {
+                Media.Call(form, "AddFiles", new object[] { new[] { Media.Video } });
+                F<CheckBox>(form, "AlwaysSaveOption").Checked = true;
+                Dialogs(() => Media.Call(form, "settingsButton_Click", form, EventArgs.Empty), f =>
+                {
+                    var ed = (EditFrm)f;
+                    Type(F<Control>(ed, "crfInput"), "30");
+                    F<NumericUpDown>(ed, "crfInput").Value = 30;
+                    Media.Call(ed, "ShowSecondTab", ed, EventArgs.Empty);
+                    F<CheckBox>(ed, "sizeCheck").Checked = true;
+                    Type(F<Control>(ed, "widthBox"), "320");
+                    Type(F<Control>(ed, "heightBox"), "240");
+                    Media.Call(ed, "ShowThirdTab", ed, EventArgs.Empty);
+                    Type(F<Control>(ed, "audioCodecBox"), "aac");
+                    Type(F<Control>(ed, "Bitrate"), "128");
+                    Media.Call(ed, "OkButtonClick", ed, EventArgs.Empty);
+                    return true;
+                });
+                var info = Build(form);
+                args = info.EncProcess.StartInfo.Arguments;
+                // The output path the program joins with a backslash, a Windows path, is left
+                // to the encoding run; here the output goes beside the input.
+                output = Path.Combine(Media.Folder, "settings-out.mp4");
+                File.Delete(output);
+                info.EncProcess.StartInfo.Arguments = args.Substring(0, args.LastIndexOf(" \"")) + " \"" + output + "\"";
+                info.EncProcess.Start();
+                info.EncProcess.StandardError.ReadToEnd();
+                info.EncProcess.WaitForExit();
+            });
+            Assert.Contains("-c:v libx264 -crf:v 30.0", args);
+            Assert.Contains("scale=320:240", args);
+            Assert.Contains("-c:a aac -b:a 128k", args);
+            Assert.Equal("h264,320,240\naac\n", Probe(output).Replace(",\n", "\n").Replace("\r", ""));
+        }
+    }
+}
