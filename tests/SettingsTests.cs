@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -13,20 +12,20 @@ namespace Tests
     public class SettingsTests
     {
         /// <summary>
-        /// Runs start (a handler that opens dialogs) and hands each dialog shown, in turn, to the next
-        /// step; a step returns false to wait for another form.
+        /// Runs start (a handler that opens dialogs) and hands the top dialog to the current step
+        /// until it returns true (false: not the form it waits for). A step that opens another
+        /// dialog does so with BeginInvoke.
         /// </summary>
         static void Dialogs(Action start, params Func<Form, bool>[] steps)
         {
             int next = 0;
             Exception failure = null;
-            var seen = new HashSet<Form>();
             EventHandler idle = (s, e) =>
             {
                 Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && !f.IsDisposed);
-                if (next >= steps.Length || top == null || top is ZenroDor.MainFrm || seen.Contains(top))
+                if (next >= steps.Length || top == null || top is ZenroDor.MainFrm)
                     return;
-                try { if (steps[next](top)) { seen.Add(top); next++; } }
+                try { if (steps[next](top)) next++; }
                 catch (Exception ex) { failure = ex; next = steps.Length; top.Close(); }
             };
             Application.Idle += idle;
@@ -36,6 +35,8 @@ namespace Tests
                 throw new Exception("dialog step failed", failure);
             Assert.Equal(steps.Length, next);
         }
+
+        static readonly string DefaultPreset = Path.Combine(Application.StartupPath, "presets", "default.xml");
 
         static T F<T>(object o, string name) { return Media.Field<T>(o, name); }
 
@@ -60,7 +61,7 @@ namespace Tests
             return output;
         }
 
-        static bool MessageBox(Form f) { if (f.GetType().Name != "MessageBoxForm") return false; f.Close(); return true; }
+        static bool MessageBox(Form f) { if (f.GetType().Name != "MessageBoxForm") return false; f.Controls.OfType<Button>().First().PerformClick(); return true; }
 
         [Fact]
         public void EditorSettingsMakeTheEncoderArgumentsAndTheStandInEncodesThem()
@@ -68,6 +69,7 @@ namespace Tests
             string output = null, args = null;
             MainWindowTests.RunProgram(form =>
             {
+                Media.Call(form, "OnPresetNameSelected", DefaultPreset);
                 Media.Call(form, "AddFiles", new object[] { new[] { Media.Video } });
                 F<CheckBox>(form, "AlwaysSaveOption").Checked = true;
                 Dialogs(() => Media.Call(form, "settingsButton_Click", form, EventArgs.Empty), f =>
@@ -100,6 +102,58 @@ namespace Tests
             Assert.Contains("scale=320:240", args);
             Assert.Contains("-c:a aac -b:a 128k", args);
             Assert.Equal("h264,320,240\naac\n", Probe(output).Replace(",\n", "\n").Replace("\r", ""));
+        }
+
+        [Fact]
+        public void FilterAddedThroughVFAddFrmReachesTheVideoFilterChain()
+        {
+            string vf = null;
+            MainWindowTests.RunProgram(form =>
+            {
+                Dialogs(() => Media.Call(form, "filterToolStripMenuItem_Click", form, EventArgs.Empty),
+                    f => { if (!(f is FilterFrm)) return false; f.BeginInvoke(new Action(() => Media.Call(f, "vfaddbutton_Click", f, EventArgs.Empty))); return true; },
+                    f =>
+                    {
+                        if (!(f is VFAddFrm)) return false;
+                        F<TextBox>(f, "filtertextBox").Text = "hflip";
+                        Media.Call(f, "addbutton_Click", f, EventArgs.Empty);
+                        return true;
+                    },
+                    f => { if (!(f is FilterFrm) || F<ListView>(f, "videolistView").Items.Count == 0) return false; Media.Call(f, "okbutton_Click", f, EventArgs.Empty); return true; });
+                vf = F<TextBox>(form, "manualFilterBox").Text;
+            });
+            Assert.Contains("hflip", vf);
+        }
+
+        [Fact]
+        public void PresetSavedUnderANewNameLoadsBackAndAnEmptyNameIsRefused()
+        {
+            string preset = Path.Combine(Application.StartupPath, "presets", "test 320.xml");
+            File.Delete(preset);
+            string encode = null, loaded = null;
+            MainWindowTests.RunProgram(form =>
+            {
+                var box = F<TextBox>(form, "manualEncodeBox");
+                box.Text = " -f mp4" + Environment.NewLine + " -c:v libx264 -crf:v 30.0";
+                encode = box.Text;
+                Dialogs(() => Media.Call(form, "selnewsaveToolStripMenuItem_Click", form, EventArgs.Empty),
+                    f => { if (!(f is XmlSaveFrm)) return false; f.BeginInvoke(new Action(() => Media.Call(f, "savebutton_Click", f, EventArgs.Empty))); return true; },
+                    MessageBox,
+                    f =>
+                    {
+                        if (!(f is XmlSaveFrm)) return false;
+                        F<TextBox>(f, "nametextBox").Text = "test 320";
+                        Media.Call(f, "savebutton_Click", f, EventArgs.Empty);
+                        return true;
+                    },
+                    MessageBox);
+                box.Text = "";
+                Media.Call(form, "OnPresetNameSelected", preset);
+                loaded = box.Text;
+                Media.Call(form, "OnPresetNameSelected", DefaultPreset);
+            });
+            File.Delete(preset);
+            Assert.Equal(encode, loaded);
         }
     }
 }
