@@ -155,5 +155,30 @@ namespace Tests
             File.Delete(preset);
             Assert.Equal(encode, loaded);
         }
+
+        [Fact]
+        public void ParametersAppliedToTheSelectedRowMakeItsArguments()
+        {
+            GarbetiaFFmpeg.EncThreadInfo info = null;
+            MainWindowTests.RunProgram(form =>
+            {
+                Media.Call(form, "AddFiles", new object[] { new[] { Media.Video } });
+                F<CheckBox>(form, "AlwaysSaveOption").Checked = false;
+                Dialogs(() => Media.Call(form, "paramToolStripMenuItem_Click", form, EventArgs.Empty), f =>
+                {
+                    if (!(f is ParameterFrm)) return false;
+                    F<TextBox>(f, "prefixTextBox").Text = "p_";
+                    F<TextBox>(f, "encParamTextBox").Text = " -f matroska -c:v libx264 -crf:v 40.0";
+                    Media.Call(f, "okButton_Click", f, EventArgs.Empty);
+                    return true;
+                });
+                F<ListView>(form, "fileListView").Items[0].Selected = true;
+                Dialogs(() => Media.Call(form, "setchangeToolStripMenuItem_Click", form, EventArgs.Empty), MessageBox);
+                Media.Call(form, "OnPresetNameSelected", DefaultPreset);
+                info = Build(form);
+            });
+            Assert.Contains("-f matroska -c:v libx264 -crf:v 40.0", info.EncProcess.StartInfo.Arguments);
+            Assert.Equal("p_video.mkv", info.EncInfo.savefilename);
+        }
     }
 }

@@ -469,7 +469,7 @@ namespace ZenroDor.GarbetiaFrm
             Place(panel01, prefixLabel, 232, 4, 110, 20);
             Place(panel01, prefixBox, 346, 4, 200, 21);
             Place(panel01, extensionLabel, 550, 4, 110, 20);
-            Place(panel01, extensionBox, 4, 29, 200, 21);
+            Place(panel01, extensionBox, 664, 4, 110, 21);
             Place(panel01, StripMetadata, 4, 54, 150, 22);
             Place(panel01, TimestampNow, 158, 54, 150, 22);
             Place(panel01, GarbetiaAcc, 312, 54, 150, 22);
