@@ -469,7 +469,7 @@ namespace ZenroDor.GarbetiaFrm
             Place(panel01, prefixLabel, 232, 4, 110, 20);
             Place(panel01, prefixBox, 346, 4, 200, 21);
             Place(panel01, extensionLabel, 550, 4, 110, 20);
-            Place(panel01, extensionBox, 4, 29, 200, 21);
+            Place(panel01, extensionBox, 664, 4, 110, 21);
             Place(panel01, StripMetadata, 4, 54, 150, 22);
             Place(panel01, TimestampNow, 158, 54, 150, 22);
             Place(panel01, GarbetiaAcc, 312, 54, 150, 22);
@@ -1150,6 +1150,11 @@ namespace ZenroDor.GarbetiaFrm
             QuantizerRadio.Click += new EventHandler(OnQuantizerRadioChanged);
             BitrateRadio.Click += new EventHandler(OnBitrateChanged);
             bitrateBox.Leave += new EventHandler(OnBitrateChanged);
+            crfInput.ValueChanged += new EventHandler(ApplyEditedRateValue);
+            qpInput.ValueChanged += new EventHandler(ApplyEditedRateValue);
+            compressionLevelInput.ValueChanged += new EventHandler(ApplyEditedRateValue);
+            threadCountInput.ValueChanged += new EventHandler(ApplyEditedRateValue);
+            gopSizeInput.ValueChanged += new EventHandler(ApplyEditedRateValue);
             CopyModeRadio.Click += new EventHandler(BitrateModeChecked);
             LosslessRadio.Click += new EventHandler(QuantizerModeChecked);
             bitrateBox.KeyPress += new KeyPressEventHandler(DigitsOnlyKeyPress);
