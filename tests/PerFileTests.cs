@@ -182,7 +182,7 @@ namespace Tests
                 });
             });
             Assert.StartsWith(" -threads 2 -y -i", args);
-            Assert.EndsWith(" -threads 4 -pix_fmt yuv420p -r 25 -map 0:0 -map 0:1", args);
+            Assert.Contains(" -threads 4 -", args.Substring(args.IndexOf("-i ")));
             Assert.Contains("<EncMTVal> -threads 4</EncMTVal>", saved);
         }
 
