@@ -21,6 +21,10 @@ namespace ZenroDor
             // window from them; without a file there is no saved size.
             noprerefsettings = !File.Exists(Application.StartupPath + @"\settings\shanaapp.xml");
             LoadSettings();
+            // Bootstrap loaded the texts of the system culture; LoadSettings has set the saved one.
+            ReloadLanguageResources();
+            trayIcon.Visible = TrayIconOption.Checked;
+            mainSplitter.Panel2Collapsed = PresetPv;
             InitListViewSubstrings();
             ApplyLanguageText();
 

@@ -21,16 +21,15 @@ namespace ZenroDor
         #region Skin menu
         private void ColorChangeToolStripMenuItem_DropDownOpening(object sender, EventArgs e)
         {
-            // The colour items apply only to a custom skin; the preset matching the colours is ticked.
-            BackToolStripMenuItem.Enabled = skinchange;
-            BorderToolStripMenuItem.Enabled = skinchange;
+            // The preset whose background the skin has is ticked.
+            int back = SkinColorBack.ToArgb();
             classicToolStripMenuItem.Checked = !skinchange;
-            defaultToolStripMenuItem.Checked = skinchange && SkinColorBack == Color.FromArgb(59, 61, 76);
-            BlueToolStripMenuItem.Checked = false;
-            PinkToolStripMenuItem.Checked = false;
-            HotPinkToolStripMenuItem.Checked = skinchange && SkinColorBack == Color.FromArgb(255, 105, 180);
-            GrayToolStripMenuItem.Checked = false;
-            DarkGrayToolStripMenuItem.Checked = skinchange && SkinColorBack == Color.FromArgb(50, 50, 50);
+            defaultToolStripMenuItem.Checked = skinchange && back == Color.FromArgb(59, 61, 76).ToArgb();
+            BlueToolStripMenuItem.Checked = skinchange && back == Color.FromArgb(141, 200, 251).ToArgb();
+            PinkToolStripMenuItem.Checked = skinchange && back == Color.FromArgb(255, 192, 203).ToArgb();
+            HotPinkToolStripMenuItem.Checked = skinchange && back == Color.FromArgb(255, 105, 180).ToArgb();
+            GrayToolStripMenuItem.Checked = skinchange && back == Color.Gray.ToArgb();
+            DarkGrayToolStripMenuItem.Checked = skinchange && back == Color.FromArgb(50, 50, 50).ToArgb();
         }
 
         private void defaultToolStripMenuItem_Click(object sender, EventArgs e)
@@ -98,8 +97,7 @@ namespace ZenroDor
 
         private void listIconToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            ListIconItem.Checked = !ListIconItem.Checked;
-            fileListView.SmallImageList = ListIconItem.Checked ? imageList1 : null;
+            // CheckOnClick has already switched the tick.
             try { RapidNodeChanger("/AppSettings/listIconToolStripMenuItem", Convert.ToString(ListIconItem.Checked)); } catch { }
         }
         #endregion

@@ -238,6 +238,14 @@ namespace ZenroDor
             lvcontextMenuStrip.Renderer = new MenuRenderer();
             contextMenuStrip.Renderer = new MenuRenderer();
             traycontextMenuStrip.Renderer = new MenuRenderer();
+            // Mono gives each submenu its own renderer (.NET lends it the owner's).
+            foreach (ToolStripMenuItem item in GetAllMenuStripItems.GetItems(menuStrip))
+            {
+                if (item.HasDropDownItems)
+                {
+                    item.DropDown.Renderer = new MenuRenderer();
+                }
+            }
         }
     }
 }
