@@ -36,6 +36,8 @@ namespace ZenroDor
         {
             if (disposing && (components != null))
             {
+                // Mono's NotifyIcon does not join the container; left to its finalizer it fails at exit.
+                trayIcon.Dispose();
                 components.Dispose();
             }
             base.Dispose(disposing);

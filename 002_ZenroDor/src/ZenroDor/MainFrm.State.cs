@@ -64,9 +64,10 @@ namespace ZenroDor
 
         // Skin and theme
         public bool skinchange;
-        public Color SkinColorBack;
-        public Color SkinColorFont;
-        public Color SkinColorBorder;
+        // A skin starts from the Charcoal colours, so a first chosen colour keeps the others visible.
+        public Color SkinColorBack = Color.FromArgb(59, 61, 76);
+        public Color SkinColorFont = Color.FromArgb(195, 198, 214);
+        public Color SkinColorBorder = Color.FromArgb(28, 30, 35);
         private int SkinColorAlpha;
         public double OpacityValue = 1.0;
         public double InActiveValue = 0.8;
