@@ -71,11 +71,10 @@ namespace ZenroDor
                             // so both passes target the same file.
                             if (this.fileListView.Items[encInfo.listIndex].SubItems[5].Text != "")
                             {
-                                // Column 5 must contain a backslash here. Without one, Substring
-                                // throws.
-                                String savedir = this.fileListView.Items[encInfo.listIndex].SubItems[5].Text.Substring(0, this.fileListView.Items[encInfo.listIndex].SubItems[5].Text.LastIndexOf(@"\"));
+                                // Column 5 holds the path StartEncodingThread built with Path.Combine.
+                                String savedir = this.fileListView.Items[encInfo.listIndex].SubItems[5].Text.Substring(0, this.fileListView.Items[encInfo.listIndex].SubItems[5].Text.LastIndexOf(Path.DirectorySeparatorChar));
                                 encInfo.outputpath = savedir;
-                                String savefile = this.fileListView.Items[encInfo.listIndex].SubItems[5].Text.Substring(this.fileListView.Items[encInfo.listIndex].SubItems[5].Text.LastIndexOf(@"\") + 1);
+                                String savefile = this.fileListView.Items[encInfo.listIndex].SubItems[5].Text.Substring(this.fileListView.Items[encInfo.listIndex].SubItems[5].Text.LastIndexOf(Path.DirectorySeparatorChar) + 1);
                                 encInfo.savefilename = savefile;
                             }
                             #endregion

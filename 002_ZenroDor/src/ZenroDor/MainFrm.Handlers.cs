@@ -395,7 +395,7 @@ namespace ZenroDor
                 return false;
             }
 
-            string listFile = Application.StartupPath + "\\settings\\concat" + EITMP.EncThreadListIndex.ToString() + ".txt";
+            string listFile = Path.Combine(Application.StartupPath, "settings", "concat" + EITMP.EncThreadListIndex.ToString() + ".txt");
             try
             {
                 File.WriteAllText(listFile, listText);

@@ -277,9 +277,8 @@ namespace ZenroDor.GarbetiaUtil
                 // Order matters. Input options come before -i, then the overlay and subtitle
                 // inputs and filters, then encoder options, then the quoted output path. Newlines
                 // are stripped from multi-line fields so they become a single argument line. The
-                // output file is outputpath plus a backslash plus savefilename, with no separator
-                // check.
-                string[] str = new string[] { _threadInfo.EncInfo.inputparamV.Replace(Environment.NewLine, ""), gui_hwnd, _threadInfo.EncInfo.startparamPRE, " -hide_msg -y -i \"", _threadInfo.EncInfo.inputPath, "\" ", _threadInfo.EncInfo.assfileopen, _threadInfo.EncInfo.logofileopen, _threadInfo.EncInfo.subfileopen, _threadInfo.EncInfo.filter_complex, _threadInfo.EncInfo.filterparamV.Replace(Environment.NewLine, ""), _threadInfo.EncInfo.filterparamA.Replace(Environment.NewLine, ""), _threadInfo.EncInfo.endparam, " ", _threadInfo.EncInfo.encparamV.Replace(Environment.NewLine, ""), _threadInfo.EncInfo.x264optsV, " \"", _threadInfo.EncInfo.outputpath, "\\", _threadInfo.EncInfo.savefilename, "\"" };
+                // output file is outputpath plus the system's path separator plus savefilename.
+                string[] str = new string[] { _threadInfo.EncInfo.inputparamV.Replace(Environment.NewLine, ""), gui_hwnd, _threadInfo.EncInfo.startparamPRE, " -hide_msg -y -i \"", _threadInfo.EncInfo.inputPath, "\" ", _threadInfo.EncInfo.assfileopen, _threadInfo.EncInfo.logofileopen, _threadInfo.EncInfo.subfileopen, _threadInfo.EncInfo.filter_complex, _threadInfo.EncInfo.filterparamV.Replace(Environment.NewLine, ""), _threadInfo.EncInfo.filterparamA.Replace(Environment.NewLine, ""), _threadInfo.EncInfo.endparam, " ", _threadInfo.EncInfo.encparamV.Replace(Environment.NewLine, ""), _threadInfo.EncInfo.x264optsV, " \"", _threadInfo.EncInfo.outputpath, System.IO.Path.DirectorySeparatorChar.ToString(), _threadInfo.EncInfo.savefilename, "\"" };
                 startInfo.Arguments = string.Concat(str);
                 // Redirecting streams requires UseShellExecute to be false, set below. Output and
                 // error are decoded as UTF-8 so that progress text parses correctly.
