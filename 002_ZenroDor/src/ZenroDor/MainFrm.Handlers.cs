@@ -675,7 +675,7 @@ namespace ZenroDor
 
         private void enclogopenToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            OpenLogOption.Checked = !OpenLogOption.Checked;
+            // The item checks itself (CheckOnClick); only the new state is saved.
             try { RapidNodeChanger("/AppSettings/enclogopenToolStripMenuItem", Convert.ToString(OpenLogOption.Checked)); } catch { }
         }
 
