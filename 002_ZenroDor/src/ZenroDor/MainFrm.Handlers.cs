@@ -715,11 +715,11 @@ namespace ZenroDor
             {
                 if (PreventSleepOption.Checked)
                 {
-                    SetThreadExecutionState(ES_CONTINUOUS | ES_SYSTEM_REQUIRED | ES_DISPLAY_REQUIRED);
+                    SetThreadExecutionState(ES_CONTINUOUS | ES_SYSTEM_REQUIRED);
                 }
                 else if (PreventSleepAndTurnOffDisplayItem.Checked)
                 {
-                    SetThreadExecutionState(ES_CONTINUOUS | ES_SYSTEM_REQUIRED);
+                    SetThreadExecutionState(ES_CONTINUOUS | ES_SYSTEM_REQUIRED | ES_DISPLAY_REQUIRED);
                 }
                 else
                 {
