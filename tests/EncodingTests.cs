@@ -24,8 +24,16 @@ namespace Tests
         static void Run(Action<MainFrm> check)
         {
             File.Delete(Settings);
-            try { MainWindowTests.RunProgram(check); }
+            try { MainWindowTests.RunProgram(form => { try { check(form); } finally { EndRun(form); } }); }
             finally { File.Delete(Settings); }
+        }
+
+        // A failed check leaves no run behind (closing while encoding asks a question).
+        static void EndRun(MainFrm form)
+        {
+            foreach (var t in form.EncThreadList)
+                try { t.EncProcess.Kill(); } catch { }
+            Pump(() => !IsEncoding(form), 10);
         }
 
         static string NewFolder(string name)
@@ -134,7 +142,7 @@ namespace Tests
         static char ProcessState(int pid) => File.ReadAllText("/proc/" + pid + "/stat").Split(')')[1].Trim()[0];
 
         [Fact]
-        public void PauseStopsTheEncoderResumeContinuesAndStopMarksTheRowStopped()
+        public void PauseResumeStopAndForceStopAllActOnTheEncoder()
         {
             string dir = NewFolder("stop");
             string[] status = null;
@@ -148,36 +156,29 @@ namespace Tests
                 int pid = Threads(form)[0].EncProcess.Id;
 
                 Click(window, "pauseButton_Click");
+                Pump(() => ProcessState(pid) == 'T', 5);
                 Assert.Equal('T', ProcessState(pid));
                 Click(window, "pauseButton_Click");
+                Pump(() => ProcessState(pid) != 'T', 5);
                 Assert.NotEqual('T', ProcessState(pid));
 
                 using (Answer(Yes))
                     Click(window, "stopButton_Click");
                 Pump(() => !IsEncoding(form));
                 status = Status(form);
-            });
-            Assert.Equal(Garbetia.main_stop, status[0]);
-            Assert.Equal(Garbetia.main_wait, status[1]);
-        }
 
-        [Fact]
-        public void ForceStopAllKillsTheEncoderAndStopsTheRun()
-        {
-            string dir = NewFolder("kill");
-            string[] status = null;
-            Run(form =>
-            {
-                Media.Call(form, "AddFiles", (object)new[] { LongVideo });
-                Media.Field<Control>(form, "EncodeFolderBox").Text = dir;
+                // Again, now "force stop all": the encoder is killed.
                 Click(form, "startButton_Click");
                 Pump(() => Threads(form)[0].EncStat != null && Threads(form)[0].EncStat.playtime != "");
+                pid = Threads(form)[0].EncProcess.Id;
                 using (Answer(Yes))
                     Click(Application.OpenForms.OfType<EncodingFrm>().Single(), "totalforcestopButton_Click");
                 Pump(() => !IsEncoding(form), 10);
-                status = Status(form);
+                Assert.Equal(Garbetia.main_stop, Status(form)[0]);
+                Assert.False(File.Exists("/proc/" + pid + "/stat"));
             });
             Assert.Equal(Garbetia.main_stop, status[0]);
+            Assert.Equal(Garbetia.main_wait, status[1]);
         }
 
         [Fact]
