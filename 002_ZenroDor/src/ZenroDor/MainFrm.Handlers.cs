@@ -395,7 +395,7 @@ namespace ZenroDor
                 return false;
             }
 
-            string listFile = Application.StartupPath + "\\settings\\concat" + EITMP.EncThreadListIndex.ToString() + ".txt";
+            string listFile = Path.Combine(Application.StartupPath, "settings", "concat" + EITMP.EncThreadListIndex.ToString() + ".txt");
             try
             {
                 File.WriteAllText(listFile, listText);
@@ -675,6 +675,7 @@ namespace ZenroDor
 
         private void enclogopenToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            // The item checks itself (CheckOnClick); only the new state is saved.
             try { RapidNodeChanger("/AppSettings/enclogopenToolStripMenuItem", Convert.ToString(OpenLogOption.Checked)); } catch { }
         }
 
@@ -714,11 +715,11 @@ namespace ZenroDor
             {
                 if (PreventSleepOption.Checked)
                 {
-                    SetThreadExecutionState(ES_CONTINUOUS | ES_SYSTEM_REQUIRED | ES_DISPLAY_REQUIRED);
+                    SetThreadExecutionState(ES_CONTINUOUS | ES_SYSTEM_REQUIRED);
                 }
                 else if (PreventSleepAndTurnOffDisplayItem.Checked)
                 {
-                    SetThreadExecutionState(ES_CONTINUOUS | ES_SYSTEM_REQUIRED);
+                    SetThreadExecutionState(ES_CONTINUOUS | ES_SYSTEM_REQUIRED | ES_DISPLAY_REQUIRED);
                 }
                 else
                 {
