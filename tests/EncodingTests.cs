@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -9,7 +8,6 @@ using System.Windows.Forms;
 using ZenroDor;
 using ZenroDor.GarbetiaFrm;
 using ZenroDor.GarbetiaLang;
-using ZenroDor.GarbetiaUtil;
 using Xunit;
 
 namespace Tests
@@ -111,8 +109,6 @@ namespace Tests
 
         static double Duration(string path) => double.Parse(Probe(path, "format=duration"), System.Globalization.CultureInfo.InvariantCulture);
 
-        static List<GarbetiaFFmpeg.EncThreadInfo> Threads(MainFrm form) => form.EncThreadList;
-
         // A source long enough to be caught mid-way.
         static string LongVideo => Media.Make("long-issue6.mp4", "-f lavfi -i testsrc2=size=1280x720:rate=30 -f lavfi -i sine -t 20 -c:v libx264 -preset ultrafast -crf 40 -c:a aac");
 
@@ -153,7 +149,7 @@ namespace Tests
                 Click(form, "startButton_Click");
                 EncodingFrm window = null;
                 Pump(() => (window = Application.OpenForms.OfType<EncodingFrm>().SingleOrDefault()) != null && Media.Field<Label>(window, "poslabels").Text.EndsWith(" / 00:00:20"));
-                int pid = Threads(form)[0].EncProcess.Id;
+                int pid = form.EncThreadList[0].EncProcess.Id;
 
                 Click(window, "pauseButton_Click");
                 Pump(() => ProcessState(pid) == 'T', 5);
@@ -169,8 +165,8 @@ namespace Tests
 
                 // Again, now "force stop all": the encoder is killed.
                 Click(form, "startButton_Click");
-                Pump(() => Threads(form)[0].EncStat != null && Threads(form)[0].EncStat.playtime != "");
-                pid = Threads(form)[0].EncProcess.Id;
+                Pump(() => form.EncThreadList[0].EncStat != null && form.EncThreadList[0].EncStat.playtime != "");
+                pid = form.EncThreadList[0].EncProcess.Id;
                 using (Answer(Yes))
                     Click(Application.OpenForms.OfType<EncodingFrm>().Single(), "totalforcestopButton_Click");
                 Pump(() => !IsEncoding(form), 10);
@@ -260,9 +256,9 @@ namespace Tests
                 Media.Call(form, "AddFiles", (object)new[] { LongVideo });
                 Media.Field<Control>(form, "EncodeFolderBox").Text = dir;
                 Click(form, "startButton_Click");
-                Pump(() => Threads(form)[0].EncStat != null && Threads(form)[0].EncStat.playtime != "");
-                nice = File.ReadAllText("/proc/" + Threads(form)[0].EncProcess.Id + "/stat").Split(')')[1].Trim().Split(' ')[16];
-                Threads(form)[0].EncProcess.Kill();
+                Pump(() => form.EncThreadList[0].EncStat != null && form.EncThreadList[0].EncStat.playtime != "");
+                nice = File.ReadAllText("/proc/" + form.EncThreadList[0].EncProcess.Id + "/stat").Split(')')[1].Trim().Split(' ')[16];
+                form.EncThreadList[0].EncProcess.Kill();
                 Pump(() => !IsEncoding(form));
             });
             Assert.Equal("19", nice);
