@@ -132,7 +132,7 @@ namespace Tests
             Assert.True(windowSeen);
             Assert.Equal(new[] { Garbetia.main_finish, Garbetia.main_error, Garbetia.main_finish }, status);
             Assert.InRange(Duration(Path.Combine(dir, "video.mp4")), 1.5, 2.5);
-            Assert.InRange(Duration(Path.Combine(dir, "audio.wav")), 0.5, 1.5);
+            Assert.InRange(Duration(Path.Combine(dir, "audio.mp4")), 0.5, 1.5);
         }
 
         static char ProcessState(int pid) => File.ReadAllText("/proc/" + pid + "/stat").Split(')')[1].Trim()[0];
@@ -229,7 +229,7 @@ namespace Tests
         public void NumberedNamingWritesBesideAnExistingOutputAndNoneSkipsTheRow()
         {
             string dir = NewFolder("naming");
-            string existing = Copy(Media.Video, dir, "audio.wav");
+            string existing = Copy(Media.Video, dir, "audio.mp4");
             string[] skipped = null;
             Run(form =>
             {
@@ -240,9 +240,9 @@ namespace Tests
                 skipped = Status(form);
             });
             Assert.Equal(File.ReadAllBytes(Media.Video), File.ReadAllBytes(existing));
-            Assert.InRange(Duration(Path.Combine(dir, "audio (1).wav")), 0.5, 1.5);
+            Assert.InRange(Duration(Path.Combine(dir, "audio (1).mp4")), 0.5, 1.5);
             Assert.Equal(Garbetia.main_pass_exist, skipped[0]);
-            Assert.False(File.Exists(Path.Combine(dir, "audio (2).wav")));
+            Assert.False(File.Exists(Path.Combine(dir, "audio (2).mp4")));
         }
 
         [Fact]
@@ -305,7 +305,7 @@ namespace Tests
                 Click(form, "ofoldercheckBox_Click");
                 Encode(form, NewFolder("source-unused"), input);
             });
-            Assert.InRange(Duration(Path.Combine(src, "tone (1).wav")), 0.5, 1.5);
+            Assert.InRange(Duration(Path.Combine(src, "tone.mp4")), 0.5, 1.5);
         }
 
         [Fact]
@@ -336,7 +336,7 @@ namespace Tests
             try { typeof(App.Controls.Bootstrap).GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null); }
             finally { timer.Dispose(); File.Delete(Settings); }
             Assert.False(watchdog);
-            Assert.True(File.Exists(Path.Combine(dir, "audio.wav")));
+            Assert.True(File.Exists(Path.Combine(dir, "audio.mp4")));
         }
 
         [DllImport("libc")] static extern int dup(int fd);
