@@ -556,7 +556,7 @@ namespace ZenroDor
             if (EITMP.EncInfo.internalSubExt == false)
             {
                 //エンコード結果が正常であり、定義が2-passで２回目かつ１回目の処理中だった場合に
-                if (EITMP.EncInfo.ENCSTOP == false)
+                if (EITMP.EncInfo.ENCSTOP == false && EITMP.EncInfo.ISFAILPROCESS == false)
                 {
                     if (EITMP.EncInfo.pass2 == true)
                     {
