@@ -645,7 +645,7 @@ namespace ZenroDor
                 if (encinfo.encparamV.IndexOf("-global_quality:v") > -1)
                 {
                     string quality = "";
-                    CommandLine.GetArgValue(encinfo.encparamV, "global_quality:v", ref quality);
+                    this.ParseOptionValue("global_quality:v", ref quality, encinfo.encparamV);
                     if (quality != "")
                     {
                         encinfo.encparamV = encinfo.encparamV + " -qmin " + quality + " -qmax " + quality;

@@ -21,22 +21,6 @@ namespace App.Controls
         }
 
         /// <summary>
-        /// Sets value to the text after "-name " in args, for example "global_quality:v" in
-        /// "-c:v h264_amf -global_quality:v 23" gives "23". value is left as it is when the
-        /// option is missing.
-        /// </summary>
-        public static void GetArgValue(string args, string name, ref string value)
-        {
-            foreach (string part in args.Split(new string[] { " -" }, StringSplitOptions.None))
-            {
-                if (part.StartsWith(name + " "))
-                {
-                    value = part.Substring(name.Length + 1).Trim();
-                }
-            }
-        }
-
-        /// <summary>
         /// Works out "a/b" as a number, for example "600/1.5" gives 400. Text without '/' is read
         /// as a plain number.
         /// </summary>
