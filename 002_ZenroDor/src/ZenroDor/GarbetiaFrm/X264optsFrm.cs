@@ -8,7 +8,7 @@ namespace ZenroDor.GarbetiaFrm
 {
     /// <summary>
     /// Builds the -x264opts string for the settings editor from the chosen preset and tune
-    /// (App.Controls.X264Presets), the fastdecode/zerolatency ticks and a GOP length.
+    /// (App.Controls.X264Presets), the fastdecode/zerolatency ticks, the profile and a GOP length.
     /// </summary>
     public class X264optsFrm : Form
     {
@@ -75,6 +75,15 @@ namespace ZenroDor.GarbetiaFrm
             if (ZLV)
             {
                 options = options + ":" + X264Presets.RealtimeThreadedParams;
+            }
+            // The encoder applies the profile before these options, so its limits are restated last.
+            if (PROFILEV == "baseline")
+            {
+                options = options + ":no-8x8dct:no-cabac:bframes=0:weightp=0";
+            }
+            else if (PROFILEV == "main")
+            {
+                options = options + ":no-8x8dct";
             }
             if (gopNumericUpDown.Value > 0)
             {
