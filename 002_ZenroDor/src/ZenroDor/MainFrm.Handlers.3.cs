@@ -17,7 +17,7 @@ namespace ZenroDor
         #region Settings dialogs
         private void settingsButton_Click(object sender, EventArgs e)
         {
-            ShowEditFrm();
+            contextMenuStrip.Show(settingsButton, 0, settingsButton.Height);
         }
 
         private void qsetToolStripMenuItem_Click(object sender, EventArgs e)
@@ -43,7 +43,7 @@ namespace ZenroDor
 
         private void ShowFilterFrm()
         {
-            using (FilterFrm filterFrm = new FilterFrm(this, 0, 0, 0, 0, 0, 0))
+            using (FilterFrm filterFrm = new FilterFrm(this, 0, 0, 135, 175, 135, 175))
             {
                 Opacity = OpacityValue;
                 filterFrm.ShowDialog(this);
