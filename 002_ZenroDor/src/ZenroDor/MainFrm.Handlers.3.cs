@@ -503,16 +503,19 @@ namespace ZenroDor
                 {
                     RowToSettings(fileListView.SelectedIndices[0]);
                 }
-                SavePresetFile(path);
+                bool saved = SavePresetFile(path);
                 SetSettingsSnapshot(backup);
-                MessageBox.Show(Garbetia.xmlsave_set_save, Garbetia.xmlsave_notice);
+                if (saved)
+                {
+                    MessageBox.Show(Garbetia.xmlsave_set_save, Garbetia.xmlsave_notice);
+                }
             }
         }
 
         /// <summary>
         /// Writes the settings in the element names LoadSettings(string) reads.
         /// </summary>
-        private void SavePresetFile(string path)
+        private bool SavePresetFile(string path)
         {
             try
             {
@@ -549,10 +552,12 @@ namespace ZenroDor
                     xw.WriteEndElement();
                     xw.WriteEndDocument();
                 }
+                return true;
             }
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message, Garbetia.main_notice);
+                return false;
             }
         }
         #endregion
