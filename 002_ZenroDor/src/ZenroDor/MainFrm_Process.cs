@@ -727,7 +727,7 @@ namespace ZenroDor
         /// </summary>
         private void SetupPresetWatcher()
         {
-            FileSystemWatcherListens.Path = Application.StartupPath + "\\presets";
+            FileSystemWatcherListens.Path = Path.Combine(Application.StartupPath, "presets");
             FileSystemWatcherListens.NotifyFilter = NotifyFilters.FileName | NotifyFilters.DirectoryName | NotifyFilters.LastWrite;
             // A single save can raise several of these events, so ReloadPresets may run more than
             // once for one change.
