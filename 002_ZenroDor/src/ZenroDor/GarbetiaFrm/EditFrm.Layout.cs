@@ -770,6 +770,8 @@ namespace ZenroDor.GarbetiaFrm
             Place(panel38, ed1, 4, 56, 130, 22);
             Place(panel38, ed2, 138, 56, 130, 22);
             Place(panel38, ed3, 272, 56, 130, 22);
+            RadioButton[] alignRadios = { ed1, ed2, ed3, ed4, ed5, ed6, ed7, ed8, ed9 };
+            for (int i = 0; i < alignRadios.Length; i++) alignRadios[i].Text = Convert.ToString(i + 1);
 
             // Audio tab
             Place(panel03, acodecLabel, 4, 4, 110, 20);
@@ -813,6 +815,9 @@ namespace ZenroDor.GarbetiaFrm
             Place(FdkPanel, FdkProfileDefault, 4, 4, 130, 22);
             Place(FdkPanel, FdkProfileHe, 138, 4, 130, 22);
             Place(FdkPanel, FdkProfileHev2, 272, 4, 130, 22);
+            FdkProfileDefault.Text = "Default";
+            FdkProfileHe.Text = "HE-AAC";
+            FdkProfileHev2.Text = "HE-AAC v2";
 
             // AudioOptionPanel
             Place(AudioOptionPanel, channelsLabel, 4, 4, 110, 20);
