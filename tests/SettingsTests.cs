@@ -72,7 +72,7 @@ namespace Tests
                 Media.Call(form, "OnPresetNameSelected", DefaultPreset);
                 Media.Call(form, "AddFiles", new object[] { new[] { Media.Video } });
                 F<CheckBox>(form, "AlwaysSaveOption").Checked = true;
-                Dialogs(() => Media.Call(form, "settingsButton_Click", form, EventArgs.Empty), f =>
+                Dialogs(() => Media.Call(form, "qsetToolStripMenuItem_Click", form, EventArgs.Empty), f =>
                 {
                     var ed = (EditFrm)f;
                     Type(F<Control>(ed, "crfInput"), "30");
@@ -105,9 +105,37 @@ namespace Tests
         }
 
         [Fact]
+        public void X264OptionsKeepTheProfilePickedInTheEditor()
+        {
+            string log = null;
+            MainWindowTests.RunProgram(form =>
+            {
+                Media.Call(form, "OnPresetNameSelected", DefaultPreset);
+                Media.Call(form, "AddFiles", new object[] { new[] { Media.Video } });
+                F<CheckBox>(form, "AlwaysSaveOption").Checked = true;
+                Dialogs(() => Media.Call(form, "qsetToolStripMenuItem_Click", form, EventArgs.Empty), f =>
+                {
+                    F<ComboBox>(f, "profileBox").Text = "baseline";
+                    F<CheckBox>(f, "x264AutoOpenCheck").Checked = true;
+                    Media.Call(f, "OnX264AutoOpenClicked", f, EventArgs.Empty);
+                    Media.Call(f, "OkButtonClick", f, EventArgs.Empty);
+                    return true;
+                });
+                var info = Build(form);
+                string args = info.EncProcess.StartInfo.Arguments;
+                info.EncProcess.StartInfo.Arguments = args.Substring(0, args.LastIndexOf(" \"")) + " -pix_fmt yuv420p -f null -";
+                info.EncProcess.Start();
+                log = info.EncProcess.StandardError.ReadToEnd();
+                info.EncProcess.WaitForExit();
+            });
+            Assert.Contains("profile Constrained Baseline", log);
+        }
+
+        [Fact]
         public void FilterAddedThroughVFAddFrmReachesTheVideoFilterChain()
         {
             string vf = null;
+            int nameWidth = 0;
             MainWindowTests.RunProgram(form =>
             {
                 Dialogs(() => Media.Call(form, "filterToolStripMenuItem_Click", form, EventArgs.Empty),
@@ -119,10 +147,17 @@ namespace Tests
                         Media.Call(f, "addbutton_Click", f, EventArgs.Empty);
                         return true;
                     },
-                    f => { if (!(f is FilterFrm) || F<ListView>(f, "videolistView").Items.Count == 0) return false; Media.Call(f, "okbutton_Click", f, EventArgs.Empty); return true; });
+                    f =>
+                    {
+                        if (!(f is FilterFrm) || F<ListView>(f, "videolistView").Items.Count == 0) return false;
+                        nameWidth = F<ListView>(f, "videolistView").Columns[0].Width;
+                        Media.Call(f, "okbutton_Click", f, EventArgs.Empty);
+                        return true;
+                    });
                 vf = F<TextBox>(form, "manualFilterBox").Text;
             });
             Assert.Contains("hflip", vf);
+            Assert.True(nameWidth > 0);
         }
 
         [Fact]
@@ -131,6 +166,7 @@ namespace Tests
             string preset = Path.Combine(Application.StartupPath, "presets", "test 320.xml");
             File.Delete(preset);
             string encode = null, loaded = null;
+            bool listed = false;
             MainWindowTests.RunProgram(form =>
             {
                 var box = F<TextBox>(form, "manualEncodeBox");
@@ -147,6 +183,10 @@ namespace Tests
                         return true;
                     },
                     MessageBox);
+                var tree = F<TreeView>(form, "treeView1");
+                var watch = Stopwatch.StartNew();
+                while (!(listed = tree.Nodes.Cast<TreeNode>().Any(n => n.Text == "test 320")) && watch.Elapsed.TotalSeconds < 5)
+                    Application.DoEvents();
                 box.Text = "";
                 Media.Call(form, "OnPresetNameSelected", preset);
                 loaded = box.Text;
@@ -154,6 +194,7 @@ namespace Tests
             });
             File.Delete(preset);
             Assert.Equal(encode, loaded);
+            Assert.True(listed);
         }
 
         [Fact]
