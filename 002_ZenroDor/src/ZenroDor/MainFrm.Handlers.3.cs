@@ -17,7 +17,7 @@ namespace ZenroDor
         #region Settings dialogs
         private void settingsButton_Click(object sender, EventArgs e)
         {
-            ShowEditFrm();
+            contextMenuStrip.Show(settingsButton, 0, settingsButton.Height);
         }
 
         private void qsetToolStripMenuItem_Click(object sender, EventArgs e)
@@ -43,7 +43,7 @@ namespace ZenroDor
 
         private void ShowFilterFrm()
         {
-            using (FilterFrm filterFrm = new FilterFrm(this, 0, 0, 0, 0, 0, 0))
+            using (FilterFrm filterFrm = new FilterFrm(this, 0, 0, 135, 175, 135, 175))
             {
                 Opacity = OpacityValue;
                 filterFrm.ShowDialog(this);
@@ -503,16 +503,19 @@ namespace ZenroDor
                 {
                     RowToSettings(fileListView.SelectedIndices[0]);
                 }
-                SavePresetFile(path);
+                bool saved = SavePresetFile(path);
                 SetSettingsSnapshot(backup);
-                MessageBox.Show(Garbetia.xmlsave_set_save, Garbetia.xmlsave_notice);
+                if (saved)
+                {
+                    MessageBox.Show(Garbetia.xmlsave_set_save, Garbetia.xmlsave_notice);
+                }
             }
         }
 
         /// <summary>
         /// Writes the settings in the element names LoadSettings(string) reads.
         /// </summary>
-        private void SavePresetFile(string path)
+        private bool SavePresetFile(string path)
         {
             try
             {
@@ -549,10 +552,12 @@ namespace ZenroDor
                     xw.WriteEndElement();
                     xw.WriteEndDocument();
                 }
+                return true;
             }
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message, Garbetia.main_notice);
+                return false;
             }
         }
         #endregion
