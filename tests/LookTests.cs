@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using ZenroDor;
@@ -37,6 +38,7 @@ namespace Tests
             Thread.CurrentThread.CurrentUICulture = new CultureInfo("en");
             CultureInfo.DefaultThreadCurrentUICulture = null;
             MainFrm.setDarkMode = false;
+            MainFrm.usingUIFont = null;
         }
 
         static void Run(Action<MainFrm> check)
@@ -221,23 +223,39 @@ namespace Tests
         }
 
         [Fact]
-        public void SplitterAndPresetPanelToggleAreRestored()
+        public void WindowBoundsSplitterAndPresetPanelToggleAreRestored()
         {
-            int distance = 0;
+            int distance = 0, closeGap = 0;
             bool collapsed = false;
+            string toggle = null;
+            Size size = Size.Empty;
             Run(f =>
             {
                 F<SplitContainer>(f, "mainSplitter").SplitterDistance = 450;
                 Media.Call(f, "toggleButton_Click", null, EventArgs.Empty);
+                // A move and resize by the user: the window raises ResizeBegin and ResizeEnd around it.
+                Action<string> raise = name => typeof(Form).GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { EventArgs.Empty });
+                raise("OnResizeBegin");
+                f.SetBounds(30, 40, 900, 560);
+                raise("OnResizeEnd");
             });
+            string bounds = Saved("mainXVal") + "," + Saved("mainYVal") + "," + Saved("mainWidthVal") + "," + Saved("mainHeightVal");
             Run(f =>
             {
                 distance = F<SplitContainer>(f, "mainSplitter").SplitterDistance;
                 collapsed = F<SplitContainer>(f, "mainSplitter").Panel2Collapsed;
+                toggle = F<Control>(f, "rightEdgeControl").Text;
+                size = f.Size;
+                closeGap = f.Width - F<Control>(f, "closeButton").Right;
             });
             Assert.Equal("450", Saved("splitterDistance"));
             Assert.Equal(450, distance);
             Assert.True(collapsed);
+            Assert.Equal("<", toggle);
+            // The screen may pull the window back into view, but not resize it.
+            Assert.Equal("30,40,900,560", bounds);
+            Assert.Equal(new Size(900, 560), size);
+            Assert.Equal(3, closeGap);
         }
     }
 }

@@ -875,6 +875,7 @@ namespace ZenroDor
         private void OnResizeEnd(object sender, EventArgs e)
         {
             isResizing = false;
+            SaveMainLocation();
 
             // Layout is refreshed only once per drag, here, rather than on every intermediate
             // size.

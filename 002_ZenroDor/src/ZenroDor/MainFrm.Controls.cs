@@ -25,7 +25,10 @@ namespace ZenroDor
             ReloadLanguageResources();
             trayIcon.Visible = TrayIconOption.Checked;
             mainSplitter.Panel2Collapsed = PresetPv;
+            rightEdgeControl.Text = PresetPv ? "<" : ">";
             InitListViewSubstrings();
+            // The language step applies the UI font: the saved one, read by LoadSettings.
+            usingUIFont = setUIFont;
             ApplyLanguageText();
 
             string buildId = "", release = "";

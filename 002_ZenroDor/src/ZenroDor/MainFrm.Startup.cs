@@ -70,6 +70,8 @@ namespace ZenroDor
                 SetupPresetWatcher();
             }
 
+            // The header buttons go to the right edge; the resizes while loading skip them.
+            PositionFooterControls(null, null);
             // The designer starts the window transparent; it is shown once laid out and themed.
             Opacity = 1;
 
