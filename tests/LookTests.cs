@@ -110,12 +110,14 @@ namespace Tests
         [Fact]
         public void DarkModeRecoloursTheListAndStaysAfterARestart()
         {
-            Color dark = Color.Empty, restarted = Color.Empty, light = Color.Empty;
+            Color dark = Color.Empty, restarted = Color.Empty, light = Color.Empty, option = Color.Empty, info = Color.Empty;
             bool darkTicked = false;
             Run(f =>
             {
                 Media.Call(f, "ApplyDarkModeAndRefresh", null, EventArgs.Empty);
                 dark = F<ListView>(f, "fileListView").BackColor;
+                option = F<CheckBox>(f, "SingleOption").BackColor;
+                info = F<Panel>(f, "encIOutPanel").BackColor;
             });
             Run(f =>
             {
@@ -127,6 +129,8 @@ namespace Tests
             });
             Assert.Equal(Color.FromArgb(30, 30, 30).ToArgb(), dark.ToArgb());
             Assert.Equal(dark.ToArgb(), restarted.ToArgb());
+            Assert.Equal(dark.ToArgb(), option.ToArgb());
+            Assert.Equal(dark.ToArgb(), info.ToArgb());
             Assert.True(darkTicked);
             Assert.Equal(Color.White.ToArgb(), light.ToArgb());
             Assert.Equal("False", Saved("setDarkMode"));

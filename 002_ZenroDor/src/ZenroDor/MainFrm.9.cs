@@ -99,6 +99,9 @@ namespace ZenroDor
             // DrawColumnHeader and DrawListItem take over again once OwnerDraw is true.
             this.fileListView.OwnerDraw = false;
             this.mainPanel.BackColor = (this.rootPanel.BackColor = (this.menuStrip.BackColor = this.dkPMBackColor));
+            // The info area below the buttons, with its splitter.
+            this.encIOutPanel.BackColor = (this.panel1.BackColor = this.dkPMBackColor);
+            this.splitContainer1.DarkMode = darkMode;
             this.fileListView.BackColor = (this.treeView1.BackColor = this.dkLTVBackColor);
             this.fileListView.ForeColor = (this.treeView1.ForeColor = (this.treeView1.LineColor = this.dkForeColor));
             // This branches on GetDarkMode rather than the darkMode argument, so the group box

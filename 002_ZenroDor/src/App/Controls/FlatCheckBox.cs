@@ -37,7 +37,15 @@ namespace App.Controls
         public bool DarkMode
         {
             get { return darkMode; }
-            set { darkMode = value; Invalidate(); }
+            set
+            {
+                // The panel colours of the theme, so the button face blends into the panel.
+                darkMode = value;
+                BackColor = FlatAppearance.BorderColor = FlatAppearance.CheckedBackColor = FlatAppearance.MouseDownBackColor = darkMode ? Color.FromArgb(30, 30, 30) : Color.FromArgb(248, 248, 248);
+                FlatAppearance.MouseOverBackColor = darkMode ? Color.FromArgb(50, 50, 50) : Color.White;
+                ForeColor = darkMode ? Color.Gray : Color.DimGray;
+                Invalidate();
+            }
         }
 
         protected override void OnPaint(PaintEventArgs e)
