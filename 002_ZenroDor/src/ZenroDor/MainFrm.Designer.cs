@@ -1464,6 +1464,7 @@ namespace ZenroDor
 			// toolTip1
 			// 
 			this.toolTip1.AutomaticDelay = 0;
+			this.toolTip1.AutoPopDelay = 5000;
 			this.toolTip1.ToolTipIcon = System.Windows.Forms.ToolTipIcon.Info;
 			// 
 			// rootPanel

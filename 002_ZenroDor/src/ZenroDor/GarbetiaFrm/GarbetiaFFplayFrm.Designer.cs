@@ -837,6 +837,7 @@ namespace ZenroDor.GarbetiaFrm
             // toolTip1
             // 
             this.toolTip1.AutomaticDelay = 0;
+            this.toolTip1.AutoPopDelay = 5000;
             this.toolTip1.ShowAlways = true;
             this.toolTip1.StripAmpersands = true;
             // 
