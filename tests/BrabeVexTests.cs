@@ -52,6 +52,7 @@ namespace Tests
                 var tabs = Media.Field<TabControl>(form, "tabControl1");
                 Assert.Equal(2, tabs.TabPages.Count);
                 Assert.Equal(2, num);
+                Assert.Equal("audio.wav", tabs.TabPages[0].Text);
                 Assert.Contains("PCM", tabs.TabPages[0].Controls[0].Text);
                 Assert.Contains("AVC", tabs.TabPages[1].Controls[0].Text);
             }
@@ -64,9 +65,11 @@ namespace Tests
             string file = Path.Combine(folder, "shanaapp.xml");
             Directory.CreateDirectory(folder);
             string saved = File.Exists(file) ? File.ReadAllText(file) : null;
-            CultureInfo ui = Thread.CurrentThread.CurrentUICulture;
+            CultureInfo ui = Thread.CurrentThread.CurrentUICulture, culture = Thread.CurrentThread.CurrentCulture;
             try
             {
+                // German lists with ';', while ZenroDor writes the font in invariant form.
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
                 File.WriteAllText(file, "<AppSettings><CurrentUICultureName>ko-KR</CurrentUICultureName><setUIFont>DejaVu Sans, 11pt</setUIFont></AppSettings>");
                 using (var form = new BrabeVex.MainFrm())
                 {
@@ -79,6 +82,7 @@ namespace Tests
             finally
             {
                 Thread.CurrentThread.CurrentUICulture = ui;
+                Thread.CurrentThread.CurrentCulture = culture;
                 if (saved == null) File.Delete(file); else File.WriteAllText(file, saved);
             }
         }

@@ -67,9 +67,7 @@ namespace BrabeVex
                 // Lets the updated title repaint before MediaInfo blocks the UI thread.
                 Application.DoEvents();
 
-                // With no backslash, LastIndexOf returns -1, so the whole path becomes the tab
-                // name.
-                TabPage mediainfoTab = new TabPage(filePath.Substring(filePath.LastIndexOf("\\") + 1));
+                TabPage mediainfoTab = new TabPage(Path.GetFileName(filePath));
                 TextBox mediainfoBox = new TextBox
                 {
                     Multiline = true,
@@ -132,7 +130,7 @@ namespace BrabeVex
                                     try
                                     {
                                         // An unparsable font string leaves setUIFont unchanged.
-                                        setUIFont = (Font)TypeDescriptor.GetConverter(typeof(Font)).ConvertFromString(reader.Value);
+                                        setUIFont = (Font)TypeDescriptor.GetConverter(typeof(Font)).ConvertFromInvariantString(reader.Value);
                                     }
                                     catch
                                     {
