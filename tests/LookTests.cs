@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using ZenroDor;
@@ -37,6 +38,7 @@ namespace Tests
             Thread.CurrentThread.CurrentUICulture = new CultureInfo("en");
             CultureInfo.DefaultThreadCurrentUICulture = null;
             MainFrm.setDarkMode = false;
+            MainFrm.usingUIFont = null;
         }
 
         static void Run(Action<MainFrm> check)
@@ -108,12 +110,14 @@ namespace Tests
         [Fact]
         public void DarkModeRecoloursTheListAndStaysAfterARestart()
         {
-            Color dark = Color.Empty, restarted = Color.Empty, light = Color.Empty;
+            Color dark = Color.Empty, restarted = Color.Empty, light = Color.Empty, option = Color.Empty, info = Color.Empty;
             bool darkTicked = false;
             Run(f =>
             {
                 Media.Call(f, "ApplyDarkModeAndRefresh", null, EventArgs.Empty);
                 dark = F<ListView>(f, "fileListView").BackColor;
+                option = F<CheckBox>(f, "SingleOption").BackColor;
+                info = F<Panel>(f, "encIOutPanel").BackColor;
             });
             Run(f =>
             {
@@ -125,6 +129,8 @@ namespace Tests
             });
             Assert.Equal(Color.FromArgb(30, 30, 30).ToArgb(), dark.ToArgb());
             Assert.Equal(dark.ToArgb(), restarted.ToArgb());
+            Assert.Equal(dark.ToArgb(), option.ToArgb());
+            Assert.Equal(dark.ToArgb(), info.ToArgb());
             Assert.True(darkTicked);
             Assert.Equal(Color.White.ToArgb(), light.ToArgb());
             Assert.Equal("False", Saved("setDarkMode"));
@@ -221,23 +227,39 @@ namespace Tests
         }
 
         [Fact]
-        public void SplitterAndPresetPanelToggleAreRestored()
+        public void WindowBoundsSplitterAndPresetPanelToggleAreRestored()
         {
-            int distance = 0;
+            int distance = 0, closeGap = 0;
             bool collapsed = false;
+            string toggle = null;
+            Size size = Size.Empty;
             Run(f =>
             {
                 F<SplitContainer>(f, "mainSplitter").SplitterDistance = 450;
                 Media.Call(f, "toggleButton_Click", null, EventArgs.Empty);
+                // A move and resize by the user: the window raises ResizeBegin and ResizeEnd around it.
+                Action<string> raise = name => typeof(Form).GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { EventArgs.Empty });
+                raise("OnResizeBegin");
+                f.SetBounds(30, 40, 900, 560);
+                raise("OnResizeEnd");
             });
+            string bounds = Saved("mainXVal") + "," + Saved("mainYVal") + "," + Saved("mainWidthVal") + "," + Saved("mainHeightVal");
             Run(f =>
             {
                 distance = F<SplitContainer>(f, "mainSplitter").SplitterDistance;
                 collapsed = F<SplitContainer>(f, "mainSplitter").Panel2Collapsed;
+                toggle = F<Control>(f, "rightEdgeControl").Text;
+                size = f.Size;
+                closeGap = f.Width - F<Control>(f, "closeButton").Right;
             });
             Assert.Equal("450", Saved("splitterDistance"));
             Assert.Equal(450, distance);
             Assert.True(collapsed);
+            Assert.Equal("<", toggle);
+            // The screen may pull the window back into view, but not resize it.
+            Assert.Equal("30,40,900,560", bounds);
+            Assert.Equal(new Size(900, 560), size);
+            Assert.Equal(3, closeGap);
         }
     }
 }
