@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using ZenroDor.GarbetiaFrm;
 using Xunit;
@@ -22,16 +21,8 @@ namespace Tests
             return item;
         }
 
-        /// <summary>The encoder's arguments BuildEncodeArguments makes for the row, in EncoderProcessInit's order.</summary>
-        internal static string Args(ZenroDor.MainFrm form, int index)
-        {
-            var info = new ZenroDor.GarbetiaUtil.GarbetiaFFmpeg.EncThreadInfo();
-            ZenroDor.GarbetiaUtil.GarbetiaFFmpeg.EncThreadInfoInit(ref info, index);
-            object[] a = { info.EncInfo, info.EncStat };
-            form.GetType().GetMethod("BuildEncodeArguments", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, a);
-            var e = info.EncInfo;
-            return e.inputparamV + e.startparamPRE + " -y -i \"" + form.GetType().Name + "\" " + e.assfileopen + e.logofileopen + e.subfileopen + e.filter_complex + e.filterparamV + e.filterparamA + e.endparam + " " + e.encparamV;
-        }
+        /// <summary>The encoder's arguments the program makes for the row.</summary>
+        internal static string Args(ZenroDor.MainFrm form, int index) => SettingsTests.Build(form, index).EncProcess.StartInfo.Arguments;
 
         /// <summary>Runs the menu handler; each dialog T it shows in turn is set and closed by the next act.</summary>
         internal static void WithDialog<T>(ZenroDor.MainFrm form, string handler, params Action<T>[] acts) where T : Form
@@ -79,7 +70,7 @@ namespace Tests
                 args = Args(form, row.Index);
             });
             Assert.StartsWith(",0:2|0:1: Audio", row.SubItems[15].Text);
-            Assert.EndsWith(" -map 0:0 -map 0:2", args);
+            Assert.Contains(" -map 0:0 -map 0:2 \"", args);
         }
 
         [Fact]
@@ -169,8 +160,8 @@ namespace Tests
                 ListViewItem row = AddRow(form, TwoAudio);
                 WithDialog<MTFrm>(form, "MTToolStripMenuItem_Click", f =>
                 {
-                    f.DecThreads = 2;
-                    f.EncThreads = 4;
+                    Media.Field<NumericUpDown>(f, "decNumericUpDown").Value = 2;
+                    Media.Field<NumericUpDown>(f, "encNumericUpDown").Value = 4;
                     Media.Field<Button>(f, "okbutton").PerformClick();
                 });
                 args = Args(form, row.Index);
@@ -181,7 +172,7 @@ namespace Tests
                     Media.Field<Button>(f, "okbutton").PerformClick();
                 });
             });
-            Assert.StartsWith(" -threads 2 -y -i", args);
+            Assert.StartsWith(" -threads 2 -hide_msg -y -i", args);
             Assert.Contains(" -threads 4 -", args.Substring(args.IndexOf("-i ")));
             Assert.Contains("<EncMTVal> -threads 4</EncMTVal>", saved);
         }
@@ -207,7 +198,7 @@ namespace Tests
                 args = Args(form, row.Index);
             });
             Assert.Equal(new[] { "1", "3", "16,16,16,16" }, new[] { row.SubItems[3].Text, row.SubItems[4].Text, row.SubItems[26].Text });
-            Assert.Contains(" -ss 1 -y -i", args);
+            Assert.Contains(" -ss 1 -hide_msg -y -i", args);
             Assert.Contains(" -vf \"crop=288:208:16:16\" -t 2 ", args);
         }
     }

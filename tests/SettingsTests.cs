@@ -42,13 +42,13 @@ namespace Tests
 
         static void Type(Control box, string text) { box.Focus(); box.Text = text; }
 
-        /// <summary>The ffmpeg arguments the program builds for row 0.</summary>
-        static GarbetiaFFmpeg.EncThreadInfo Build(ZenroDor.MainFrm form)
+        /// <summary>The ffmpeg arguments the program builds for the row.</summary>
+        internal static GarbetiaFFmpeg.EncThreadInfo Build(ZenroDor.MainFrm form, int index = 0)
         {
             var info = new GarbetiaFFmpeg.EncThreadInfo();
-            GarbetiaFFmpeg.EncThreadInfoInit(ref info, 0);
+            GarbetiaFFmpeg.EncThreadInfoInit(ref info, index);
             Media.Call(form, "BuildEncodeArguments", info.EncInfo, info.EncStat);
-            info.EncInfo.inputPath = F<ListView>(form, "fileListView").Items[0].SubItems[2].Text;
+            info.EncInfo.inputPath = F<ListView>(form, "fileListView").Items[index].SubItems[2].Text;
             GarbetiaFFmpeg.EncoderProcessInit(false, ref info, "x64", "");
             return info;
         }
@@ -87,13 +87,11 @@ namespace Tests
                     Media.Call(ed, "OkButtonClick", ed, EventArgs.Empty);
                     return true;
                 });
+                F<Control>(form, "EncodeFolderBox").Text = Directory.CreateDirectory(Path.Combine(Media.Folder, "settings")).FullName;
                 var info = Build(form);
                 args = info.EncProcess.StartInfo.Arguments;
-                // The output path the program joins with a backslash, a Windows path, is left
-                // to the encoding run; here the output goes beside the input.
-                output = Path.Combine(Media.Folder, "settings-out.mp4");
+                output = Path.Combine(info.EncInfo.outputpath, info.EncInfo.savefilename);
                 File.Delete(output);
-                info.EncProcess.StartInfo.Arguments = args.Substring(0, args.LastIndexOf(" \"")) + " \"" + output + "\"";
                 info.EncProcess.Start();
                 info.EncProcess.StandardError.ReadToEnd();
                 info.EncProcess.WaitForExit();
