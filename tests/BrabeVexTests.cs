@@ -1,6 +1,7 @@
 using System;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -39,19 +40,25 @@ namespace Tests
         [Fact]
         public void OpenMenuBuildsEveryPickedFileIntoATab()
         {
+            string names = "\"" + Media.Audio + "\" \"" + Media.Video + "\"";
             using (var form = new BrabeVex.MainFrm())
             {
-                string[] picked = { Media.Audio, Media.Video };
-                int num = 0;
-                foreach (string file in picked)
+                // The names are typed into the file dialog's name box and Open is pressed.
+                EventHandler idle = null;
+                idle = (s, e) =>
                 {
-                    object[] args = { file, picked, num, -1 };
-                    Media.Call(form, "combineToTabPage", args);
-                    num = (int)args[2];
-                }
+                    Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.Visible);
+                    if (dialog == null)
+                        return;
+                    Application.Idle -= idle;
+                    dialog.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = names;
+                    ((Button)dialog.AcceptButton).PerformClick();
+                };
+                Application.Idle += idle;
+                Media.Call(form, "OpenToolStripMenuItem_Click", form, EventArgs.Empty);
                 var tabs = Media.Field<TabControl>(form, "tabControl1");
                 Assert.Equal(2, tabs.TabPages.Count);
-                Assert.Equal(2, num);
+                Assert.Contains("[ 2", form.Text);
                 Assert.Contains("PCM", tabs.TabPages[0].Controls[0].Text);
                 Assert.Contains("AVC", tabs.TabPages[1].Controls[0].Text);
             }
