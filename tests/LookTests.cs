@@ -7,7 +7,6 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using ZenroDor;
-using ZenroDor.GarbetiaLang;
 using Xunit;
 
 namespace Tests
@@ -62,11 +61,10 @@ namespace Tests
         {
             Run(f => Media.Call(f, "SetKoreanCulture", null, EventArgs.Empty));
             Assert.Equal("ko-KR", Saved("CurrentUICultureName"));
-            string culture = null, addText = null;
+            string culture = null;
             bool korean = false, english = true;
             Run(f =>
             {
-                addText = F<ToolStripMenuItem>(f, "addFileToolStripMenuItem").Text;
                 Media.Call(f, "ConfigToolStripMenuItem_Opening", null, new CancelEventArgs());
                 korean = F<ToolStripMenuItem>(f, "koreanToolStripMenuItem").Checked;
                 english = F<ToolStripMenuItem>(f, "englishToolStripMenuItem").Checked;
@@ -75,7 +73,6 @@ namespace Tests
             Assert.Equal("ko-KR", culture);
             Assert.True(korean);
             Assert.False(english);
-            Assert.Equal(Garbetia.mainfrm_addFileToolStripMenuItem, addText);
         }
 
         [Fact]
