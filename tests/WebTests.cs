@@ -54,14 +54,18 @@ namespace Tests
         [Fact]
         public void UpdateCheckRunsAtStartAndADifferentVersionShowsTheUpdateItem()
         {
+            string ver = Path.Combine(Path.GetTempPath(), "zenrodor-ver.xml");
+            File.WriteAllText(ver, "<?xml version=\"1.0\" encoding=\"utf-8\"?><ver>0.0.0.1</ver>");
             MainWindowTests.RunProgram(form =>
             {
                 Wait(form, "backgroundWorker1");
                 ToolStripMenuItem update = Media.Field<ToolStripMenuItem>(form, "updateMenuItem");
                 Assert.True(form.newverfinished);
                 Assert.False(update.Visible);
-                form.newverstr = "0.0.0.1";
-                Media.Call(form, "OnVersionCheckCompleted", null, null);
+                typeof(ZenroDor.MainFrm).GetField("verURL", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, ver);
+                Media.Field<BackgroundWorker>(form, "backgroundWorker1").RunWorkerAsync();
+                Wait(form, "backgroundWorker1");
+                Assert.Equal("0.0.0.1", form.newverstr);
                 Assert.True(update.Visible);
             });
         }
@@ -81,7 +85,7 @@ namespace Tests
                     if (about == null)
                         return;
                     Application.Idle -= idle;
-                    texts = string.Join("|", about.Controls.Cast<Control>().Select(c => c.Text));
+                    texts = Media.Field<Label>(about, "verlabel").Text;
                     ((Button)about.AcceptButton).PerformClick();
                 };
                 Application.Idle += idle;

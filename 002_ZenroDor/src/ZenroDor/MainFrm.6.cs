@@ -649,7 +649,7 @@ namespace ZenroDor
 			// get newver
 			try
 			{
-				using (XmlReader reader = XmlReader.Create("https://updates.example/ver.xml"))
+				using (XmlReader reader = XmlReader.Create(verURL))
 				{
 					string currentElementName = "";
 					while (reader.Read())

@@ -131,6 +131,7 @@ namespace ZenroDor
         public int gpu_list_index;
         public string newverstr = "";
         private string rssURL = "https://updates.example/rss.xml";
+        private string verURL = "https://updates.example/ver.xml";
         private string ffmpegVersion = "";
         // The user settings file in settings\ (saved on closing, copied to shanaparam.xml).
         private string ffmpegparam = "shanauser.xml";
