@@ -110,7 +110,7 @@ namespace Tests
         static double Duration(string path) => double.Parse(Probe(path, "format=duration"), System.Globalization.CultureInfo.InvariantCulture);
 
         // A source long enough to be caught mid-way.
-        static string LongVideo => Media.Make("long-issue6.mp4", "-f lavfi -i testsrc2=size=1280x720:rate=30 -f lavfi -i sine -t 20 -c:v libx264 -preset ultrafast -crf 40 -c:a aac");
+        static string LongVideo => Media.Make("long-720p.mp4", "-f lavfi -i testsrc2=size=1280x720:rate=30 -f lavfi -i sine -t 20 -c:v libx264 -preset ultrafast -crf 40 -c:a aac");
 
         [Fact]
         public void StartEncodesEachCheckedRowAndAMissingInputFailsItsRowOnly()
@@ -347,7 +347,7 @@ namespace Tests
         // What the Windows stand-in writes on stderr while the action runs.
         static string Stderr(Action action)
         {
-            string file = Path.Combine(Media.Folder, "stderr-issue6.txt");
+            string file = Path.Combine(Media.Folder, "stand-in-stderr.txt");
             int saved = dup(2);
             int fd = open(file, 0x241, 420); // O_WRONLY | O_CREAT | O_TRUNC, 0644
             dup2(fd, 2);
