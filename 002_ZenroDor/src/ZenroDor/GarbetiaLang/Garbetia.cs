@@ -8,31 +8,6 @@ namespace ZenroDor.GarbetiaLang
         /// initializer, so each stays null until something assigns it. Code that reads a field
         /// before then gets null, not empty text.
         /// </summary>
-        /// <summary>
-        /// Fields starting with "afaddfrm" belong to one dialog and sit together in this list. Keep
-        /// new entries for that dialog next to them so the prefix grouping stays intact.
-        /// </summary>
-        /// <summary>
-        /// The "afterencoding" fields come in two sets, frm0 and frm1, each with the same three
-        /// members. Add any new member to both sets so neither lacks a caption the other has.
-        /// </summary>
-        /// <summary>
-        /// The "edit" fields without "frm" come before the "editfrm" ones. Both groups roughly
-        /// follow alphabetical order, so place new entries by prefix to keep the list easy to scan.
-        /// </summary>
-        /// <summary>
-        /// The four editChangedParam fields and the four editDeprecatedParam fields share the same
-        /// suffixes: Chg/Dep, Info, Ori and Save. Add or rename them as matching sets.
-        /// </summary>
-        /// <summary>
-        /// editfrmAspect0, 1 and 2 are told apart only by the trailing digit. Keep the numbering
-        /// without gaps if another entry is added.
-        /// </summary>
-        /// <summary>
-        /// The encoder label fields follow a codec-then-backend pattern, such as Av1Amf, Av1Nvenc,
-        /// H264Qsv and HevcQsv. Each set has its own members, so the sets do not all carry the same
-        /// suffixes.
-        /// </summary>
         private static string editfrmBitonlylabel;
         private static string editfrmBitrateradioButton;
         private static string editfrmBitrateradioButton2;
@@ -448,15 +423,6 @@ namespace ZenroDor.GarbetiaLang
         private static string pAboveNormalMenuItem;
         private static string paramMenuItem;
         private static string pBelowNormalMenuItem;
-        /// <summary>
-        /// Dialog groups resume here with their own prefixes: openclfrm, openfrm, parameterfrm,
-        /// segment, segmentfrm and setdeffrm.
-        /// </summary>
-        /// <summary>
-        /// Starting with the setdeffrm filter checkbox, most names end in "Value". The setdeffrm
-        /// Cancel, Def, DefLabel and Enc fields just above do not. Keep the suffix that each group
-        /// already uses.
-        /// </summary>
         private static string setdeffrmFilterCheckBoxValue;
         private static string setdeffrmLogoCheckBoxValue;
         private static string setdeffrmGarbetiaThemeValue;
