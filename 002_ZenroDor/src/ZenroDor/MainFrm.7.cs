@@ -421,8 +421,8 @@ namespace ZenroDor
 
 			try
 			{
-				// Footer buttons are right-aligned with 2 and 3 scaled-pixel gaps. If scaling
-				// throws, unscaled gaps are used.
+				// The header's minimize and close buttons are right-aligned with 2 and 3
+				// scaled-pixel gaps. If scaling throws, unscaled gaps are used.
 				minButton.Location = new Point(this.Width - minButton.Width - closeButton.Width - DisplayHelper.RoundToInt(2f * usingUIDPI), uiSettings.HeaderHeight - minButton.Height);
 				closeButton.Location = new Point(this.Width - closeButton.Width - DisplayHelper.RoundToInt(3f * usingUIDPI), uiSettings.HeaderHeight - closeButton.Height);
 			}

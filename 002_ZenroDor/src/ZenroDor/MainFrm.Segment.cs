@@ -112,8 +112,7 @@
 					}
 				}
 			}
-			// Total time is recalculated even when no row was selected, since cuts may have
-			// changed durations.
+			// The checked and total file count is shown again even when no row was selected.
 			this.NItemsCount();
 		}
 
