@@ -1,4 +1,4 @@
-﻿namespace ZenroDor
+namespace ZenroDor
 {
 	using System;
 	using System.IO;
