@@ -136,8 +136,7 @@ namespace ZenroDor.GarbetiaFrm
 			}
 			
 			filelabel.Text                   = Frm.subNAME;
-			// A new row has no delay stored yet: an empty value opens as 0 instead of throwing.
-			subdelaynumericUpDown.Value      = System.Convert.ToDecimal(Frm.subdelayv == "" ? "0" : Frm.subdelayv) * decimal.MinusOne;
+			subdelaynumericUpDown.Value      = System.Convert.ToDecimal(Frm.subdelayv) * decimal.MinusOne;
 			
 			pclassPathCheck();
 			int n = -1;
