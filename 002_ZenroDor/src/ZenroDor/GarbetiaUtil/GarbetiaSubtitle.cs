@@ -233,7 +233,7 @@ namespace App.Controls
             bool crashstr = false;
             string[] crashstrv = new string[] { "" };
             int crashstrvi = 0;
-            using (System.IO.StreamReader sr = new System.IO.StreamReader(smifilepath, CommandLine.GetFileEncoding(smifilepath)))
+            using (System.IO.StreamReader sr = new System.IO.StreamReader(smifilepath, Encoding.Default))
             {
                 // When one line holds more than one <sync start=, it is split, and the loop takes
                 // the pieces one after another before reading the next line.
