@@ -13,6 +13,9 @@ namespace ZenroDor.GarbetiaFrm
     {
         private MainFrm Frm { get; set; }
 
+        private WindowHeader GarbetiaTheme;
+        private ImageButton closeButton;
+        private Panel aboutpanel;
         private Label namelabel;
         private Label verlabel;
         private TextBox alltextBox;
@@ -69,9 +72,17 @@ namespace ZenroDor.GarbetiaFrm
             okbutton.Size = new Size(85, 26);
             okbutton.DialogResult = DialogResult.OK;
 
-            Text = Garbetia.about_GarbetiaTheme;
-            ClientSize = new Size(400, 230);
-            FormBorderStyle = FormBorderStyle.FixedDialog;
+            GarbetiaTheme = new WindowHeader();
+            closeButton = new ImageButton();
+            closeButton.Bounds = new Rectangle(379, 2, 25, 20);
+            closeButton.Text = "X";
+            closeButton.Click += (s, e) => Close();
+            aboutpanel = new Panel();
+            aboutpanel.Bounds = new Rectangle(4, 22, 400, 230);
+            GarbetiaTheme.Text = Text = Garbetia.about_GarbetiaTheme;
+            ClientSize = new Size(408, 256);
+            FormBorderStyle = FormBorderStyle.None;
+            Opacity = 0;
             MaximizeBox = false;
             MinimizeBox = false;
             ShowInTaskbar = false;
@@ -84,15 +95,13 @@ namespace ZenroDor.GarbetiaFrm
             }
             if (Frm.skinchange)
             {
-                BackColor = Frm.SkinColorBack;
-                ForeColor = Frm.SkinColorFont;
+                VFAddFrm.SetSkinColors(GarbetiaTheme, closeButton, Frm.SkinColorBack, Frm.SkinColorBorder, Frm.SkinColorFont);
             }
-            else
-            {
-                BackColor = Frm.dkPMBackColor;
-                ForeColor = Frm.dkMainForeColor;
-            }
-            Controls.AddRange(new Control[] { namelabel, verlabel, alltextBox, infoButton, licenseButton, okbutton });
+            aboutpanel.BackColor = Frm.dkPMBackColor;
+            aboutpanel.ForeColor = Frm.dkMainForeColor;
+            aboutpanel.Controls.AddRange(new Control[] { namelabel, verlabel, alltextBox, infoButton, licenseButton, okbutton });
+            Controls.AddRange(new Control[] { aboutpanel, closeButton, GarbetiaTheme });
+            Shown += (s, e) => { WindowDpiHelper.KeepFormOnScreen(this); DisplayHelper.FadeIn(this); };
         }
 
         private void infoButton_Click(object sender, EventArgs e)

@@ -14,6 +14,9 @@ namespace ZenroDor.GarbetiaFrm
     {
         private MainFrm Frm { get; set; }
 
+        private WindowHeader GarbetiaTheme;
+        private ImageButton closeButton;
+        private Panel mtpanel;
         private GroupBox decgroupBox;
         private GroupBox encgroupBox;
         private GroupBox fileaddgroupBox;
@@ -76,9 +79,17 @@ namespace ZenroDor.GarbetiaFrm
             cancelbutton = NewButton(Garbetia.shanamtfrm_cancelbutton, 220);
             cancelbutton.DialogResult = DialogResult.Cancel;
 
-            Text = Garbetia.shanamtfrm_GarbetiaTheme;
-            ClientSize = new Size(320, 305);
-            FormBorderStyle = FormBorderStyle.FixedDialog;
+            GarbetiaTheme = new WindowHeader();
+            closeButton = new ImageButton();
+            closeButton.Bounds = new Rectangle(299, 2, 25, 20);
+            closeButton.Text = "X";
+            closeButton.Click += (s, e) => Close();
+            mtpanel = new Panel();
+            mtpanel.Bounds = new Rectangle(4, 22, 320, 305);
+            GarbetiaTheme.Text = Text = Garbetia.shanamtfrm_GarbetiaTheme;
+            ClientSize = new Size(328, 331);
+            FormBorderStyle = FormBorderStyle.None;
+            Opacity = 0;
             MaximizeBox = false;
             MinimizeBox = false;
             ShowInTaskbar = false;
@@ -91,15 +102,13 @@ namespace ZenroDor.GarbetiaFrm
             }
             if (Frm.skinchange)
             {
-                BackColor = Frm.SkinColorBack;
-                ForeColor = Frm.SkinColorFont;
+                VFAddFrm.SetSkinColors(GarbetiaTheme, closeButton, Frm.SkinColorBack, Frm.SkinColorBorder, Frm.SkinColorFont);
             }
-            else
-            {
-                BackColor = Frm.dkPMBackColor;
-                ForeColor = Frm.dkMainForeColor;
-            }
-            Controls.AddRange(new Control[] { decgroupBox, encgroupBox, fileaddgroupBox, multiencgroupBox, mtlabel, defbutton, okbutton, cancelbutton });
+            mtpanel.BackColor = Frm.dkPMBackColor;
+            mtpanel.ForeColor = Frm.dkMainForeColor;
+            mtpanel.Controls.AddRange(new Control[] { decgroupBox, encgroupBox, fileaddgroupBox, multiencgroupBox, mtlabel, defbutton, okbutton, cancelbutton });
+            Controls.AddRange(new Control[] { mtpanel, closeButton, GarbetiaTheme });
+            Shown += (s, e) => { WindowDpiHelper.KeepFormOnScreen(this); DisplayHelper.FadeIn(this); };
         }
 
         private GroupBox NewGroup(string text, int top, out NumericUpDown upDown, int minimum)

@@ -95,11 +95,11 @@ namespace ZenroDor.GarbetiaFrm
         {
             if (Frm.skinchange)
             {
-                SetSkinColors(SkinColorBack, SkinColorBorder, SkinColorFont);
+                SetSkinColors(GarbetiaTheme, closeButton, SkinColorBack, SkinColorBorder, SkinColorFont);
             }
         }
 
-        private void SetSkinColors(Color back, Color border, Color font)
+        internal static void SetSkinColors(WindowHeader GarbetiaTheme, ImageButton closeButton, Color back, Color border, Color font)
         {
             GarbetiaTheme.GradientStart = back;
             GarbetiaTheme.HighlightColor = back;
@@ -127,7 +127,7 @@ namespace ZenroDor.GarbetiaFrm
                 try
                 {
                     double a = sethide ? InActiveValue : 1;
-                    SetSkinColors(Color.FromArgb(SkinColorBack.A, (int)(SkinColorBack.R * a), (int)(SkinColorBack.G * a), (int)(SkinColorBack.B * a)),
+                    SetSkinColors(GarbetiaTheme, closeButton, Color.FromArgb(SkinColorBack.A, (int)(SkinColorBack.R * a), (int)(SkinColorBack.G * a), (int)(SkinColorBack.B * a)),
                         Color.FromArgb(SkinColorBorder.A, (int)(SkinColorBorder.R * a), (int)(SkinColorBorder.G * a), (int)(SkinColorBorder.B * a)),
                         Color.FromArgb(SkinColorFont.A, (int)(SkinColorFont.R * a), (int)(SkinColorFont.G * a), (int)(SkinColorFont.B * a)));
                 }

@@ -63,6 +63,13 @@ namespace ZenroDor.GarbetiaFrm
             savebutton.DarkTheme = frm.GetDarkMode;
             nametextBox.BackColor = frm.dkBackColor;
             nametextBox.ForeColor = frm.dkForeColor;
+            Font = MainFrm.setUIFont;
+            Opacity = 0;
+            if (frm.skinchange)
+            {
+                VFAddFrm.SetSkinColors(GarbetiaTheme, closeButton, frm.SkinColorBack, frm.SkinColorBorder, frm.SkinColorFont);
+            }
+            Shown += (s, e) => { WindowDpiHelper.KeepFormOnScreen(this); DisplayHelper.FadeIn(this); };
         }
 
         private void savebutton_Click(object sender, EventArgs e)
