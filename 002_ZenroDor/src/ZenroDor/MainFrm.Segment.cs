@@ -1,4 +1,4 @@
-﻿namespace ZenroDor
+namespace ZenroDor
 {
 	using System;
 	using System.IO;
@@ -112,8 +112,7 @@
 					}
 				}
 			}
-			// Total time is recalculated even when no row was selected, since cuts may have
-			// changed durations.
+			// The checked and total file count is shown again even when no row was selected.
 			this.NItemsCount();
 		}
 
