@@ -181,24 +181,58 @@ namespace Tests
         public void TwoPassRunsPassOneThenPassTwoIntoTheSameFile()
         {
             string dir = NewFolder("pass");
+            string missing = Copy(Media.Video, dir, "gone.mp4");
             string[] status = null;
             string log = null;
             Run(form =>
             {
                 Media.Field<TextBox>(form, "manualEncodeBox").Text = "-c:v libx264 -b:v 300k -shanapass2 -c:a aac";
+                // A row whose pass 1 fails (its input is gone) leaves the next row to start at pass 1.
+                Media.Call(form, "AddFiles", (object)new[] { missing });
+                File.Delete(missing);
                 Encode(form, dir, Media.Video);
                 status = Status(form);
                 log = Media.Field<string>(form, "allLog");
             });
-            // The encoder gets the relative log name ".\settings\passlog<n>"; on Linux that is one
-            // file name in the working folder.
-            foreach (string f in Directory.GetFiles(".", "*passlog*"))
-                File.Delete(f);
-            Assert.Equal(Garbetia.main_finish, status[0]);
+            // The logs (".\settings\passlog<n>") are removed by the program's cleanup at its close.
+            Assert.Empty(Directory.GetFiles(".", "*passlog*", SearchOption.AllDirectories));
+            Assert.Equal(new[] { Garbetia.main_error, Garbetia.main_finish }, status);
             // Pass 1 writes no audio (-an); the audio in the file comes from pass 2.
             Assert.Contains("video", Probe(Path.Combine(dir, "video.mp4"), "stream=codec_type"));
             Assert.Contains("audio", Probe(Path.Combine(dir, "video.mp4"), "stream=codec_type"));
             Assert.Equal(2, log.Split(new[] { Garbetia.main_encstart + "video.mp4" }, StringSplitOptions.None).Length - 1);
+        }
+
+        // First and last second at which the black video shows the burnt-in (white) text.
+        static double[] TextShown(string path)
+        {
+            var p = Process.Start(new ProcessStartInfo("ffprobe", "-v error -f lavfi -show_entries frame=pts_time:frame_tags=lavfi.signalstats.YMAX -of csv=p=0 \"movie=" + path + ",signalstats\"") { UseShellExecute = false, RedirectStandardOutput = true });
+            double[] shown = p.StandardOutput.ReadToEnd().Split('\n').Select(l => l.Split(',')).Where(f => f.Length == 2 && int.Parse(f[1]) > 100).Select(f => Math.Round(double.Parse(f[0], System.Globalization.CultureInfo.InvariantCulture), 1)).ToArray();
+            p.WaitForExit();
+            return new[] { shown.Min(), shown.Max() };
+        }
+
+        [Fact]
+        public void SubtitleDelayShowsTheBurntInLineLaterAndAStartTrimmedEarlier()
+        {
+            string src = NewFolder("subdelay");
+            string late = Copy(Media.Make("black.mp4", "-f lavfi -i color=black:size=320x240:rate=10 -t 6 -c:v libx264 -pix_fmt yuv420p"), src, "late.mp4");
+            string trimmed = Copy(late, src, "trimmed.mp4");
+            foreach (string video in new[] { late, trimmed })
+                File.WriteAllText(Path.ChangeExtension(video, ".srt"), "1\n00:00:02,000 --> 00:00:04,500\nHELLO\n");
+            string dir = NewFolder("subdelay-out");
+            Run(form =>
+            {
+                Media.Field<TextBox>(form, "manualFilterBox").Text = " -vf \"shanasubtitle=1\"";
+                Media.Call(form, "AddFiles", (object)new[] { late, trimmed });
+                ListView list = Media.Field<ListView>(form, "fileListView");
+                // A delay of 1.00 s as the dialog stores it; the second row starts at 2 s.
+                list.Items[0].SubItems[18].Text = list.Items[1].SubItems[18].Text = "-1";
+                list.Items[1].SubItems[3].Text = "2";
+                Encode(form, dir);
+            });
+            Assert.Equal(new[] { 3.0, 5.4 }, TextShown(Path.Combine(dir, "late.mp4")));
+            Assert.Equal(new[] { 1.0, 3.4 }, TextShown(Path.Combine(dir, "trimmed.mp4")));
         }
 
         [Fact]

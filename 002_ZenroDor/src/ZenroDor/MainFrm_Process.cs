@@ -650,6 +650,7 @@ namespace ZenroDor
                             EITMP.EncInfo.listIndex = i;
                             EITMP.EncInfo.ENCSTOP = false;
                             EITMP.EncInfo.ISFAILPROCESS = false;
+                            EITMP.EncInfo.pass2 = false;
                             // lastFinishedIndex moves to the file being started so the next
                             // completion searches from after it.
                             lastFinishedIndex = EITMP.EncInfo.listIndex;
