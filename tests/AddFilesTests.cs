@@ -29,13 +29,26 @@ namespace Tests
             File.Copy(Media.Audio, Path.Combine(folder, "audio.wav"), true);
             File.WriteAllText(Path.Combine(folder, "notes.txt"), "not media");
             ListViewItem[] rows = null;
+            // With three threads for adding files, the three probes run at once.
+            int most = 0;
+            bool adding = true;
+            var watch = new Thread(() =>
+            {
+                while (adding)
+                    most = Math.Max(most, Directory.GetDirectories("/proc").Count(p => { try { return File.ReadAllText(p + "/cmdline").Contains(folder); } catch (Exception) { return false; } }));
+            });
             MainWindowTests.RunProgram(form =>
             {
+                Set(form, "fileaddmt", "3");
+                watch.Start();
                 var data = new DataObject(DataFormats.FileDrop, new[] { folder });
                 Media.Call(form, "listView1_DragDrop", List(form), new DragEventArgs(data, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
+                adding = false;
+                watch.Join();
                 rows = List(form).Items.Cast<ListViewItem>().ToArray();
             });
-            Assert.Equal(3, rows.Length);
+            Assert.InRange(most, 2, 3);
+            Assert.Equal(Directory.GetFiles(folder), rows.Select(r => r.SubItems[2].Text));
             ListViewItem video = rows.Single(r => r.Text == "video.mp4"), audio = rows.Single(r => r.Text == "audio.wav"), text = rows.Single(r => r.Text == "notes.txt");
             Assert.True(video.Checked);
             Assert.Equal(new[] { "00:00:02.00", "320x240", "25" }, new[] { video.SubItems[13].Text, video.SubItems[20].Text, video.SubItems[19].Text });

@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using App.Controls;
 using ZenroDor.GarbetiaLang;
@@ -19,18 +20,21 @@ namespace ZenroDor
         private void AddFiles(string[] files)
         {
             Cursor = Cursors.WaitCursor;
+            // The files are probed with the threads set for adding files; rows keep their order.
+            MediaProbe.MediaInfo[] infos = new MediaProbe.MediaInfo[files.Length];
+            Parallel.For(0, files.Length, new ParallelOptions { MaxDegreeOfParallelism = CountOf(fileaddmt) }, i => { if (!Directory.Exists(files[i])) infos[i] = ProbeFile(files[i]); });
             fileListView.BeginUpdate();
             try
             {
-                foreach (string file in files)
+                for (int i = 0; i < files.Length; i++)
                 {
                     // A dropped folder adds the files inside it.
-                    if (Directory.Exists(file))
+                    if (Directory.Exists(files[i]))
                     {
-                        AddFiles(DisplayHelper.GetFiles(file, null).ToArray());
+                        AddFiles(DisplayHelper.GetFiles(files[i], null).ToArray());
                         continue;
                     }
-                    AddFileRow(file);
+                    AddFileRow(files[i], infos[i]);
                 }
             }
             finally
@@ -55,14 +59,8 @@ namespace ZenroDor
             NItemsCount();
         }
 
-        private void AddFileRow(string path)
+        private MediaProbe.MediaInfo ProbeFile(string path)
         {
-            ListViewItem item = new ListViewItem(ISURLADDR ? URLNAME : Path.GetFileName(path));
-            for (int c = 1; c < fileListView.Columns.Count; c++)
-            {
-                item.SubItems.Add("");
-            }
-
             MediaProbe.MediaInfo info = new MediaProbe.MediaInfo();
             info.Duration = ""; info.VideoStreams = ""; info.AudioStreams = ""; info.SubtitleStreams = "";
             info.SubtitleFormat = ""; info.FrameRate = ""; info.Resolution = ""; info.AspectRatio = "";
@@ -83,6 +81,16 @@ namespace ZenroDor
                 else if (File.Exists(basePath + ".ssa")) info.SubtitleFormat = "SSA";
             }
             MediaProbe.ProbeMediaFile(ref info, path, FFARCH, "");
+            return info;
+        }
+
+        private void AddFileRow(string path, MediaProbe.MediaInfo info)
+        {
+            ListViewItem item = new ListViewItem(ISURLADDR ? URLNAME : Path.GetFileName(path));
+            for (int c = 1; c < fileListView.Columns.Count; c++)
+            {
+                item.SubItems.Add("");
+            }
 
             item.SubItems[1].Text = Garbetia.main_wait;
             item.SubItems[2].Text = path;
