@@ -8,6 +8,7 @@ using System.Xml;
 using App.Controls;
 using ZenroDor.GarbetiaFrm;
 using ZenroDor.GarbetiaLang;
+using ZenroDor.GarbetiaUtil;
 
 namespace ZenroDor
 {
@@ -762,9 +763,15 @@ namespace ZenroDor
             ffplayFrm.incprob = output ? "" : item.SubItems[39].Text;
             ffplayFrm.ffplayargs0 = output ? "" : GetHardwareDecodeArgs(index, true, string.Empty, string.Empty, false, item.SubItems[20].Text);
             ffplayFrm.ffplayargs1 = " \"" + path + "\"";
-            // The row's tone map placeholder is replaced as for encoding.
-            ffplayFrm.ffplayargs2 = withFilters ? ApplyTonemapFilter(AlwaysSaveOption.Checked ? manualFilterBox.Text : item.SubItems[7].Text, index, item.SubItems[41].Text) : "";
-            ffplayFrm.ffplayargs3 = withFilters ? (AlwaysSaveOption.Checked ? manualAudioRateBox.Text : item.SubItems[8].Text) : "";
+            // The row's filters as encoding builds them, placeholders replaced.
+            GarbetiaFFmpeg.EncThreadInfo built = new GarbetiaFFmpeg.EncThreadInfo();
+            GarbetiaFFmpeg.EncThreadInfoInit(ref built, index);
+            if (withFilters)
+            {
+                BuildEncodeArguments(ref built.EncInfo, ref built.EncStat);
+            }
+            ffplayFrm.ffplayargs2 = built.EncInfo.filterparamV;
+            ffplayFrm.ffplayargs3 = built.EncInfo.filterparamA;
             string subtitle = " -sn";
             if (!output && item.SubItems[17].Text.IndexOf(':') > 0)
             {
