@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using App.Controls;
 using ZenroDor.GarbetiaFrm;
@@ -452,6 +453,15 @@ namespace ZenroDor
                 logWindowWidth = logFrm.widthValue;
                 logWindowHeight = logFrm.heightValue;
                 Opacity = 1;
+                // A run that ended while this modal window had its progress window disabled could
+                // not close it then (Mono ignores a close of a disabled form): it closes now.
+                if (!isEncoding)
+                {
+                    foreach (EncodingFrm fm in Application.OpenForms.OfType<EncodingFrm>().ToList())
+                    {
+                        fm.Close();
+                    }
+                }
             }
         }
 
