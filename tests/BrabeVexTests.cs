@@ -43,7 +43,9 @@ namespace Tests
             string names = "\"" + Media.Audio + "\" \"" + Media.Video + "\"";
             using (var form = new BrabeVex.MainFrm())
             {
-                // The names are typed into the file dialog's name box and Open is pressed.
+                // The names are typed into the file dialog's name box and Open is pressed (its
+                // folder set: Mono's dialog stops at a missing desktop folder).
+                Media.Field<OpenFileDialog>(form, "openFileDialog1").InitialDirectory = Path.GetDirectoryName(Media.Audio);
                 EventHandler idle = null;
                 idle = (s, e) =>
                 {
