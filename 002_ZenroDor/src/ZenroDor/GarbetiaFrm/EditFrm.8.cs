@@ -257,8 +257,7 @@ namespace ZenroDor.GarbetiaFrm
 
 		private void OnCodecTextLeave(object sender, EventArgs e)
 		{
-			// The focus flag makes Validated apply the codec only when the box was entered by the
-			// user since the last Leave.
+			// The focus flag makes a text change apply the codec only while the user is in the box.
 			codecTextFocused = false;
 		}
 

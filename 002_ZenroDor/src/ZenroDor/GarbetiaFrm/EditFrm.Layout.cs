@@ -1127,7 +1127,7 @@ namespace ZenroDor.GarbetiaFrm
             subtitleCheck.CheckedChanged += new EventHandler(RateControlChanged);
             videoCodecBox.Enter += new EventHandler(OnCodecTextEnter);
             videoCodecBox.Leave += new EventHandler(OnCodecTextLeave);
-            videoCodecBox.Validated += new EventHandler(OnCodecTextValidated);
+            videoCodecBox.TextChanged += new EventHandler(OnCodecTextValidated);
             videoCodecBox.KeyPress += new KeyPressEventHandler(OnCodecKeyPress);
             skinItem15.Enter += new EventHandler(EnableVideoCodecSync);
             skinItem15.Leave += new EventHandler(DisableVideoCodecSync);
@@ -1160,10 +1160,10 @@ namespace ZenroDor.GarbetiaFrm
             bitrateBox.KeyPress += new KeyPressEventHandler(DigitsOnlyKeyPress);
             profileBox.Enter += new EventHandler(OnProfileTextEnter);
             profileBox.Leave += new EventHandler(OnProfileTextLeave);
-            profileBox.Validated += new EventHandler(OnProfileTextValidated);
+            profileBox.TextChanged += new EventHandler(OnProfileTextValidated);
             presetBox.Enter += new EventHandler(OnPresetTextEnter);
             presetBox.Leave += new EventHandler(OnPresetTextLeave);
-            presetBox.Validated += new EventHandler(OnPresetTextValidated);
+            presetBox.TextChanged += new EventHandler(OnPresetTextValidated);
             videoAdvancedButton.Click += new EventHandler(UpdateCodecOptionsPanel);
             x264HideLink.LinkClicked += new LinkLabelLinkClickedEventHandler(HideX264OptionsPanel);
             x265HideLink.LinkClicked += new LinkLabelLinkClickedEventHandler(HideX265OptionsPanel);
