@@ -1233,6 +1233,7 @@ namespace ZenroDor.GarbetiaFrm
             LameModeCbr.Click += new EventHandler(LameModeCbrClick);
             LameModeAbr.Click += new EventHandler(LameModeAbrClick);
             Bitrate.KeyPress += new KeyPressEventHandler(DigitsOnlyKeyPress);
+            Bitrate.Leave += new EventHandler(ApplyAudioBitrate);
             resampleRateInput.KeyPress += new KeyPressEventHandler(DigitsOnlyKeyPress);
             resampleCheck.CheckedChanged += new EventHandler(OnSampleRateCheckChanged);
             volumeCheck.CheckedChanged += new EventHandler(UpdateGroupVisibility);

@@ -41,6 +41,14 @@ namespace ZenroDor.GarbetiaFrm
         }
 
         /// <summary>
+        /// The audio bitrate typed or picked, written as a codec change writes it: "96" gives 96k.
+        /// </summary>
+        private void ApplyAudioBitrate(object sender, EventArgs e)
+        {
+            ApplyEncoderOption("b:a", Bitrate.Text.IndexOf("M", StringComparison.OrdinalIgnoreCase) >= 0 ? Bitrate.Text : Bitrate.Text + "k");
+        }
+
+        /// <summary>
         /// OK writes only the value boxes visible then, and none is while another tab is open: a
         /// value the user changes is written at once.
         /// </summary>
