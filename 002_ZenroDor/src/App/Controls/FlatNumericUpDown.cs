@@ -47,6 +47,25 @@ namespace App.Controls
             set { hoverColor = value; buttons.Invalidate(); }
         }
 
+        /// <summary>
+        /// As on Windows, a Text set later is the Value read: Mono leaves the flag on when the
+        /// text it writes here is unchanged, and the next Text set is then taken for its own.
+        /// </summary>
+        protected override void UpdateEditText()
+        {
+            base.UpdateEditText();
+            ChangingText = false;
+        }
+
+        /// <summary>
+        /// Typed text becomes Value while the box still holds the focus, as on Windows.
+        /// </summary>
+        protected override void OnLeave(EventArgs e)
+        {
+            base.OnLeave(e);
+            if (UserEdit) ValidateEditText();
+        }
+
         private void OnHoverChanged(object sender, EventArgs e)
         {
             hovered = ClientRectangle.Contains(PointToClient(Control.MousePosition));
