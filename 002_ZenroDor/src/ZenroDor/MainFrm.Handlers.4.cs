@@ -535,12 +535,13 @@ namespace ZenroDor
 
         /// <summary>
         /// Keeps the source's frame rate (column 19): " -r fps" for encoding, an fps filter for
-        /// preview. Chains that set or double the rate are left alone.
+        /// preview. Chains that set or double the rate, and settings that set one, are left alone.
         /// </summary>
         private void ApplyFrameRateFilter(ref string audioFilter, ref string videoFilter, ref string frameRateArgs, int index, bool preview)
         {
             string fps = fileListView.Items[index].SubItems[19].Text;
-            if (fps == "" || fps == "0")
+            string settings = AlwaysSaveOption.Checked ? manualEncodeBox.Text : fileListView.Items[index].SubItems[11].Text;
+            if (fps == "" || fps == "0" || settings.IndexOf("-r ") > -1)
             {
                 return;
             }
