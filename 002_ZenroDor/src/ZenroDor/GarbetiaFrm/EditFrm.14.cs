@@ -157,7 +157,7 @@ namespace ZenroDor.GarbetiaFrm
 						this.videoFilterText.Text = FilterArgs.BuildOptionArgument(this.videoFilterText.Text, arg2, "vf");
 					}
 				}
-				if (this.eqCheck.Checked)
+				if (this.colorEqCheck.Checked)
 				{
 					if (CommandLine.HasFilter("eq", this.videoFilterText.Text))
 					{
