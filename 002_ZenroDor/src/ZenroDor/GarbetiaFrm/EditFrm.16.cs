@@ -256,7 +256,7 @@ namespace ZenroDor.GarbetiaFrm
         {
             if (volumeCheck.Checked)
             {
-                volumeModePanel.Visible = true;
+                volumePanel.Visible = true;
                 if (volumeDbCheck.Checked)
                 {
                     volumeLinearInput.Visible = false;
@@ -270,7 +270,7 @@ namespace ZenroDor.GarbetiaFrm
             }
             else
             {
-                volumeModePanel.Visible = false;
+                volumePanel.Visible = false;
                 volumeLinearInput.Visible = false;
                 volumeDbInput.Visible = false;
             }
