@@ -444,7 +444,10 @@ namespace ZenroDor.GarbetiaFrm
 
         private void AdvancedSubtitleButtonClick(object sender, EventArgs e)
         {
+            string substyle = Frm.substyle;
             using (SubtitleFrm subtitleFrm = new SubtitleFrm(Frm)) { Opacity = OpacityValue; var result = subtitleFrm.ShowDialog(this); Opacity = 1d; }
+            // A style saved there is read back, or the editor's OK would write the old one again.
+            if (Frm.substyle != substyle) { LoadSubstyleFields(); }
         }
 
         #endregion
