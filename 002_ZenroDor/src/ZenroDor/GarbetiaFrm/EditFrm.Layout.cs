@@ -1221,6 +1221,7 @@ namespace ZenroDor.GarbetiaFrm
             edright.Leave += new EventHandler(FillEmptyWithTenAlt);
             edheight.Leave += new EventHandler(FillEmptyWithTwenty);
             btnfont.Click += new EventHandler(FontButtonClick);
+            alternativeFontButton.Click += new EventHandler(AlternativeFontButtonClick);
             logoButton.Click += new EventHandler(LogoButtonClick);
             advancedSubtitleButton.Click += new EventHandler(AdvancedSubtitleButtonClick);
             mkvOptions.Click += new EventHandler(AdvancedSubtitleButtonClick);

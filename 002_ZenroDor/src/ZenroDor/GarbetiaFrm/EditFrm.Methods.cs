@@ -427,6 +427,21 @@ namespace ZenroDor.GarbetiaFrm
             }
         }
 
+        private void AlternativeFontButtonClick(object sender, EventArgs e)
+        {
+            // The fallback font name the encoding hands to the subtitles filter.
+            using (FontDialog fontDialog = new FontDialog())
+            {
+                Opacity = OpacityValue;
+                DialogResult result = fontDialog.ShowDialog(this);
+                Opacity = 1d;
+                if (result == DialogResult.OK)
+                {
+                    Frm.fontnameSE = fontDialog.Font.Name;
+                }
+            }
+        }
+
         private void LogoButtonClick(object sender, EventArgs e)
         {
             using (LogoFrm logoFrm = new LogoFrm(Frm)) { Opacity = OpacityValue; var result = logoFrm.ShowDialog(this); Opacity = 1d; }
