@@ -1264,9 +1264,13 @@ namespace ZenroDor.GarbetiaFrm
             GarbetiaChangeSpeed.Click += new EventHandler(ChangeSpeedChanged);
             KeyDown += new KeyEventHandler(CloseOnEscape);
             Shown += new EventHandler(ClearSelectionsOnShown);
+            Shown += new EventHandler(ApplyFontAndScale);
+            Activated += new EventHandler(EditFrmActivated);
+            Deactivate += new EventHandler(EditFrmDeactivate);
 
             // Form
-            AutoScaleMode = AutoScaleMode.None;
+            AutoScaleDimensions = new SizeF(96F, 96F);
+            AutoScaleMode = AutoScaleMode.Dpi;
             ClientSize = new Size(820, 680);
             Controls.Add(gpMain);
             Controls.Add(imageButton24);
@@ -1276,6 +1280,7 @@ namespace ZenroDor.GarbetiaFrm
             MaximizeBox = false;
             MinimizeBox = false;
             Name = "EditFrm";
+            Opacity = 0d;
             ShowIcon = false;
             ShowInTaskbar = false;
             StartPosition = FormStartPosition.CenterParent;

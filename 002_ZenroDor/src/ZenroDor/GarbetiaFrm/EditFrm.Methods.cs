@@ -1,5 +1,7 @@
 using System;
+using System.Drawing;
 using System.Windows.Forms;
+using App.Controls;
 using ZenroDor.GarbetiaLang;
 
 namespace ZenroDor.GarbetiaFrm
@@ -404,6 +406,55 @@ namespace ZenroDor.GarbetiaFrm
             {
                 handled.Handled = true;
             }
+        }
+
+        #endregion
+
+        #region Look
+
+        private void EditFrmActivated(object sender, EventArgs e)
+        {
+            ApplySkin(false);
+        }
+
+        private void EditFrmDeactivate(object sender, EventArgs e)
+        {
+            ApplySkin(true);
+        }
+
+        /// <summary>
+        /// As in the other dialogs: once shown, the form takes the UI font and the monitor's DPI,
+        /// is centred over its owner and fades in (Opacity starts at 0).
+        /// </summary>
+        private void ApplyFontAndScale(object sender, EventArgs e)
+        {
+            previousDpi = CurrentAutoScaleDimensions.Width;
+            currentDpi = WindowDpiHelper.GetFormDpi(this);
+            scaleX = currentDpi / 96f;
+            skinFont = MainFrm.setUIFont;
+            try
+            {
+                WindowDpiHelper.ApplyScaleFactor(ref scaleX, ref skinFont, ref previousDpi, ref currentDpi, ref scaleZ);
+                skinBarMain.HeaderHeight = DisplayHelper.RoundToInt(22f * scaleX);
+                skinBarMain.TextTop = MainFrm.SkinTitleBarTopPadding;
+                ApplyFontToControls();
+                Scale(new SizeF(scaleZ, scaleZ));
+                // The close button's font size, 8 at 96 DPI.
+                scaleY *= scaleZ;
+                imageButton24.Font = new Font("Verdana", scaleY);
+            }
+            catch
+            {
+            }
+            try
+            {
+                Location = new Point(Owner.Left + (Owner.Width - Width) / 2, Owner.Top + (Owner.Height - Height) / 2);
+            }
+            catch
+            {
+            }
+            WindowDpiHelper.KeepFormOnScreen(this);
+            DisplayHelper.FadeIn(this);
         }
 
         #endregion
