@@ -75,15 +75,23 @@ namespace Tests
                 Dialogs(() => Media.Call(form, "settingsButton_Click", form, EventArgs.Empty), f =>
                 {
                     var ed = (EditFrm)f;
+                    Type(F<Control>(ed, "videoCodecBox"), "libx265");
                     Type(F<Control>(ed, "crfInput"), "30");
-                    F<NumericUpDown>(ed, "crfInput").Value = 30;
+                    F<CheckBox>(ed, "FrameRateEnabled").Checked = true;
+                    Media.Call(ed, "FrameRateCheckChanged", ed, EventArgs.Empty);
+                    Type(F<Control>(ed, "FrameRate"), "24");
                     Media.Call(ed, "ShowSecondTab", ed, EventArgs.Empty);
                     F<CheckBox>(ed, "sizeCheck").Checked = true;
                     Type(F<Control>(ed, "widthBox"), "320");
                     Type(F<Control>(ed, "heightBox"), "240");
+                    F<CheckBox>(ed, "colorEqCheck").Checked = true;
+                    Type(F<Control>(ed, "eqSaturationNumeric"), "0");
                     Media.Call(ed, "ShowThirdTab", ed, EventArgs.Empty);
                     Type(F<Control>(ed, "audioCodecBox"), "aac");
-                    Type(F<Control>(ed, "Bitrate"), "128");
+                    Type(F<Control>(ed, "Bitrate"), "96");
+                    F<Control>(ed, "audioCodecBox").Focus();
+                    // The "Bass" equalizer preset fits the band sliders (the equalizer stays off).
+                    Media.Call(ed, "ApplyPresetThree", ed, EventArgs.Empty);
                     Media.Call(ed, "OkButtonClick", ed, EventArgs.Empty);
                     return true;
                 });
@@ -98,10 +106,12 @@ namespace Tests
                 info.EncProcess.StandardError.ReadToEnd();
                 info.EncProcess.WaitForExit();
             });
-            Assert.Contains("-c:v libx264 -crf:v 30.0", args);
+            Assert.Contains("-c:v libx265 -crf:v 30.0 -r 24", args);
+            Assert.DoesNotContain("-r 25", args);
+            Assert.Matches("eq=[0-9.]+:[0-9.]+:0[.0]*:", args);
             Assert.Contains("scale=320:240", args);
-            Assert.Contains("-c:a aac -b:a 128k", args);
-            Assert.Equal("h264,320,240\naac\n", Probe(output).Replace(",\n", "\n").Replace("\r", ""));
+            Assert.Contains("-c:a aac -b:a 96k", args);
+            Assert.Equal("hevc,320,240\naac\n", Probe(output).Replace(",\n", "\n").Replace("\r", ""));
         }
 
         [Fact]
