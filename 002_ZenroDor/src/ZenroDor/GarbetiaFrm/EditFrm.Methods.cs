@@ -1,5 +1,7 @@
 using System;
+using System.Drawing;
 using System.Windows.Forms;
+using App.Controls;
 using ZenroDor.GarbetiaLang;
 
 namespace ZenroDor.GarbetiaFrm
@@ -38,6 +40,14 @@ namespace ZenroDor.GarbetiaFrm
         {
             // The box of the NVENC cq mode.
             ApplyEncoderOption("cq:v", Convert.ToString(gopSizeInput.Value));
+        }
+
+        /// <summary>
+        /// The audio bitrate typed or picked, written as a codec change writes it: "96" gives 96k.
+        /// </summary>
+        private void ApplyAudioBitrate(object sender, EventArgs e)
+        {
+            ApplyEncoderOption("b:a", Bitrate.Text.IndexOf("M", StringComparison.OrdinalIgnoreCase) >= 0 ? Bitrate.Text : Bitrate.Text + "k");
         }
 
         /// <summary>
@@ -400,6 +410,55 @@ namespace ZenroDor.GarbetiaFrm
 
         #endregion
 
+        #region Look
+
+        private void EditFrmActivated(object sender, EventArgs e)
+        {
+            ApplySkin(false);
+        }
+
+        private void EditFrmDeactivate(object sender, EventArgs e)
+        {
+            ApplySkin(true);
+        }
+
+        /// <summary>
+        /// As in the other dialogs: once shown, the form takes the UI font and the monitor's DPI,
+        /// is centred over its owner and fades in (Opacity starts at 0).
+        /// </summary>
+        private void ApplyFontAndScale(object sender, EventArgs e)
+        {
+            previousDpi = CurrentAutoScaleDimensions.Width;
+            currentDpi = WindowDpiHelper.GetFormDpi(this);
+            scaleX = currentDpi / 96f;
+            skinFont = MainFrm.setUIFont;
+            try
+            {
+                WindowDpiHelper.ApplyScaleFactor(ref scaleX, ref skinFont, ref previousDpi, ref currentDpi, ref scaleZ);
+                skinBarMain.HeaderHeight = DisplayHelper.RoundToInt(22f * scaleX);
+                skinBarMain.TextTop = MainFrm.SkinTitleBarTopPadding;
+                ApplyFontToControls();
+                Scale(new SizeF(scaleZ, scaleZ));
+                // The close button's font size, 8 at 96 DPI.
+                scaleY *= scaleZ;
+                imageButton24.Font = new Font("Verdana", scaleY);
+            }
+            catch
+            {
+            }
+            try
+            {
+                Location = new Point(Owner.Left + (Owner.Width - Width) / 2, Owner.Top + (Owner.Height - Height) / 2);
+            }
+            catch
+            {
+            }
+            WindowDpiHelper.KeepFormOnScreen(this);
+            DisplayHelper.FadeIn(this);
+        }
+
+        #endregion
+
         #region Child dialogs
 
         private void FontButtonClick(object sender, EventArgs e)
@@ -415,6 +474,21 @@ namespace ZenroDor.GarbetiaFrm
                     emptyText = fontDialog.Font.Name;
                     btnfont.Text = emptyText;
                     btnfont.Invalidate();
+                }
+            }
+        }
+
+        private void AlternativeFontButtonClick(object sender, EventArgs e)
+        {
+            // The fallback font name the encoding hands to the subtitles filter.
+            using (FontDialog fontDialog = new FontDialog())
+            {
+                Opacity = OpacityValue;
+                DialogResult result = fontDialog.ShowDialog(this);
+                Opacity = 1d;
+                if (result == DialogResult.OK)
+                {
+                    Frm.fontnameSE = fontDialog.Font.Name;
                 }
             }
         }
@@ -436,7 +510,10 @@ namespace ZenroDor.GarbetiaFrm
 
         private void AdvancedSubtitleButtonClick(object sender, EventArgs e)
         {
+            string substyle = Frm.substyle;
             using (SubtitleFrm subtitleFrm = new SubtitleFrm(Frm)) { Opacity = OpacityValue; var result = subtitleFrm.ShowDialog(this); Opacity = 1d; }
+            // A style saved there is read back, or the editor's OK would write the old one again.
+            if (Frm.substyle != substyle) { LoadSubstyleFields(); }
         }
 
         #endregion
