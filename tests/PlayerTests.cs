@@ -69,7 +69,8 @@ namespace Tests
             Directory.CreateDirectory(folder);
             File.WriteAllText(Path.Combine(folder, "GarbetiaFFplay.exe"), "#!/bin/sh\nexec sleep 60\n");
             Process.Start("chmod", "+x \"" + Path.Combine(folder, "GarbetiaFFplay.exe") + "\"").WaitForExit();
-            string first = null, format = null, scope = null;
+            File.WriteAllText(Path.ChangeExtension(video, ".srt"), "1\n00:00:02,000 --> 00:00:04,500\nHELLO\n");
+            string first = null, format = null, scope = null, trimmed = null;
             int firstPid = 0, lastPid = 0;
             MainWindowTests.RunProgram(form =>
             {
@@ -89,10 +90,25 @@ namespace Tests
                 scope = Arguments(player);
                 lastPid = Media.Field<Process>(player, "Ffplayrun").Id;
                 player.Close();
+                // A start of 2 s, a delay of 1 s later and a logo: the player plays from 0 with
+                // the row's video filters, the line at the source time the encode shows it.
+                ListView list = Media.Field<ListView>(form, "fileListView");
+                list.Items[0].SubItems[3].Text = "2";
+                list.Items[0].SubItems[18].Text = "-1";
+                form.logochk = true;
+                form.logopath = Media.Make("logo.png", "-f lavfi -i color=red:size=16x16 -frames:v 1");
+                filterBox.Text = " -vf \"scale=320:-2,shanasubtitle=1\"";
+                player = Open(form, "previewToolStripMenuItem_Click");
+                filterBox.Text = filter;
+                form.logochk = false;
+                form.logopath = "";
+                trimmed = Arguments(player);
+                player.Close();
                 form.FFARCH = arch;
             });
             Assert.Contains("\"" + video + "\" -vf \"transpose=1,scale=320:-2\" -sn -window_hwnd ", first);
             Assert.Contains(" -noautorotate", first);
+            Assert.Matches("-vf \"transpose=1,scale=320:-2,subtitles=filename=[^\"]*:subdelay=-1[:\"]", trimmed);
             Assert.Contains(" -vf \"transpose=1,scale=320:-2,format=yuv420p\" ", format);
             string chain = Regex.Match(scope, "-vf \"([^\"]*)\"").Groups[1].Value;
             Assert.Equal("transpose=1,scale=320:-2,split=2[a][b],[b]histogram,format=yuva444p[hh],[a][hh]overlay,format=yuv420p", chain);

@@ -773,7 +773,9 @@ namespace ZenroDor
             GarbetiaFFmpeg.EncThreadInfoInit(ref built, index);
             if (withFilters)
             {
+                previewBuild = true;
                 BuildEncodeArguments(ref built.EncInfo, ref built.EncStat);
+                previewBuild = false;
             }
             ffplayFrm.ffplayargs2 = built.EncInfo.filterparamV;
             ffplayFrm.ffplayargs3 = built.EncInfo.filterparamA;

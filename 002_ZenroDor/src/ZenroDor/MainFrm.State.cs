@@ -132,6 +132,9 @@ namespace ZenroDor
         public string newverstr = "";
         private string rssURL = "https://updates.example/rss.xml";
         private string verURL = "https://updates.example/ver.xml";
+        // Set while Preview builds the row's filters: the player plays the whole source, without
+        // the segment start or the logo input.
+        private bool previewBuild;
         private string ffmpegVersion = "";
         // The user settings file in settings\ (saved on closing, copied to shanaparam.xml).
         private string ffmpegparam = "shanauser.xml";

@@ -55,6 +55,7 @@ namespace ZenroDor
             {
             }
 
+            logoEnabled = logoEnabled && !this.previewBuild;
             if (this.AlwaysSaveOption.Checked)
             {
                 encinfo.inputparamV = this.decmt + this.manualDecodeBox.Text;
@@ -99,6 +100,7 @@ namespace ZenroDor
             }
 
             this.GetTrimParams(ref encinfo.startparamPRE, ref encinfo.endparam, encinfo.listIndex);
+            encinfo.startparamPRE = this.previewBuild ? "" : encinfo.startparamPRE;
             string startTime = "0";
             if (encinfo.startparamPRE != "")
             {
