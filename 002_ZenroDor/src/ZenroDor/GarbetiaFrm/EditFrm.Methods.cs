@@ -461,36 +461,36 @@ namespace ZenroDor.GarbetiaFrm
 
         #region Child dialogs
 
-        private void FontButtonClick(object sender, EventArgs e)
+        /// <summary>
+        /// The name of the font picked in a font dialog, or null when it is cancelled.
+        /// </summary>
+        private string PickFontName()
         {
-            // The chosen name becomes field 1 of the subtitle style (see BuildSubstyleLine).
             using (FontDialog fontDialog = new FontDialog())
             {
                 Opacity = OpacityValue;
                 DialogResult result = fontDialog.ShowDialog(this);
                 Opacity = 1d;
-                if (result == DialogResult.OK)
-                {
-                    emptyText = fontDialog.Font.Name;
-                    btnfont.Text = emptyText;
-                    btnfont.Invalidate();
-                }
+                return result == DialogResult.OK ? fontDialog.Font.Name : null;
+            }
+        }
+
+        private void FontButtonClick(object sender, EventArgs e)
+        {
+            // The chosen name becomes field 1 of the subtitle style (see BuildSubstyleLine).
+            string name = PickFontName();
+            if (name != null)
+            {
+                emptyText = name;
+                btnfont.Text = emptyText;
+                btnfont.Invalidate();
             }
         }
 
         private void AlternativeFontButtonClick(object sender, EventArgs e)
         {
             // The fallback font name the encoding hands to the subtitles filter.
-            using (FontDialog fontDialog = new FontDialog())
-            {
-                Opacity = OpacityValue;
-                DialogResult result = fontDialog.ShowDialog(this);
-                Opacity = 1d;
-                if (result == DialogResult.OK)
-                {
-                    Frm.fontnameSE = fontDialog.Font.Name;
-                }
-            }
+            Frm.fontnameSE = PickFontName() ?? Frm.fontnameSE;
         }
 
         private void LogoButtonClick(object sender, EventArgs e)
