@@ -82,6 +82,8 @@ namespace Tests
                     Type(F<Control>(ed, "FrameRate"), "24");
                     Media.Call(ed, "ShowSecondTab", ed, EventArgs.Empty);
                     F<CheckBox>(ed, "sizeCheck").Checked = true;
+                    Media.Call(ed, "OnSizeCheckChanged", ed, EventArgs.Empty);
+                    F<ComboBox>(ed, "aspectModeBox").SelectedIndex = 0;
                     Type(F<Control>(ed, "widthBox"), "320");
                     Type(F<Control>(ed, "heightBox"), "240");
                     F<CheckBox>(ed, "colorEqCheck").Checked = true;
@@ -95,6 +97,8 @@ namespace Tests
                     Media.Call(ed, "OkButtonClick", ed, EventArgs.Empty);
                     return true;
                 });
+                // Opened again and applied unchanged, the editor keeps the chosen Stretch mode.
+                Dialogs(() => Media.Call(form, "qsetToolStripMenuItem_Click", form, EventArgs.Empty), f => { Media.Call(f, "OkButtonClick", f, EventArgs.Empty); return true; });
                 F<Control>(form, "EncodeFolderBox").Text = Directory.CreateDirectory(Path.Combine(Media.Folder, "settings")).FullName;
                 var info = Build(form);
                 args = info.EncProcess.StartInfo.Arguments;
@@ -108,6 +112,7 @@ namespace Tests
             Assert.DoesNotContain("-r 25", args);
             Assert.Matches("eq=[0-9.]+:[0-9.]+:0[.0]*:", args);
             Assert.Contains("scale=320:240", args);
+            Assert.DoesNotContain("pad", args);
             Assert.Contains("-c:a aac -b:a 96k", args);
             Assert.Equal("hevc,320,240\naac\n", Probe(output).Replace(",\n", "\n").Replace("\r", ""));
         }

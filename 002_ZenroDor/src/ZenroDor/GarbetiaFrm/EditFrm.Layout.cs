@@ -1197,7 +1197,7 @@ namespace ZenroDor.GarbetiaFrm
             ReadNative.Click += new EventHandler(OnRegexCheckedChanged);
             TargetEnabled.Click += new EventHandler(OnTargetCheckChanged);
             openClButton.Click += new EventHandler(OpenClButtonClick);
-            sizeCheck.CheckedChanged += new EventHandler(OnSizeCheckChanged);
+            sizeCheck.Click += new EventHandler(OnSizeCheckChanged);
             widthBox.Leave += new EventHandler(IncrementToOddValue);
             aspectModeBox.SelectedIndexChanged += new EventHandler(UpdateAutoTextVisibility);
             transposeCheck.CheckedChanged += new EventHandler(ToggleSubOptionsVisibility);
