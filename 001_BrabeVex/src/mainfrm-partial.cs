@@ -193,6 +193,12 @@ namespace BrabeVex
             if (openFileDialog1.FileName != "")
             {
                 // Each selection replaces the previous set of tabs.
+                for (int i = tabControl1.TabPages.Count - 1; i >= 0; i--)
+                {
+                    TabPage oldTab = tabControl1.TabPages[i];
+                    tabControl1.TabPages.RemoveAt(i);
+                    oldTab.Dispose();
+                }
                 tabControl1.TabPages.Clear();
 
                 int fileRealLength = 0;
