@@ -51,7 +51,7 @@ namespace App.Controls
             public ColorMode Mode;
             public bool AdvancedColorSupported { get { return ((Flags & 1) == 1); } }
             public bool AdvancedColorEnabled { get { return ((Flags & 2) == 2); } }
-            public bool WideColorEnforced { get { return ((Flags & 4) == 4); } }
+            public bool WideColorEnforced { get { return (Mode == ColorMode.Wcg); } }
             public bool AdvancedColorForceDisabled { get { return ((Flags & 8) == 8); } }
         }
 
