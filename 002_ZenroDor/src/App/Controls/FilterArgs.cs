@@ -88,9 +88,9 @@ using System.Resources;
 							}
 							else
 									{
-								// With no comma after it, the entry is the last one, and only
-								// name.Length characters are removed.
-								result = options.Remove(position, name.Length);
+								// With no comma after it, the entry is the last one, and
+								// everything from its start is removed.
+								result = options.Remove(position);
 							}
 							return result;
 						}
@@ -173,6 +173,7 @@ using System.Resources;
 								{
 							// switchName is compared with the first two characters of each " -"
 							// segment, so only two-character switch names can match.
+							int segmentOffset = 0;
 							foreach (string segment in commandLine.Split(new string[]{" -"}, StringSplitOptions.None))
 									{
 								if (segment.Length > 1)
@@ -181,9 +182,12 @@ using System.Resources;
 											{
 										// Filters are scanned from the end, so the last occurrence
 										// of option is the one that gets edited.
+										int itemEnd = segment.Length;
 										foreach (string item in segment.Split(',').Reverse())
 												{
 											string entry = item.Replace(switchName + " \"", "");
+											itemEnd -= item.Length + 1;
+											int entryStart = segmentOffset + itemEnd + 1 + item.Length - entry.Length;
 											if (entry.Length >= option.Length)
 													{
 												if (entry.Substring(0, option.Length) == option)
@@ -381,34 +385,33 @@ using System.Resources;
 																}
 															}
 														}
-														// If '=' was added to a bare name in the middle of
-														// the list, the match is anchored on the following
-														// comma. A bare final entry ends in the closing
-														// quote and is replaced as is.
+														// If '=' was added to a bare name, the entry is
+														// replaced at the position where it was found,
+														// whether it ends the list or not.
 														if (entry.IndexOf("=") == -1)
 																{
 															if (updated.IndexOf("=") != -1)
 																	{
 																if (entry.Substring(entry.Length - 1, 1) == "\"")
 																		{
-																	return commandLine.Replace(entry, updated);
+																	return commandLine.Substring(0, entryStart) + updated + commandLine.Substring(entryStart + entry.Length);
 																}
 																else
 																		{
-																	return commandLine.Replace(entry + ",", updated + ",");
+																	return commandLine.Substring(0, entryStart) + updated + commandLine.Substring(entryStart + entry.Length);
 																}
 															}
 														}
-														// String.Replace rewrites every identical occurrence
-														// in the command line, not just the one that was
-														// found.
-														return commandLine.Replace(entry, updated);
+														// Only the entry that was found is rewritten, at its
+														// own position in the command line.
+														return commandLine.Substring(0, entryStart) + updated + commandLine.Substring(entryStart + entry.Length);
 													}
 												}
 											}
 										}
 									}
 								}
+								segmentOffset += segment.Length + 2;
 							}
 						}
 					} catch {
@@ -537,6 +540,7 @@ using System.Resources;
 																	entry = entry.Substring(0, position);
 																	break;
 																}
+																break;
 															}
 														}
 														return entry;
