@@ -70,9 +70,9 @@ namespace App.Controls {
                     }
                     return args.Replace("-vf \"", "-vf \"" + cropFilter + ",");
                 }
-                // Any existing args without a -vf are discarded here, and only the crop filter is
-                // returned.
-                return " -vf \"" + cropFilter + "\"";
+                // Existing args without a -vf keep their content, and the crop filter is
+                // appended.
+                return args + " -vf \"" + cropFilter + "\"";
             }
             return " -vf \"" + cropFilter + "\"";
         }
