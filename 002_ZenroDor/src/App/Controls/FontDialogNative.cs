@@ -76,12 +76,12 @@ namespace App.Controls
         /// </summary>
         public static FontDescriptor CreateFontDescriptor(string fontName, int fontSize, float dpi, FontDialogNative.FontWeight weight, bool italic, bool underline, bool strikeOut, FontDialogNative.FontCharset charset)
         {
-            // Height = points * dpi / 72, rounded to nearest even; e.g. 12 pt at 96 dpi gives 16.
-            // A positive height asks for cell height, while zero width lets GDI choose an
+            // Height = -(points * dpi / 72), rounded to nearest even; e.g. 12 pt at 96 dpi gives -16.
+            // A negative height asks for character height, while zero width lets GDI choose an
             // aspect-matched width.
             return new FontDialogNative.FontDescriptor()
             {
-                Height = System.Convert.ToInt32(fontSize * dpi / 72.0f),
+                Height = -System.Convert.ToInt32(fontSize * dpi / 72.0f),
                 Width = 0,
                 Escapement = 0,
                 Orientation = 0,
