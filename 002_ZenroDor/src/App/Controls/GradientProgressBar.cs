@@ -317,6 +317,7 @@ namespace App.Controls
 				// Fill width over the inner area, e.g. width 204 at 25% gives 200 * 0.25 = 50
 				// pixels.
 				int num = Convert.ToInt32((double)(base.Width - 4) * (_percentage * 0.01));
+				LinearGradientBrush previous = B2;
 				if (num == 0)
 				{
 					// A zero width would be invalid for the gradient brush, so a 1x2 placeholder
@@ -327,10 +328,14 @@ namespace App.Controls
 				else
 				{
 					_fillRect = new Rectangle(2, 2, num, base.Height - 4);
-					B2 = new LinearGradientBrush(_fillRect, Color.Transparent, Color.Transparent, 180f)
+					B2 = new LinearGradientBrush(new Rectangle(2, 2, num, Math.Max(1, base.Height - 4)), Color.Transparent, Color.Transparent, 180f)
 					{
 						InterpolationColors = X
 					};
+				}
+				if (previous != null && previous != B2)
+				{
+					previous.Dispose();
 				}
 			}
 		}
