@@ -79,6 +79,7 @@ namespace App.Controls
 			set
 			{
 				_hoverColor = value;
+				Release(_hoverBrush);
 				_hoverBrush = new SolidBrush(_hoverColor);
 				Invalidate();
 			}
@@ -93,6 +94,7 @@ namespace App.Controls
 			set
 			{
 				_normalColor = value;
+				Release(_normalBrush);
 				_normalBrush = new SolidBrush(_normalColor);
 				Invalidate();
 			}
@@ -111,6 +113,7 @@ namespace App.Controls
 				// as is until the control has an area; OnResize rebuilds it later.
 				if (ClientRectangle.Width != 0 && ClientRectangle.Height != 0)
 				{
+					Release(_backgroundBrush);
 					_backgroundBrush = new LinearGradientBrush(ClientRectangle, _normalColor, _gradientBottomColor, 90f);
 				}
 				Invalidate();
@@ -130,6 +133,7 @@ namespace App.Controls
 				{
 					// The highlight gradient spans only the 4-pixel strip at the top that marks
 					// the pressed look.
+					Release(_highlightBrush);
 					_highlightBrush = new LinearGradientBrush(_pressedRect, _highlightColor, Color.Transparent, 90f);
 				}
 				Invalidate();
@@ -145,6 +149,7 @@ namespace App.Controls
 			set
 			{
 				_textColor = value;
+				Release(_textBrush);
 				_textBrush = new SolidBrush(_textColor);
 				Invalidate();
 			}
@@ -159,6 +164,7 @@ namespace App.Controls
 			set
 			{
 				_normalBorderColor = value;
+				Release(_normalBorderPen);
 				_normalBorderPen = new Pen(_normalBorderColor);
 				Invalidate();
 			}
@@ -173,6 +179,7 @@ namespace App.Controls
 			set
 			{
 				_hoverBorderColor = value;
+				Release(_hoverBorderPen);
 				_hoverBorderPen = new Pen(_hoverBorderColor);
 				Invalidate();
 			}
@@ -204,6 +211,11 @@ namespace App.Controls
 
 		private void ApplyTheme()
 		{
+			Release(_normalBorderPen);
+			Release(_hoverBorderPen);
+			Release(_hoverBrush);
+			Release(_normalBrush);
+			Release(_textBrush);
 			if (DarkTheme)
 			{
 				_hoverColor = Color.FromArgb(30, 30, 30);
@@ -238,6 +250,8 @@ namespace App.Controls
 			// gradient brushes then stay unset until OnResize sees a wider control.
 			if (base.Width > 4)
 			{
+				Release(_backgroundBrush);
+				Release(_highlightBrush);
 				_pressedRect = new Rectangle(2, 2, base.Width - 4, 4);
 				_backgroundBrush = new LinearGradientBrush(ClientRectangle, _normalColor, _gradientBottomColor, 90f);
 				_highlightBrush = new LinearGradientBrush(_pressedRect, _highlightColor, Color.Transparent, 90f);
@@ -276,9 +290,12 @@ namespace App.Controls
 
 		protected override void OnResize(EventArgs e)
 		{
+			base.OnResize(e);
 			// Widths of 4 or less keep the previous brushes and skip the repaint.
 			if (base.Width > 4)
 			{
+				Release(_backgroundBrush);
+				Release(_highlightBrush);
 				_pressedRect = new Rectangle(2, 2, base.Width - 4, 4);
 				_backgroundBrush = new LinearGradientBrush(ClientRectangle, _normalColor, _gradientBottomColor, 90f);
 				_highlightBrush = new LinearGradientBrush(_pressedRect, _highlightColor, Color.Transparent, 90f);
@@ -339,8 +356,10 @@ namespace App.Controls
 									// The image is fit into about 59% of the button (1/1.7), e.g.
 									// a 100x34 button gives a 58x20 box, keeping the image's
 									// aspect ratio.
-									Image im = ResizeImage(_buttonImage, new Size((int)((double)base.Width / 1.7), (int)((double)base.Height / 1.7)));
-									_graphics.DrawImage(im, (base.Width - im.Width) / 2, (base.Height - im.Height) / 2, im.Width, im.Height);
+									using (Image im = ResizeImage(_buttonImage, new Size((int)((double)base.Width / 1.7), (int)((double)base.Height / 1.7))))
+									{
+										_graphics.DrawImage(im, (base.Width - im.Width) / 2, (base.Height - im.Height) / 2, im.Width, im.Height);
+									}
 								}
 								catch
 								{
@@ -406,6 +425,14 @@ namespace App.Controls
 			// Returned when the bitmap cannot be created, for instance for a zero dimension; the
 			// caller's DrawImage then throws and the catch around it skips the image.
 			return null;
+		}
+
+		private static void Release(IDisposable item)
+		{
+			if (item != null)
+			{
+				item.Dispose();
+			}
 		}
 
 		/// <summary>
