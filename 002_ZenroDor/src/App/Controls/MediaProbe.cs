@@ -107,7 +107,7 @@ namespace App.Controls
                     d.StartInfo.CreateNoWindow = true;
                     bool success = d.Start();
 
-                    d.PriorityClass = ProcessPriorityClass.High;
+                    try { d.PriorityClass = ProcessPriorityClass.High; } catch { }
                     // Registered before the blocking read so that KillRunningProcesses can end a
                     // probe that hangs.
                     RunningProcesses.Add(d);
@@ -547,7 +547,7 @@ namespace App.Controls
                                                         // stream then reads "0:0_270|", or "0:0_|" when the
                                                         // stream has no display matrix.
                                                         rotationText = rotationText.Substring(0, degreesIndex).Trim(); double rotation;
-                                                        if (double.TryParse(rotationText, out rotation))
+                                                        if (double.TryParse(rotationText, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out rotation))
                                                         {
                                                             rotation = -rotation;
                                                             if (rotation < 0)
