@@ -198,6 +198,10 @@ namespace App.Controls
         {
             try
             {
+                foreach (var row in m_rowsList)
+                {
+                    if (row != null) row.Dispose();
+                }
                 m_rowsList.Clear();
                 // Controls.Clear removes the rows but does not dispose them.
                 this.Controls.Clear();
@@ -255,14 +259,14 @@ namespace App.Controls
                 // 헤더 텍스트 (굵게)
                 using (var headerFont = new Font(this.Font ?? SystemFonts.DefaultFont, FontStyle.Bold))
                 using (var textBrush = new SolidBrush(DkForeColor))
+                using (var centerFormat = new StringFormat()
                 {
-                    var centerFormat = new StringFormat()
-                    {
-                        Alignment = StringAlignment.Center,
-                        LineAlignment = StringAlignment.Center,
-                        Trimming = StringTrimming.EllipsisCharacter,
-                        FormatFlags = StringFormatFlags.NoWrap
-                    };
+                    Alignment = StringAlignment.Center,
+                    LineAlignment = StringAlignment.Center,
+                    Trimming = StringTrimming.EllipsisCharacter,
+                    FormatFlags = StringFormatFlags.NoWrap
+                })
+                {
 
                     // The title column takes whatever width is left. For example, a width of 400
                     // at scale 1.0 gives 400 - 240 = 160.
