@@ -144,6 +144,9 @@ namespace App.Controls
                             graphics.DrawString(Title, font, textBrush, titleRect, leftFormat);
                         }
                     }
+
+                    centerFormat.Dispose();
+                    leftFormat.Dispose();
                 }
             }
             catch
