@@ -252,6 +252,7 @@ namespace App.Controls
             set
             {
                 headerBackColor = value;
+                headerBackPen.Dispose();
                 headerBackPen = new Pen(headerBackColor);
                 Invalidate();
             }
@@ -266,6 +267,7 @@ namespace App.Controls
             set
             {
                 highlightColor = value;
+                highlightPen.Dispose();
                 highlightPen = new Pen(highlightColor);
                 Invalidate();
             }
@@ -283,11 +285,13 @@ namespace App.Controls
 
                 // The brush is rebuilt only once the control has a size; OnPaint builds a new one
                 // on every paint in any case.
-                if (Height > 0)
+                if (Height > 0 && Width > 0)
                 {
                     // The gradient band leaves 2px at the top and bottom. Example: HeaderHeight 22
                     // gives a band 18 high starting at y=2.
                     gradientRect = new Rectangle(0, 2, Width, headerHeight - 4);
+                    if (gradientBrush != null)
+                        gradientBrush.Dispose();
                     gradientBrush = new LinearGradientBrush(gradientRect, headerBackColor, gradientEndColor, 90f);
                     Invalidate();
                 }
@@ -305,6 +309,7 @@ namespace App.Controls
             set
             {
                 borderColor = value;
+                borderPen.Dispose();
                 borderPen = new Pen(borderColor);
                 Invalidate();
             }
@@ -319,6 +324,7 @@ namespace App.Controls
             set
             {
                 textColor = value;
+                textBrush.Dispose();
                 textBrush = new SolidBrush(textColor);
                 Invalidate();
             }
@@ -385,6 +391,8 @@ namespace App.Controls
                 if (Width > 0)
                 {
                     gradientRect = new Rectangle(0, 2, Width, headerHeight - 4);
+                    if (gradientBrush != null)
+                        gradientBrush.Dispose();
                     gradientBrush = new LinearGradientBrush(gradientRect, headerBackColor, gradientEndColor, 90f);
                     Invalidate();
                 }
@@ -415,6 +423,8 @@ namespace App.Controls
 
                             // Shadepart
                             gradientRect = new Rectangle(0, 2, Width, headerHeight - 4);
+                            if (gradientBrush != null)
+                                gradientBrush.Dispose();
                             gradientBrush = new LinearGradientBrush(gradientRect, headerBackColor, gradientEndColor, 90f);
                             bufferGraphics.FillRectangle(gradientBrush, gradientRect);
 
