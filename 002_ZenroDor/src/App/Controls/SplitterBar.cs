@@ -100,14 +100,23 @@ namespace App.Controls
                 // property to choose colours.
                 darkMode = value;
                 ApplyTheme();
+                Invalidate();
             }
         }
 
         /// <summary>
-        /// Each call builds new pens; the pens it replaces are not disposed here.
+        /// Each call builds new pens and disposes the pens it replaces.
         /// </summary>
         private void ApplyTheme()
         {
+            if (P1 != null)
+            {
+                P1.Dispose();
+            }
+            if (P2 != null)
+            {
+                P2.Dispose();
+            }
             if (DarkMode)
             {
                 C1 = Color.FromArgb(30, 30, 30);
