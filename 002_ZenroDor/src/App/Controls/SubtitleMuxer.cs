@@ -195,6 +195,8 @@ namespace App.Controls
                             catch
                             {
                             }
+                            encoderProcess.Dispose();
+                            progressForm.Dispose();
 
                             // A track counts as extracted only when stderr has both "global
                             // headers:" and "muxing overhead". Tracks are appended with no
