@@ -69,6 +69,22 @@ namespace App.Controls
             headerHeight = 22;
         }
 
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                borderPen.Dispose();
+                gradientStartPen.Dispose();
+                highlightPen.Dispose();
+                textBrush.Dispose();
+                if (gradientBrush != null)
+                {
+                    gradientBrush.Dispose();
+                }
+            }
+            base.Dispose(disposing);
+        }
+
         protected override void OnHandleCreated(EventArgs e)
         {
             // Dock and the parent colours are applied once the handle exists, because Parent is
@@ -144,6 +160,7 @@ namespace App.Controls
             set
             {
                 gradientStart = value;
+                gradientStartPen.Dispose();
                 gradientStartPen = new Pen(gradientStart);
                 Invalidate();
             }
@@ -158,6 +175,7 @@ namespace App.Controls
             set
             {
                 highlightColor = value;
+                highlightPen.Dispose();
                 highlightPen = new Pen(highlightColor);
                 Invalidate();
             }
@@ -180,6 +198,10 @@ namespace App.Controls
                     // height of 22 it covers rows 2 to 19. A HeaderHeight below 5 gives zero or
                     // negative height, which makes the LinearGradientBrush constructor throw.
                     headerRectangle = new Rectangle(0, 2, Width, headerHeight - 4);
+                    if (gradientBrush != null)
+                    {
+                        gradientBrush.Dispose();
+                    }
                     gradientBrush = new LinearGradientBrush(headerRectangle, gradientStart, gradientEnd, 90f);
                     Invalidate();
                 }
@@ -196,6 +218,7 @@ namespace App.Controls
             set
             {
                 borderColor = value;
+                borderPen.Dispose();
                 borderPen = new Pen(borderColor);
                 Invalidate();
             }
@@ -210,6 +233,7 @@ namespace App.Controls
             set
             {
                 textColor = value;
+                textBrush.Dispose();
                 textBrush = new SolidBrush(textColor);
                 Invalidate();
             }
@@ -276,6 +300,10 @@ namespace App.Controls
                 if (Width > 0)
                 {
                     headerRectangle = new Rectangle(0, 2, Width, headerHeight - 4);
+                    if (gradientBrush != null)
+                    {
+                        gradientBrush.Dispose();
+                    }
                     gradientBrush = new LinearGradientBrush(headerRectangle, gradientStart, gradientEnd, 90f);
                     Invalidate();
                 }
@@ -307,6 +335,10 @@ namespace App.Controls
                         {
                             graphics.Clear(gradientStart);
                             headerRectangle = new Rectangle(0, 2, Width, headerHeight - 4);
+                            if (gradientBrush != null)
+                            {
+                                gradientBrush.Dispose();
+                            }
                             gradientBrush = new LinearGradientBrush(headerRectangle, gradientStart, gradientEnd, 90f);
                             graphics.FillRectangle(gradientBrush, headerRectangle);
                             // The text is measured on the screen surface, but it is drawn on the
