@@ -10,9 +10,9 @@ namespace App.Controls
     class WineDetector
     {
         [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
-        delegate string WineBuildIdGetter();
+        delegate IntPtr WineBuildIdGetter();
         [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
-        delegate void WineHostVersionGetter(ref string sysname, ref string release);
+        delegate void WineHostVersionGetter(ref IntPtr sysname, ref IntPtr release);
         /// <summary>
         /// Held in static fields so the delegates are not collected while being called.
         /// </summary>
@@ -25,6 +25,9 @@ namespace App.Controls
         [DllImport("kernel32.dll", EntryPoint = "GetProcAddress", CharSet = CharSet.Ansi)]
         static private extern IntPtr GetProcAddress(IntPtr module, string procName);
 
+        [DllImport("kernel32.dll", EntryPoint = "LoadLibrary", CharSet = CharSet.Unicode)]
+        static private extern IntPtr LoadLibrary(string moduleName);
+
         [DllImport("kernel32.dll", EntryPoint = "FreeLibrary")]
         static private extern bool FreeLibrary(IntPtr module);
 
@@ -35,25 +38,28 @@ namespace App.Controls
         {
             try
             {                
-                IntPtr module = GetModuleHandle("ntdll.dll");
+                IntPtr module = LoadLibrary("ntdll.dll");
                 if (module != IntPtr.Zero)
                 {
                     IntPtr procAddress = GetProcAddress(module, "wine_get_build_id");
                     if (procAddress != IntPtr.Zero)
                     {
                         buildIdGetter = (WineBuildIdGetter)Marshal.GetDelegateForFunctionPointer(procAddress, typeof(WineBuildIdGetter));
-                        buildId = buildIdGetter();
+                        buildId = Marshal.PtrToStringAnsi(buildIdGetter());
                     }
 
                     procAddress = GetProcAddress(module, "wine_get_host_version");
                     if (procAddress != IntPtr.Zero)
                     {
                         hostVersionGetter = (WineHostVersionGetter)Marshal.GetDelegateForFunctionPointer(procAddress, typeof(WineHostVersionGetter));
-                        hostVersionGetter(ref sysName, ref release);
+                        IntPtr sysNamePtr = IntPtr.Zero;
+                        IntPtr releasePtr = IntPtr.Zero;
+                        hostVersionGetter(ref sysNamePtr, ref releasePtr);
+                        sysName = Marshal.PtrToStringAnsi(sysNamePtr);
+                        release = Marshal.PtrToStringAnsi(releasePtr);
                     }
                 }
-                // GetModuleHandle does not add a reference, so this releases a count this method
-                // never took.
+                // LoadLibrary adds a reference, so this releases the count this method took.
                 bool freed = FreeLibrary(module);
             }
             catch
