@@ -324,8 +324,8 @@ namespace ZenroDor
                     {
                         try
                         {
-                            // This matches any piece whose first letter is "r".
-                            if (str.Length >= 1 && str.Substring(0, 1) == "r")
+                            // This matches only the piece whose name is exactly "r".
+                            if (str.Trim() == "r" || str.StartsWith("r "))
                             {
                                 string from = str.Replace(Environment.NewLine, "");
 
@@ -1073,9 +1073,8 @@ namespace ZenroDor
                 chapterrecheckBox.Checked = false;
             }
 
-            // This searches for "sn" without a dash, so it matches that pair of letters anywhere
-            // in the text.
-            searchtext("sn", ref flag);
+            // This searches for "sn" with its leading dash.
+            searchtext("-sn", ref flag);
             if (flag)
             {
                 sncheckBox.Checked = true;
@@ -1153,7 +1152,7 @@ namespace ZenroDor
             else
             {
                 lameabrradioButton.Checked = false;
-                if (hoge2 != "libmp3lame")
+                if (hoge2 != "libmp3lame" && !lamecbrradioButton.Checked)
                 {
                     lamebtmodepanel.Visible = false;
                 }
