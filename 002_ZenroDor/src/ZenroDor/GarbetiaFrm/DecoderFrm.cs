@@ -357,6 +357,8 @@ namespace ZenroDor.GarbetiaFrm {
 				if ((pendingWidth > 0) && (pendingHeight > 0)) {
 					Size = new Size(DisplayHelper.RoundToInt(pendingWidth * scaleFactor),
 						DisplayHelper.RoundToInt(pendingHeight * scaleFactor));
+					pendingWidth = 0;
+					pendingHeight = 0;
 				}
 
 				LayoutCloseButton();
