@@ -319,7 +319,7 @@ namespace ZenroDor.GarbetiaFrm
                             if (this.audioCodecBox.Text == s2)
                                 flag2 = true;
                         }
-                        if (!formatChangeEnabled || !flag2)
+                        if (formatChangeEnabled || !flag2)
                             if (this.audioCodecBox.Text != "wmav2")
                                 this.audioCodecBox.Text = "wmav2";
                         #endregion
