@@ -1,5 +1,6 @@
 using App.Controls;
 using System;
+using System.Globalization;
 using System.Windows.Forms;
 namespace ZenroDor.GarbetiaFrm
 {
@@ -66,6 +67,16 @@ namespace ZenroDor.GarbetiaFrm
 						this.filterTextBox.Text = FilterArgs.BuildOptionArgument(this.filterTextBox.Text, text, "af");
 					}
 				}
+				// Resample was just appended after an existing volume. Volume is removed here and,
+				// if its box is checked, appended again below so it stays after resample.
+				if (flag && CommandLine.HasFilter("volume", this.filterTextBox.Text))
+				{
+					string text = FilterArgs.GetRawParameterValue("volume", "af", this.filterTextBox.Text);
+					if (text != "")
+					{
+						this.filterTextBox.Text = FilterArgs.BuildOptionArgument(this.filterTextBox.Text, text, "af");
+					}
+				}
 				if (this.volumeCheck.Checked)
 				{
 					if (CommandLine.HasFilter("volume", this.filterTextBox.Text))
@@ -121,7 +132,7 @@ namespace ZenroDor.GarbetiaFrm
 						this.filterTextBox.Text = FilterArgs.TrimTrailingSeparator(this.filterTextBox.Text, "\"");
 						if (this.volumeDbCheck.Checked)
 						{
-							this.filterTextBox.Text += ",volume=" + Convert.ToString(this.volumeDbInput.Value) + "dB\"";
+							this.filterTextBox.Text += ",volume=" + Convert.ToString(this.volumeDbInput.Value, CultureInfo.InvariantCulture) + "dB\"";
 						}
 						else
 						{
