@@ -410,6 +410,7 @@ namespace ZenroDor.GarbetiaFrm
 						{
 							this.videoFilterText.Text = FilterArgs.TrimTrailingSeparator(this.videoFilterText.Text, "\"");
 							this.videoFilterText.Text += ",setsar=1/1\"";
+							flag = true;
 						}
 					}
 				}
