@@ -103,10 +103,10 @@ namespace ZenroDor.GarbetiaFrm
                                         debugStringOld = debugStringOld.Replace(trimString, debugSplit[0] + " " + ParamValue); //パラメータの最後に"-shanacc"とかがついている場合は"replace("trimstring"+" ","")"は回避できない
                                     }
 
-                                    // The change is made by replacing text. Every occurrence of
-                                    // the piece's text anywhere in the command is rewritten, not
-                                    // just the one found by the loop.
-                                    OptionsText.Text = OptionsText.Text.Replace(s, debugStringOld);
+                                    // The change is made by rewriting only the piece found by
+                                    // the loop and joining the pieces back together.
+                                    getParameters[i] = debugStringOld;
+                                    OptionsText.Text = string.Join(" -", getParameters);
                                     OptionsText.SelectionStart = openFFmpegConsoleStringIndex;
                                     break;
                                 }
@@ -667,7 +667,7 @@ namespace ZenroDor.GarbetiaFrm
                             }
                         }
 
-                        if (selectedKindParameter != "")
+                        if (selectedKindParameter != "" && ParamValue != "")
                         {
                             isnotExistParameter = 1;
 
@@ -678,8 +678,7 @@ namespace ZenroDor.GarbetiaFrm
 
                             string[] debugSplit = debugStringNew.Split(' ');
                             // The whole trimmed piece is replaced, which also drops any line break
-                            // inside it. An empty ParamValue leaves a trailing space after the
-                            // name.
+                            // inside it.
                             debugStringOld = debugStringOld.Replace(trimString, Param + " " + ParamValue);
 
                             // Every occurrence of this piece's text is rewritten, not only this
