@@ -1,5 +1,6 @@
 using App.Controls;
 using System;
+using System.Globalization;
 using System.Windows.Forms;
 
 namespace ZenroDor.GarbetiaFrm
@@ -551,7 +552,7 @@ namespace ZenroDor.GarbetiaFrm
 			{
 				try
 				{
-					GarbetiaSpeed.Value = Convert.ToDecimal(text);
+					GarbetiaSpeed.Value = Convert.ToDecimal(text, CultureInfo.InvariantCulture);
 				}
 				catch
 				{
