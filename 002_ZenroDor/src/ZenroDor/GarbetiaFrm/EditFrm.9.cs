@@ -319,7 +319,7 @@ namespace ZenroDor.GarbetiaFrm
                     Bitrate.Items.AddRange((object[])lu);
                 }
                 bool fx = false;
-                foreach (string i in lt)
+                foreach (string i in Bitrate.Items)
                 {
                     if (Bitrate.Text == i) { fx = true; }
                 }
