@@ -36,7 +36,10 @@ namespace ZenroDor.GarbetiaFrm
             {
                 // The form background is filled with the theme border colour, which shows around
                 // the panels.
-                pevent.Graphics.FillRectangle(new SolidBrush(this.GarbetiaTheme.BorderColor), pevent.ClipRectangle);
+                using (SolidBrush borderBrush = new SolidBrush(this.GarbetiaTheme.BorderColor))
+                {
+                    pevent.Graphics.FillRectangle(borderBrush, pevent.ClipRectangle);
+                }
             }
             catch
             {
@@ -1586,7 +1589,10 @@ namespace ZenroDor.GarbetiaFrm
                         this.Graphics_GRAPH.DrawImage(this.bitpictureBox.Image, scrolling ? -1 : 0, shiftY);
                         if (shiftY == 1 && stat.GRAPH_X2_LINE >= 0 && stat.GRAPH_Y2_LINE >= 0)
                         {
-                            this.Graphics_GRAPH.DrawLine(new Pen(this.GraphBackColor), 0, 0, graphWidth, 0);
+                            using (Pen backPen = new Pen(this.GraphBackColor))
+                            {
+                                this.Graphics_GRAPH.DrawLine(backPen, 0, 0, graphWidth, 0);
+                            }
                             // The previous point moved down with the image, so its stored Y
                             // follows.
                             stat.GRAPH_Y2_LINE++;
@@ -1603,14 +1609,16 @@ namespace ZenroDor.GarbetiaFrm
                     // sample only stores its coordinates.
                     if (stat.GRAPH_X2_LINE >= 0 && stat.GRAPH_Y2_LINE >= 0)
                     {
-                        Pen linePen = new Pen(newMax ? this.GraphOverLineColor : this.GraphLineColor);
-                        int graphHeight = this.bitpictureBox.Height;
+                        using (Pen linePen = new Pen(newMax ? this.GraphOverLineColor : this.GraphLineColor))
+                        {
+                            int graphHeight = this.bitpictureBox.Height;
 
-                        this.Graphics_GRAPH.DrawLine(linePen, stat.GRAPH_X_LINE, stat.GRAPH_Y_LINE, stat.GRAPH_X2_LINE, stat.GRAPH_Y2_LINE);
-                        // The fill line under the curve uses the same colour with GraphAlphaValue
-                        // as alpha.
-                        linePen.Color = System.Drawing.Color.FromArgb(this.GraphAlphaValue, linePen.Color.R, linePen.Color.G, linePen.Color.B);
-                        this.Graphics_GRAPH.DrawLine(linePen, stat.GRAPH_X2_LINE, graphHeight, stat.GRAPH_X2_LINE, stat.GRAPH_Y2_LINE + 1);
+                            this.Graphics_GRAPH.DrawLine(linePen, stat.GRAPH_X_LINE, stat.GRAPH_Y_LINE, stat.GRAPH_X2_LINE, stat.GRAPH_Y2_LINE);
+                            // The fill line under the curve uses the same colour with GraphAlphaValue
+                            // as alpha.
+                            linePen.Color = System.Drawing.Color.FromArgb(this.GraphAlphaValue, linePen.Color.R, linePen.Color.G, linePen.Color.B);
+                            this.Graphics_GRAPH.DrawLine(linePen, stat.GRAPH_X2_LINE, graphHeight, stat.GRAPH_X2_LINE, stat.GRAPH_Y2_LINE + 1);
+                        }
                     }
 
                     // The current point becomes the start of the next segment. The values are kept
@@ -1975,6 +1983,17 @@ namespace ZenroDor.GarbetiaFrm
                 components.Dispose();
             }
             base.Dispose(disposing);
+            if (disposing)
+            {
+                if (this.Graphics_GRAPH != null)
+                {
+                    this.Graphics_GRAPH.Dispose();
+                }
+                if (this.Bitmap_GRAPH != null)
+                {
+                    this.Bitmap_GRAPH.Dispose();
+                }
+            }
         }
 
         private void InitializeComponent()
