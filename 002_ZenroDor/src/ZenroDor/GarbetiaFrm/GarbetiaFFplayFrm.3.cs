@@ -105,21 +105,23 @@ namespace ZenroDor.GarbetiaFrm
                 try
                 {
                     Color colors = darkMode ? Color.White : Color.Black;
-                    Pen pen = new Pen(colors);
-                    Rectangle r = new Rectangle(e.ImageRectangle.Location, e.ImageRectangle.Size);
-                    e.Graphics.SmoothingMode = SmoothingMode.AntiAlias;
-                    // Shrinks the check box by 2 px per side horizontally and 4 px vertically at
-                    // 96 DPI, scaled by the form's dpiScale; at 1.5 scale that is 3 and 6 px,
-                    // rounded.
-                    r.Inflate(DisplayHelper.RoundToInt(-2f * parentForm.dpiScale), DisplayHelper.RoundToInt(-4f * parentForm.dpiScale));
-                    // The tick runs from the left edge at mid-height down to one third across the
-                    // bottom, then up to the top-right corner.
-                    e.Graphics.DrawLines(pen, new[]
+                    using (Pen pen = new Pen(colors))
                     {
-                        new Point(r.Left, r.Bottom - r.Height / 2),
-                        new Point(r.Left + r.Width / 3, r.Bottom),
-                        new Point(r.Right, r.Top)
-                    });
+                        Rectangle r = new Rectangle(e.ImageRectangle.Location, e.ImageRectangle.Size);
+                        e.Graphics.SmoothingMode = SmoothingMode.AntiAlias;
+                        // Shrinks the check box by 2 px per side horizontally and 4 px vertically at
+                        // 96 DPI, scaled by the form's dpiScale; at 1.5 scale that is 3 and 6 px,
+                        // rounded.
+                        r.Inflate(DisplayHelper.RoundToInt(-2f * parentForm.dpiScale), DisplayHelper.RoundToInt(-4f * parentForm.dpiScale));
+                        // The tick runs from the left edge at mid-height down to one third across the
+                        // bottom, then up to the top-right corner.
+                        e.Graphics.DrawLines(pen, new[]
+                        {
+                            new Point(r.Left, r.Bottom - r.Height / 2),
+                            new Point(r.Left + r.Width / 3, r.Bottom),
+                            new Point(r.Right, r.Top)
+                        });
+                    }
                 }
                 catch
                 {
