@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.Drawing;
+using System.Globalization;
 using System.Windows.Forms;
 
 using ZenroDor.GarbetiaLang;
@@ -321,7 +322,7 @@ namespace ZenroDor.GarbetiaFrm
 
                 if (refresh_time_ss > 0)
                 {
-                    refresh_kid = " -ss " + refresh_time_ss.ToString();
+                    refresh_kid = " -ss " + refresh_time_ss.ToString(CultureInfo.InvariantCulture);
                 }
                 // refresh_time is cleared after every use, so the seek position applies to a
                 // single launch only and a later restart begins at the start.
