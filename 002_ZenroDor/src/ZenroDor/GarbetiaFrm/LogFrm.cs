@@ -74,7 +74,8 @@ namespace ZenroDor.GarbetiaFrm
             {
                 // The background is painted in the border colour, so the gaps around logpanel read
                 // as the window frame. Paint errors are swallowed.
-                pevent.Graphics.FillRectangle(new SolidBrush(GarbetiaTheme.BorderColor), pevent.ClipRectangle);
+                using (SolidBrush brush = new SolidBrush(GarbetiaTheme.BorderColor))
+                    pevent.Graphics.FillRectangle(brush, pevent.ClipRectangle);
             }
             catch
             {
@@ -377,6 +378,7 @@ namespace ZenroDor.GarbetiaFrm
                 if (fWidth > 0 && fHeight > 0)
                 {
                     this.Size = new Size(DisplayHelper.RoundToInt(fWidth * dpiScale), DisplayHelper.RoundToInt(fHeight * dpiScale));
+                    fWidth = fHeight = 0;
                 }
                 setFontAboutDpi();
             }
