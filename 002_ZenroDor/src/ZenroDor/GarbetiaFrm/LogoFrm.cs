@@ -332,23 +332,32 @@ namespace ZenroDor.GarbetiaFrm {
 				= GarbetiaTheme.Font
 				= cMainFont;
 
-			logopanel.Font
-				= new Font( GarbetiaTheme.Font.Name, GarbetiaTheme.Font.Size );
+			SetControlFont( logopanel,
+				new Font( GarbetiaTheme.Font.Name, GarbetiaTheme.Font.Size ) );
 
 			GarbetiaTheme.Invalidate();
 
-			logopathbutton.Font
-				= new Font( GarbetiaTheme.Font.Name, GarbetiaTheme.Font.Size, GarbetiaTheme.Font.Style );
+			SetControlFont( logopathbutton,
+				new Font( GarbetiaTheme.Font.Name, GarbetiaTheme.Font.Size, GarbetiaTheme.Font.Style ) );
 
-			defbutton.Font = new Font( GarbetiaTheme.Font.Name, GarbetiaTheme.Font.Size, GarbetiaTheme.Font.Style );
-			okbutton.Font = new Font( GarbetiaTheme.Font.Name, GarbetiaTheme.Font.Size, GarbetiaTheme.Font.Style );
-			cancelbutton.Font = new Font( GarbetiaTheme.Font.Name, GarbetiaTheme.Font.Size, GarbetiaTheme.Font.Style );
+			SetControlFont( defbutton, new Font( GarbetiaTheme.Font.Name, GarbetiaTheme.Font.Size, GarbetiaTheme.Font.Style ) );
+			SetControlFont( okbutton, new Font( GarbetiaTheme.Font.Name, GarbetiaTheme.Font.Size, GarbetiaTheme.Font.Style ) );
+			SetControlFont( cancelbutton, new Font( GarbetiaTheme.Font.Name, GarbetiaTheme.Font.Size, GarbetiaTheme.Font.Style ) );
 
 			logopathbutton.Invalidate();
 
 			defbutton.Invalidate();
 			okbutton.Invalidate();
 			cancelbutton.Invalidate();
+		}
+
+		private void SetControlFont( Control ctl, Font font ) {
+			Font old = ctl.Font;
+			ctl.Font = font;
+			if( old != null && old != font && old != this.Font && old != cMainFont
+				&& old != MainFrm.usingUIFont && old != MainFrm.setUIFont
+				&& ( ctl.Parent == null || old != ctl.Parent.Font ) )
+				old.Dispose();
 		}
 
 		private void SetInActiveColor( bool allow ) {
@@ -488,8 +497,10 @@ namespace ZenroDor.GarbetiaFrm {
 					else
 						ResizeTheme();
 				}
-				else if( runResizeTheme )
+				else if( runResizeTheme ) {
 					runResizeTheme = false;
+					VirtualWidth = VirtualHeight = 0;
+				}
 			}
 		}
 
@@ -506,9 +517,11 @@ namespace ZenroDor.GarbetiaFrm {
 
 				// Set only after a deferred DPI change. It rescales the size recorded before the
 				// move, replacing the size Scale produced.
-				if( VirtualWidth > 0 && VirtualHeight > 0 )
+				if( VirtualWidth > 0 && VirtualHeight > 0 ) {
 					this.Size = new Size( DisplayHelper.RoundToInt( VirtualWidth * dpiScale ),
 									DisplayHelper.RoundToInt( VirtualHeight * dpiScale ) );
+					VirtualWidth = VirtualHeight = 0;
+				}
 
 				InitInnerFrmTheme();
 			}
