@@ -429,7 +429,9 @@ public class OpenCLFrm : Form
         // The size is multiplied in place, so each call scales from the previous size. For
         // example, 8 pt with dpiScale 1.5 becomes 12 pt.
         closeButtonFontSize *= dpiScale;
+        Font oldCloseButtonFont = closeButton.Font;
         closeButton.Font = new Font("Verdana", closeButtonFontSize);
+        oldCloseButtonFont.Dispose();
         closeButton.Invalidate();
         try
         {
