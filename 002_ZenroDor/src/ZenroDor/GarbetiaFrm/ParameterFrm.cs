@@ -461,6 +461,8 @@ namespace ZenroDor.GarbetiaFrm
                 {
                     Size = new Size(DisplayHelper.RoundToInt(savedWidth * this.dpiScale),
                         DisplayHelper.RoundToInt(savedHeight * this.dpiScale));
+                    savedWidth = 0;
+                    savedHeight = 0;
                 }
 
                 PlaceCloseButton();
