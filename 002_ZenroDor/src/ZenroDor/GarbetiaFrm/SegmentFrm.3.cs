@@ -269,9 +269,12 @@ namespace ZenroDor.GarbetiaFrm
 			{
 				// The process is looked up by id. If it is already gone, this throws before the id
 				// is reset to -1.
-				if (!Process.GetProcessById(ffplayProcessId).HasExited)
+				using (Process process = Process.GetProcessById(ffplayProcessId))
 				{
-					Process.GetProcessById(ffplayProcessId).Kill();
+					if (!process.HasExited)
+					{
+						process.Kill();
+					}
 				}
 				ffplayProcessId = -1;
 			}
