@@ -210,11 +210,11 @@ namespace ZenroDor.GarbetiaFrm {
         private void ApplyFonts() {
             this.Font = garbetiaTheme.Font = this.uiFont;
             // The panel font copies name and size but not style.
-            this.setDefPanel.Font = new Font(this.garbetiaTheme.Font.Name, this.garbetiaTheme.Font.Size);
+            ReplaceFont(this.setDefPanel, new Font(this.garbetiaTheme.Font.Name, this.garbetiaTheme.Font.Size));
             this.garbetiaTheme.Invalidate();
 
-            this.defButton.Font = new Font(this.garbetiaTheme.Font.Name, this.garbetiaTheme.Font.Size, this.garbetiaTheme.Font.Style);
-            this.cancelButton.Font = new Font(this.garbetiaTheme.Font.Name, this.garbetiaTheme.Font.Size, this.garbetiaTheme.Font.Style);
+            ReplaceFont(this.defButton, new Font(this.garbetiaTheme.Font.Name, this.garbetiaTheme.Font.Size, this.garbetiaTheme.Font.Style));
+            ReplaceFont(this.cancelButton, new Font(this.garbetiaTheme.Font.Name, this.garbetiaTheme.Font.Size, this.garbetiaTheme.Font.Style));
             this.defButton.Invalidate();
             this.cancelButton.Invalidate();
         }
@@ -342,6 +342,8 @@ namespace ZenroDor.GarbetiaFrm {
                         // runs, the rescale is dropped.
                         if(this.dpiResizePending) {
                             this.dpiResizePending = false;
+                            this.savedWidth = 0;
+                            this.savedHeight = 0;
                         }
                     }
                 }
@@ -372,6 +374,8 @@ namespace ZenroDor.GarbetiaFrm {
                         this.Size = new Size(DisplayHelper.RoundToInt(this.savedWidth * this.dpiScale), DisplayHelper.RoundToInt(this.savedHeight * this.dpiScale));
                     }
                 }
+                this.savedWidth = 0;
+                this.savedHeight = 0;
                 this.LayoutCloseButton();
             } catch {
             }
@@ -402,7 +406,7 @@ namespace ZenroDor.GarbetiaFrm {
             // a ratio relative to the last applied scale.
             this.closeButtonFontSize *= this.dpiScale;
 
-            this.closeButton.Font = new Font("Verdana", this.closeButtonFontSize);
+            ReplaceFont(this.closeButton, new Font("Verdana", this.closeButtonFontSize));
             this.closeButton.Invalidate();
 
             try {
@@ -411,6 +415,14 @@ namespace ZenroDor.GarbetiaFrm {
                 this.closeButton.Location = new Point(this.Width - this.closeButton.Width - DisplayHelper.RoundToInt(3 * this.scaleFactor), this.garbetiaTheme.HeaderHeight - this.closeButton.Height);
             } catch {
                 this.closeButton.Location = new Point(this.Width - this.closeButton.Width - 3, this.garbetiaTheme.HeaderHeight - this.closeButton.Height);
+            }
+        }
+
+        private static void ReplaceFont(Control control, Font font) {
+            Font oldFont = control.Font;
+            control.Font = font;
+            if(oldFont != font && oldFont != MainFrm.usingUIFont && oldFont != MainFrm.setUIFont && (control.Parent == null || control.Parent.Font != oldFont)) {
+                oldFont.Dispose();
             }
         }
 
