@@ -323,7 +323,7 @@ namespace ZenroDor.GarbetiaFrm
 		
 		void NametextBoxKeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
-			if (e.KeyChar == '\\' || e.KeyChar == '/' || e.KeyChar == ':' || e.KeyChar == '*' || e.KeyChar == '?' || e.KeyChar == '<' || e.KeyChar == '>' || e.KeyChar == '|' || e.KeyChar == '&') {
+			if (e.KeyChar == '\\' || e.KeyChar == '/' || e.KeyChar == ':' || e.KeyChar == '*' || e.KeyChar == '?' || e.KeyChar == '"' || e.KeyChar == '<' || e.KeyChar == '>' || e.KeyChar == '|' || e.KeyChar == '&') {
 				e.Handled = true;
 			}
 		}
@@ -341,7 +341,7 @@ namespace ZenroDor.GarbetiaFrm
 
 		void BAddClick(object sender, EventArgs e)
 		{
-			if (urltextBox.Text != "" && nametextBox.Text != "") {
+			if (urltextBox.Text.Trim() != "" && nametextBox.Text.Trim() != "") {
 				urltextBox.Text = urltextBox.Text.Trim();
 				nametextBox.Text = nametextBox.Text.Trim();
 				
