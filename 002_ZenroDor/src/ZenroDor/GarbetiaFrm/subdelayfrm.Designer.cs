@@ -225,17 +225,24 @@ namespace ZenroDor.GarbetiaFrm
 			this.panel1.Font                = new Font(GarbetiaTheme.Font.Name, GarbetiaTheme.Font.Size);
 			GarbetiaTheme.Invalidate();
 			
-			okbutton.Font                   = new Font(GarbetiaTheme.Font.Name, GarbetiaTheme.Font.Size, GarbetiaTheme.Font.Style);
-			cancelbutton.Font               = new Font(GarbetiaTheme.Font.Name, GarbetiaTheme.Font.Size, GarbetiaTheme.Font.Style);
-			loopcancelbutton.Font           = new Font(GarbetiaTheme.Font.Name, GarbetiaTheme.Font.Size, GarbetiaTheme.Font.Style);
-			delaydefButton.Font             = new Font(GarbetiaTheme.Font.Name, GarbetiaTheme.Font.Size, GarbetiaTheme.Font.Style);
-			pcdefButton.Font                = new Font(GarbetiaTheme.Font.Name, GarbetiaTheme.Font.Size, GarbetiaTheme.Font.Style);
+			ReplaceFont(okbutton,         new Font(GarbetiaTheme.Font.Name, GarbetiaTheme.Font.Size, GarbetiaTheme.Font.Style));
+			ReplaceFont(cancelbutton,     new Font(GarbetiaTheme.Font.Name, GarbetiaTheme.Font.Size, GarbetiaTheme.Font.Style));
+			ReplaceFont(loopcancelbutton, new Font(GarbetiaTheme.Font.Name, GarbetiaTheme.Font.Size, GarbetiaTheme.Font.Style));
+			ReplaceFont(delaydefButton,   new Font(GarbetiaTheme.Font.Name, GarbetiaTheme.Font.Size, GarbetiaTheme.Font.Style));
+			ReplaceFont(pcdefButton,      new Font(GarbetiaTheme.Font.Name, GarbetiaTheme.Font.Size, GarbetiaTheme.Font.Style));
 
 			okbutton.Invalidate();
 			cancelbutton.Invalidate();
 			loopcancelbutton.Invalidate();
 			delaydefButton.Invalidate();
 			pcdefButton.Invalidate();
+		}
+		private void ReplaceFont(Control c, Font f)
+		{
+			Font old = c.Font;
+			c.Font = f;
+			if (old != null && !object.ReferenceEquals(old, f) && !object.ReferenceEquals(old, panel1.Font) && !object.ReferenceEquals(old, this.Font) && !object.ReferenceEquals(old, origFont) && !object.ReferenceEquals(old, MainFrm.usingUIFont) && !object.ReferenceEquals(old, MainFrm.setUIFont))
+				old.Dispose();
 		}
 		private void PCLASScomboBox_ButtonClick(object sender, EventArgs e)
 		{
