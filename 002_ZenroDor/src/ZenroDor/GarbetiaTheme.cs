@@ -154,6 +154,11 @@ class GarbetiaThemeResize : Control {
 	  set {
 		C1 = value;
 		P2 = new Pen(C1);
+		if (this.Height > 0 && this.Width > 0) {
+			R1 = new Rectangle(0, 2, Width, 18);
+			if (B2 != null) B2.Dispose();
+			B2 = new LinearGradientBrush(R1, C1, C3, 90);
+		}
 		this.Invalidate();
 	  }
 	}
@@ -266,6 +271,7 @@ class GarbetiaThemeResize : Control {
 	protected override void OnSizeChanged(EventArgs e) {
 		if (this.Height > 0) {
 			R1 = new Rectangle(0, 2, Width, 18);
+			if (B2 != null) B2.Dispose();
 			B2 = new LinearGradientBrush(R1, C1, C3, 90);
 			this.Invalidate();
 		}
@@ -370,6 +376,8 @@ class GarbetiaButton: Control {
 	  set {
 		C3 = value;
 		B2 = new SolidBrush(C3);
+		if (ClientRectangle.Width != 0 && ClientRectangle.Height != 0)
+			B3 = new LinearGradientBrush(this.ClientRectangle, C3, C2, 90);
 		this.Invalidate();
 	  }
 	}
@@ -482,6 +490,7 @@ class GarbetiaButton: Control {
 		B3 = new LinearGradientBrush(this.ClientRectangle, C3, C2, 90);
 		B4 = new LinearGradientBrush(this.R1, C4, Color.Transparent, 90);
 		this.Invalidate();
+		base.OnResize(e);
 	}
 	
 	protected override void OnPaint(PaintEventArgs e) {
@@ -636,6 +645,7 @@ class GarbetiaProgressBar: Control {
 		// Worked example: with Width 204 and Progress 50, the fill is (204-4)*0.5 = 100 px wide,
 		// starting 2 px in.
 		int V = Convert.ToInt32((Width-4) * (_Progress * 0.01d));
+		if (B2 != null) B2.Dispose();
 		// A zero-width fill cannot hold a gradient brush, so a 1x2 placeholder is kept. OnPaint
 		// skips the fill while Progress is 0.
 		if (V == 0) { 
@@ -644,7 +654,7 @@ class GarbetiaProgressBar: Control {
 			return;
 		} else  {
 			R2 = new Rectangle(2, 2, V, Height-4);
-			B2 = new LinearGradientBrush(R2, Color.Transparent, Color.Transparent, 180);
+			B2 = new LinearGradientBrush(new Rectangle(2, 2, V, Math.Max(1, Height-4)), Color.Transparent, Color.Transparent, 180);
 			B2.InterpolationColors = X;
 		}
 	}
