@@ -77,9 +77,9 @@ namespace ZenroDor.GarbetiaUtil
                         }
                         else
                         {
-                            // With no comma after it the entry is last, and only the name's own
-                            // length is removed from its start.
-                            removetextstr = textbox.Remove(index, sentence.Length);
+                            // With no comma after it the entry is last, and everything from its
+                            // start to the end is removed.
+                            removetextstr = textbox.Remove(index);
                         }
                         return removetextstr;
                     }                    
@@ -589,8 +589,8 @@ namespace ZenroDor.GarbetiaUtil
                                                     if (filtercombineout.Substring(i, 1) == "\"")
                                                     {
                                                         filtercombineout = filtercombineout.Substring(0, i);
-                                                        break;
                                                     }
+                                                    break;
                                                 }
                                             }    
                                             
