@@ -71,9 +71,9 @@ namespace ZenroDor.GarbetiaUtil
                 }
                 else
                 {
-                    // Any other non-empty str without a -vf chain is thrown away and replaced by a
-                    // new crop-only chain.
-                    return " -vf \"" + forcrop + "\"";
+                    // Any other non-empty str without a -vf chain is kept and a new crop-only
+                    // chain is appended to it.
+                    return str + " -vf \"" + forcrop + "\"";
                 }
             }
             return " -vf \"" + forcrop + "\"";
