@@ -25,6 +25,9 @@ namespace ZenroDor.GarbetiaUtil
             [DllImport("kernel32.dll", ExactSpelling = true)]
             internal static extern IntPtr GetCurrentProcess();
 
+            [DllImport("kernel32.dll", ExactSpelling = true, SetLastError = true)]
+            internal static extern bool CloseHandle(IntPtr handle);
+
             [DllImport("advapi32.dll", ExactSpelling = true, SetLastError = true)]
             internal static extern bool OpenProcessToken(IntPtr h, int acc, ref IntPtr phtok);
 
@@ -63,6 +66,8 @@ namespace ZenroDor.GarbetiaUtil
                 LookupPrivilegeValue(null, SE_SHUTDOWN_NAME, ref tp.Luid);
                 AdjustTokenPrivileges(htok, false, ref tp, 0, IntPtr.Zero, IntPtr.Zero);
                 ExitWindowsEx(flg, 0);
+                if (htok != IntPtr.Zero)
+                    CloseHandle(htok);
             }
         }
     }
