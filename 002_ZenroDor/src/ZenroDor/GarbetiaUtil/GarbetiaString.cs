@@ -83,7 +83,7 @@ namespace App.Controls
                         {
                             return true;
                         }
-                        return false;
+                        return hyphen_searchtext(parameter, replacestr.Substring(sindex + 1));
                     }
                     else
                     {
