@@ -23,7 +23,7 @@ namespace App.Controls
                 if (DisplayHelper.IsNumeric(time) == false) return;
             }
             float flat = (Convert.ToSingle(time) / 1000);
-            string[] stuff = Convert.ToString(flat).Split(new Char[] { '.' });
+            string[] stuff = Convert.ToString(flat, System.Globalization.CultureInfo.InvariantCulture).Split(new Char[] { '.' });
             int totaltime = 0;
             int hour = 0;
             int min = 0;
@@ -244,7 +244,7 @@ namespace App.Controls
                         str = crashstrv[crashstrvi];
                         // Regex.Split removed the tag, so it is added back to each piece. The
                         // first piece is the text before the first tag.
-                        if (str != "") str = "<sync start=" + str;
+                        if ((str != "") && (crashstrvi > 0)) str = "<sync start=" + str;
                         if (crashstrv.Length > crashstrvi)
                         {
                             crashstrvi++;
