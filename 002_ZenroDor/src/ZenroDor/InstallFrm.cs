@@ -127,8 +127,8 @@ namespace ZenroDor
 		{
 			try
 			{
-				Process process = Process.Start(installerFullPath, " /install");
-
+				using (Process process = Process.Start(installerFullPath, " /install"))
+				{
 				while (!process.HasExited)
 				{
 					if (backgroundWorker.CancellationPending)
@@ -146,6 +146,7 @@ namespace ZenroDor
 				// Reached both after a normal exit and after Kill, so the code below only runs
 				// once the installer process has ended.
 				process.WaitForExit();
+				}
 
 				// A cancel request that arrives after the installer has already exited still
 				// suppresses the completion text, although installCenceledBool stays false in that
@@ -155,8 +156,10 @@ namespace ZenroDor
 					installerLabelText = "[" + LocRm.str.install_installationcomplete + "] " + installerTitle;
 				}
 			}
-			catch
+			catch (Exception ex)
 			{
+				installErrorBool = true;
+				installerLabelText = "[" + LocRm.str.install_error + "] " + ex.Message;
 			}
 		}
 		private static void Background_Completed(object sender, RunWorkerCompletedEventArgs e)
