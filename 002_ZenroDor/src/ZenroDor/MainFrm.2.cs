@@ -327,7 +327,25 @@ namespace ZenroDor
                     msgbox_log_text();
                 }
             }
-            catch { }
+            catch (Exception ex)
+            {
+                try
+                {
+                    GarbetiaFFmpeg.EncThreadInfo failedInfo = this.EncThreadList[vindex];
+                    // A cleared EncStat means a skip path has finished this job already, and a busy
+                    // worker finishes it itself.
+                    if (failedInfo.EncStat == null || (failedInfo.EncWorker != null && failedInfo.EncWorker.IsBusy))
+                    {
+                        return;
+                    }
+                    // With no end-of-run summary in its log, FinishEncodeProcess marks the file
+                    // failed, logs it and goes on with the queue.
+                    failedInfo.EncInfo.encOneFileAllLog += Environment.NewLine + ex.Message + Environment.NewLine;
+                    failedInfo.EncStat = null;
+                    FinishEncodeProcess(failedInfo);
+                }
+                catch { }
+            }
         }
 
         private void AddSubtitleFilter(string FontFilePath,ref string AsbSrtFontOption, string AsbSrtFontExt, string AsbSrtDesc,string AsbSrtFontDelay,Boolean isPrivateFont, string privateFontPath, string privateFontName)
