@@ -712,7 +712,7 @@ namespace ZenroDor
 				mainSplitter.SplitterDistance = searchTextBox.Bounds.X - mainSplitter.SplitterWidth - mainSplitter.Panel2.Padding.Left;
 				isAdjustingSplitter = false;
 			}
-			catch { }
+			catch { isAdjustingSplitter = false; }
 		}
 		#endregion
 	}
