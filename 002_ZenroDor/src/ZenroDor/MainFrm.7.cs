@@ -225,7 +225,7 @@ namespace ZenroDor
 			AdjustStatusTextBox();
 			for (int i = 0; i < fileListView.Items.Count; i++)
 			{
-				fileListView.Items[i].Font = new Font(uiSettings.Font.Name, uiSettings.Font.Size);
+				fileListView.Items[i].Font = null;
 			}
 			mainContextMenu.Font = new Font(uiSettings.Font.Name, uiSettings.Font.Size);
 			namelabel.Font = new Font(uiSettings.Font.Name, uiSettings.Font.Size);
