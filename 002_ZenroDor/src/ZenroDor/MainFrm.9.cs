@@ -175,7 +175,9 @@ namespace ZenroDor
                 e.Graphics.DrawLine(pen, e.Bounds.X - 2, e.Bounds.Y, e.Bounds.Left, e.Bounds.Right);
                 System.Drawing.SolidBrush solidBrush = new System.Drawing.SolidBrush(this.dkLTVBackColor);
                 e.Graphics.FillRectangle(solidBrush, e.Bounds.X, e.Bounds.Y, e.Bounds.Width, e.Bounds.Height);
-                e.Graphics.DrawLine(new System.Drawing.Pen(this.dkBorderColor), e.Bounds.X, e.Bounds.Bottom - 2, e.Bounds.Right, e.Bounds.Bottom - 2);
+                e.Graphics.DrawLine(pen, e.Bounds.X, e.Bounds.Bottom - 2, e.Bounds.Right, e.Bounds.Bottom - 2);
+                pen.Dispose();
+                solidBrush.Dispose();
                 if (e.Header.Width > 0)
                 {
                     using (System.Drawing.StringFormat stringFormat = new System.Drawing.StringFormat())
@@ -194,6 +196,7 @@ namespace ZenroDor
                         stringFormat.LineAlignment = System.Drawing.StringAlignment.Center;
                         System.Drawing.SolidBrush solidBrush2 = new System.Drawing.SolidBrush(this.dkForeColor);
                         e.Graphics.DrawString(e.Header.Text, e.Font, solidBrush2, e.Bounds, stringFormat);
+                        solidBrush2.Dispose();
                     }
                 }
             }
