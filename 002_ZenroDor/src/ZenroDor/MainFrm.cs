@@ -705,7 +705,7 @@ namespace ZenroDor
             {
                 if (format != "")
                 {
-                    if (!(format == "3gp"))
+                    if (!(format == "3gp" || format == "3g2" || format == "mp4" || format == "mov" || format == "psp" || format == "ipod" || format == "m4a"))
                     {
                         if (!(format == "3g2"))
                         {
@@ -740,6 +740,10 @@ namespace ZenroDor
                                 }
                             }
                         }
+                    }
+                    else
+                    {
+                        encinfo.encparamV = encinfo.encparamV.Replace("-timestamp now", "-metadata creation_time=\"" + DateTime.UtcNow.ToString("yyyy-MM-dd HH:mm:ss") + "\"");
                     }
                 }
             }
@@ -1012,7 +1016,8 @@ namespace ZenroDor
                     // .ass file exists, -shanacc becomes -sn and subtitles are dropped. The
                     // subtitle input is seeked by subtitleOffset so that it lines up with the
                     // trimmed source.
-                    if (format == "3gp" || format == "3g2" || format == "mp4" || format == "mov")
+                    string subFormat = format != "" ? format : Path.GetExtension(encinfo.savefilename).TrimStart('.').ToLower();
+                    if (subFormat == "3gp" || subFormat == "3g2" || subFormat == "mp4" || subFormat == "mov" || subFormat == "psp")
                     {
                         encinfo.assfileopen = string.Concat(new string[]
                         {
@@ -1025,7 +1030,7 @@ namespace ZenroDor
                         encinfo.encparamV += " -scodec mov_text -map " + inputIndex.ToString() + ":0";
                         inputIndex++;
                     }
-                    else if (format == "mkv")
+                    else if (subFormat == "mkv" || subFormat == "matroska")
                     {
                         encinfo.assfileopen = string.Concat(new string[]
                         {
