@@ -591,7 +591,7 @@ namespace ZenroDor
                             {
                                 if (sSubIdx.IndexOf(" -dn") > -1)
                                 {
-                                    sSubIdx2 = sSubIdx.Substring(sSubIdx.IndexOf(" -map "), sSubIdx.IndexOf(" -dn")).Replace(" -map ", "");
+                                    sSubIdx2 = sSubIdx.Substring(sSubIdx.IndexOf(" -map "), sSubIdx.IndexOf(" -dn") - sSubIdx.IndexOf(" -map ")).Replace(" -map ", "");
                                 }
                             }
 
