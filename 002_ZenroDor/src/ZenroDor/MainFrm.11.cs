@@ -852,6 +852,7 @@ namespace ZenroDor
                             DisplayHelper.RoundToInt(savedWidth * dpiScale)
                             , DisplayHelper.RoundToInt(savedHeight * dpiScale)
                             );
+                        savedWidth = savedHeight = 0;
                     }
                 }
 

@@ -1399,6 +1399,7 @@ namespace ZenroDor.GarbetiaFrm
                         // A size recorded during a resize is scaled by the same step. Example:
                         // 700x600 with a step of 1.25 becomes 875x750.
                         this.Size = new System.Drawing.Size(DisplayHelper.RoundToInt(this.nowsize_Width * onlyScaleValue), DisplayHelper.RoundToInt(nowsize_Height * onlyScaleValue));
+                        this.nowsize_Width = this.nowsize_Height = 0;
                     }
                 }
 

@@ -321,6 +321,7 @@ namespace ZenroDor.GarbetiaFrm
                     if (OriginalWidth > 0 && OriginalHigh > 0)
                     {
                         this.Size = new Size(DisplayHelper.RoundToInt(OriginalWidth * currentFormScale), DisplayHelper.RoundToInt(OriginalHigh * currentFormScale));
+                        OriginalWidth = OriginalHigh = 0;
                     }
                 }
                 SetCallBackFont();

@@ -517,6 +517,7 @@ namespace ZenroDor.GarbetiaFrm
 					if (savedHeight > 0) 
 					{
 						this.Size = new Size(DisplayHelper.RoundToInt(savedWidth * dpiScale), DisplayHelper.RoundToInt(savedHeight * dpiScale));
+						savedWidth = savedHeight = 0;
 					}
 				} 
 				ApplyFontScale();

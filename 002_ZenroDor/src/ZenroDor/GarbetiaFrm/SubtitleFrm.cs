@@ -704,6 +704,7 @@ namespace ZenroDor.GarbetiaFrm
                     if (defFormHeight > 0)
                     {
                         this.Size = new Size(DisplayHelper.RoundToInt(defFormWidth * w_scaleFactor), DisplayHelper.RoundToInt(defFormHeight * w_scaleFactor));
+                        defFormWidth = defFormHeight = 0;
                     }
                 }
                 GarbetiaUI_LockSizeLocation_Adjust(); //컨트롤 사이즈 조절

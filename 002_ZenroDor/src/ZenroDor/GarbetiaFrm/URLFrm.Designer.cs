@@ -415,6 +415,7 @@ namespace ZenroDor.GarbetiaFrm
 				this.Scale(new System.Drawing.SizeF(newScale,newScale));
 				if (DPIwidth > 0 && DPIheight > 0) {
 					this.Size = new System.Drawing.Size(App.Controls.DisplayHelper.RoundToInt(DPIwidth * newScale),App.Controls.DisplayHelper.RoundToInt(DPIheight * newScale));
+					DPIwidth = DPIheight = 0;
 				}
 				
 				ModifyButtonPos();
