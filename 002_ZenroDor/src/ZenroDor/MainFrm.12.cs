@@ -173,6 +173,7 @@ namespace ZenroDor
                         new Point(rect.Left + (rect.Width/3), rect.Bottom),
                         new Point(rect.Right, rect.Top)
                     }       );
+                    pen.Dispose();
                 }
                 catch
                 {

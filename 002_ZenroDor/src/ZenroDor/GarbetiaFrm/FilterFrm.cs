@@ -160,7 +160,8 @@ namespace ZenroDor.GarbetiaFrm
         {
             try
             {
-                pevent.Graphics.FillRectangle(new SolidBrush(GarbetiaTheme.BorderColor), pevent.ClipRectangle);
+                using (SolidBrush brush = new SolidBrush(GarbetiaTheme.BorderColor))
+                    pevent.Graphics.FillRectangle(brush, pevent.ClipRectangle);
             }
             catch { }
         }
