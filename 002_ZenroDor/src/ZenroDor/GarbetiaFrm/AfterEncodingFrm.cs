@@ -302,7 +302,9 @@ namespace ZenroDor.GarbetiaFrm
 			// change in turn; for example 8 at COEF 1.5 becomes 12.
 			FontSize *= COEF;
 			
+			Font oldCloseButtonFont = closeButton.Font;
 			closeButton.Font = new Font("Verdana", FontSize);
+			oldCloseButtonFont.Dispose();
 			closeButton.Invalidate();
 			
 			try{

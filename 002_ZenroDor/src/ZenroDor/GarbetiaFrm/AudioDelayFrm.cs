@@ -454,7 +454,9 @@ namespace ZenroDor.GarbetiaFrm
             resizeSizeFontSize = resizeSizeFontSize * resizeRatio;
             // resizeSizeFontSize is multiplied by every ratio in turn, so it follows the
             // accumulated scale: 8 at ratio 1.5 gives 12, and a later ratio of 0.5 brings it to 6.
+            Font oldCloseButtonFont = closeButton.Font;
             closeButton.Font = new Font("Verdana", resizeSizeFontSize);
+            oldCloseButtonFont.Dispose();
             closeButton.Invalidate();
 
             // 닫기 버튼 위치 조정

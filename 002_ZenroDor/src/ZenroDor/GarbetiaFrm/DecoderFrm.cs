@@ -391,7 +391,9 @@ namespace ZenroDor.GarbetiaFrm {
 			// example, 8 x 1.25 = 10, and then 10 x 0.8 = 8 after moving back.
 			closeFontSize *= scaleFactor;
 
+			Font oldCloseButtonFont = closeButton.Font;
 			closeButton.Font = new Font("Verdana", closeFontSize);
+			oldCloseButtonFont.Dispose();
 			closeButton.Invalidate();
 			try {
 				// The 3 px right margin scales with DPI, for example 3 x 1.5 = 4.5, rounded to an

@@ -1452,10 +1452,14 @@ namespace ZenroDor.GarbetiaFrm
             this.sysButtonFontSize = this.sysButtonFontSize * onlyScaleValue;
 
             // System button fonts are fixed to Verdana and are separate from the UI font.
+            Font oldMinButtonFont = this.minButton.Font;
             this.minButton.Font = new Font("Verdana", this.sysButtonFontSize);
+            oldMinButtonFont.Dispose();
             this.minButton.Invalidate();
 
+            Font oldCloseButtonFont = this.closeButton.Font;
             this.closeButton.Font = new Font("Verdana", this.sysButtonFontSize);
+            oldCloseButtonFont.Dispose();
             this.closeButton.Invalidate();
 
             try

@@ -424,7 +424,9 @@ namespace ZenroDor.GarbetiaFrm
             // cumulative scale. For example, 8 at dpiScale 1.5 gives 12, and a later 1.0 leaves it
             // at 12.
             closeButtonFontSize *= dpiScale;
+            Font oldCloseButtonFont = closeButton.Font;
             closeButton.Font = new Font("Verdana", closeButtonFontSize);
+            oldCloseButtonFont.Dispose();
             closeButton.Invalidate();
             LogFrm_Resize(null, null);
             inlogpanel.Padding = new Padding(1);

@@ -531,7 +531,9 @@ namespace ZenroDor.GarbetiaFrm {
 		private void InitInnerFrmTheme() {
 			// 닫기 버튼의 폰트 사이즈 재조정하기
 			closeFontSize *= dpiScale;
+			Font oldCloseButtonFont = closeButton.Font;
 			closeButton.Font = new Font( "Verdana", closeFontSize );
+			oldCloseButtonFont.Dispose();
 			closeButton.Invalidate();
 
 			// 닫기 버튼 우측 상단에 다시 출력하기

@@ -499,7 +499,9 @@ namespace ZenroDor.GarbetiaFrm
             // The stored font size is multiplied on every call, so dpiScale must be relative to
             // the previous scale. One call at 1.5 turns 8f into 12f.
             closeButtonFontSize *= dpiScale;
+            Font oldCloseButtonFont = closeButton.Font;
             closeButton.Font = new Font("Verdana", closeButtonFontSize);
+            oldCloseButtonFont.Dispose();
             closeButton.Invalidate();
 
             try

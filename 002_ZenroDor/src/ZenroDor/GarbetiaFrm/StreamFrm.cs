@@ -610,7 +610,9 @@ namespace ZenroDor.GarbetiaFrm
 			// The size is multiplied, not recomputed, so it builds up across calls: 8 with
 			// dpiScale 1.5 becomes 12.
 			this.closeButtonFontSize *= this.dpiScale;
+			Font oldCloseButtonFont = this.closeButton.Font;
 			this.closeButton.Font = new Font("Verdana", this.closeButtonFontSize);
+			oldCloseButtonFont.Dispose();
 			this.closeButton.Invalidate();
 			try
 			{

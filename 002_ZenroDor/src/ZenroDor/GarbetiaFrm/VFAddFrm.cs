@@ -210,7 +210,9 @@ namespace ZenroDor.GarbetiaFrm
             GarbetiaTheme.TextTop = MainFrm.SkinTitleBarTopPadding;
             Scale(new SizeF(ratio, ratio));
 
+            Font oldCloseButtonFont = closeButton.Font;
             closeButton.Font = new Font("Verdana", 8f * scale);
+            oldCloseButtonFont.Dispose();
             closeButton.Location = new Point(Width - closeButton.Width - DisplayHelper.RoundToInt(3 * scale), GarbetiaTheme.HeaderHeight - closeButton.Height);
 
             if (Owner != null)

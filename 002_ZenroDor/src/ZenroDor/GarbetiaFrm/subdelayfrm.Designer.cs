@@ -420,7 +420,9 @@ namespace ZenroDor.GarbetiaFrm
 		private void ScalingItem()
 		{
 			itemfontsize *= dpiScale;
+			Font oldCloseButtonFont = closeButton.Font;
 			closeButton.Font = new Font("Verdana", itemfontsize);
+			oldCloseButtonFont.Dispose();
 			closeButton.Invalidate();
 			try
 			{
