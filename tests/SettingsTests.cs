@@ -79,6 +79,13 @@ namespace Tests
                     Type(F<Control>(ed, "crfInput"), "30");
                     F<CheckBox>(ed, "FrameRateEnabled").Checked = true;
                     Media.Call(ed, "FrameRateCheckChanged", ed, EventArgs.Empty);
+                    // Changing the rate leaves the sample rate, which holds the same digits.
+                    Control options = F<Control>(ed, "OptionsText");
+                    string preset = options.Text;
+                    options.Text = " -r 48 -ar 48000";
+                    Type(F<Control>(ed, "FrameRate"), "30");
+                    Assert.Equal(" -r 30 -ar 48000", options.Text);
+                    options.Text = preset;
                     Type(F<Control>(ed, "FrameRate"), "24");
                     Media.Call(ed, "ShowSecondTab", ed, EventArgs.Empty);
                     F<CheckBox>(ed, "sizeCheck").Checked = true;

@@ -23,6 +23,9 @@ namespace Tests
             Assert.Equal(" -vf \"crop=1880:1020:10:20,scale=1280:720\"", FilterArgs2.ApplyCrop(" -vf \"scale=1280:720\"", "1920x1080", "10,20,30,40", "0"));
             Assert.Equal(" -vf \"yadif=0:-1:0,crop=1920:800:0:140,scale=1280:720\"", FilterArgs2.ApplyCrop(" -vf \"yadif=0:-1:0,scale=1280:720\"", "1920x1080", "0,140,0,140", "0"));
             Assert.Equal(" -vf \"crop=1080:1780:0:0\"", FilterArgs2.ApplyCrop("", "1920x1080", "0,0,0,140", "90"));
+            Assert.Equal(" -r 30 -vf \"crop=1880:1020:10:20\"", FilterArgs2.ApplyCrop(" -r 30", "1920x1080", "10,20,30,40", "0"));
+            // Only the entry found is rewritten, not an identical one elsewhere in the command.
+            Assert.Equal(" -af \"volume=2dB,volume=5dB,aresample=48000\"", FilterArgs.ReplaceParameterValue("volume", "5dB", "af", 0, " -af \"volume=2dB,volume=2dB,aresample=48000\""));
             Assert.Equal(" -vf \"scale=960:720,pad=1280:720:160:0\"", FilterArgs2.RewriteScaleFilter(" -vf \"scale=1280:720,shanapad=4:3\"", "1920x1080", "16:9", "", "0"));
             Assert.Equal(" -vf \"scale=1280:960,crop=1280:720:0:120\"", FilterArgs2.RewriteScaleFilter(" -vf \"scale=1280:720,shanacrop=4:3\"", "1920x1080", "16:9", "", "0"));
             Assert.Equal(" -vf \"scale=1280:720\"", FilterArgs2.RewriteScaleFilter(" -vf \"scale=-1:720\"", "1920x1080", "", "", "0"));
