@@ -7,7 +7,7 @@ namespace ZenroDor
 	using ZenroDor.GarbetiaLang;
 
 	// Row removal, the segment editor's hand-over and the subtitle menu, moved here from
-	// MainFrm.5.cs (another build, left out of the compile) for the live handlers that call them.
+	// MainFrm.LegacyMenus.cs (another build, left out of the compile) for the live handlers that call them.
 	public partial class MainFrm : Form
 	{
 		// The segment window's size, kept from one opening to the next.

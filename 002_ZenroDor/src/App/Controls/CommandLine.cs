@@ -7,7 +7,7 @@ namespace App.Controls
 {
     /// <summary>
     /// Helpers for encoder argument text: option values, fractions, sizes, file encodings and
-    /// channel layouts. The time and search helpers are in GarbetiaUtil/GarbetiaString.cs.
+    /// channel layouts. The time and search helpers are in GarbetiaString.cs.
     /// </summary>
     static partial class CommandLine
     {

@@ -7,7 +7,7 @@ namespace App.Controls
 {
     /// <summary>
     /// Converts SRT and MicroDVD SUB subtitle files to ASS, and puts a given style into ASS text.
-    /// The SAMI part, the header and the tag conversion are in GarbetiaUtil/GarbetiaSubtitle.cs.
+    /// The SAMI part, the header and the tag conversion are in GarbetiaSubtitle.cs.
     /// </summary>
     partial class SubtitleConverter
     {
