@@ -230,24 +230,24 @@ namespace App.Controls
             string timestr1 = "";
             string timestr2 = "";
             string assstr = AssHeader(stylemode);
-            bool crashstr = false;
-            string[] crashstrv = new string[] { "" };
-            int crashstrvi = 0;
+            bool splittingLine = false;
+            string[] linePieces = new string[] { "" };
+            int pieceIndex = 0;
             using (System.IO.StreamReader sr = new System.IO.StreamReader(smifilepath, Encoding.Default))
             {
                 // When one line holds more than one <sync start=, it is split, and the loop takes
                 // the pieces one after another before reading the next line.
-                while ((crashstr == true) || ((str = sr.ReadLine()) != null))
+                while ((splittingLine == true) || ((str = sr.ReadLine()) != null))
                 {
-                    if (crashstr == true)
+                    if (splittingLine == true)
                     {
-                        str = crashstrv[crashstrvi];
+                        str = linePieces[pieceIndex];
                         // Regex.Split removed the tag, so it is added back to each piece. The
                         // first piece is the text before the first tag.
-                        if ((str != "") && (crashstrvi > 0)) str = "<sync start=" + str;
-                        if (crashstrv.Length > crashstrvi)
+                        if ((str != "") && (pieceIndex > 0)) str = "<sync start=" + str;
+                        if (linePieces.Length > pieceIndex)
                         {
-                            crashstrvi++;
+                            pieceIndex++;
                         }
                     }
                     string time = "";
@@ -255,13 +255,13 @@ namespace App.Controls
                     int sindex = str.IndexOf(startstr, StringComparison.CurrentCultureIgnoreCase);
                     if (sindex != -1)
                     {
-                        if (crashstr == false)
+                        if (splittingLine == false)
                         {
                             string[] crashstrtmp = System.Text.RegularExpressions.Regex.Split(str, startstr, System.Text.RegularExpressions.RegexOptions.IgnoreCase);
                             if (crashstrtmp.Length > 2)
                             {
-                                crashstrv = crashstrtmp;
-                                crashstr = true;
+                                linePieces = crashstrtmp;
+                                splittingLine = true;
                                 continue;
                             }
                         }
@@ -341,13 +341,13 @@ namespace App.Controls
                         timestr1 = time;
                     }
                     // Once every split piece has been used, the loop returns to reading lines.
-                    if (crashstrv.Length == crashstrvi)
+                    if (linePieces.Length == pieceIndex)
                     {
-                        if (crashstr == true)
+                        if (splittingLine == true)
                         {
-                            crashstr = false;
-                            crashstrv[0] = "";
-                            crashstrvi = 0;
+                            splittingLine = false;
+                            linePieces[0] = "";
+                            pieceIndex = 0;
                         }
                     }
                 }

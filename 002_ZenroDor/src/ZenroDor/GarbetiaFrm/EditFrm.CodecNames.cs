@@ -15,135 +15,135 @@ namespace ZenroDor
 			/// identifiers are wrapped in brackets, e.g. "mpeg4" shows as "[mpeg4]", so they
 			/// survive the round trip. An empty identifier shows as empty.
 			/// </summary>
-			private string FormatVideoCodecName(string XXXXtring)
+			private string FormatVideoCodecName(string codecName)
 			{
-				if (XXXXtring == ("h263p"))
+				if (codecName == ("h263p"))
 				{
 					return ("H263");
 				}
-				else if (XXXXtring == ("libx264"))
+				else if (codecName == ("libx264"))
 				{
 					return ("H264(SW: x264)");
 				}
-				else if (XXXXtring == ("libx264rgb"))
+				else if (codecName == ("libx264rgb"))
 				{
 					return ("H264(SW: x264rgb)");
 				}
-				else if (XXXXtring == ("h264_nvenc"))
+				else if (codecName == ("h264_nvenc"))
 				{
 					return ("H264(HW: NVENC)");
 				}
-				else if (XXXXtring == ("hevc_nvenc"))
+				else if (codecName == ("hevc_nvenc"))
 				{
 					return ("HEVC(HW: NVENC)");
 				}
-				else if (XXXXtring == ("av1_nvenc"))
+				else if (codecName == ("av1_nvenc"))
 				{
 					return ("AV1(HW: NVENC)");
 				}
-				else if (XXXXtring == ("h264_qsv"))
+				else if (codecName == ("h264_qsv"))
 				{
 					return ("H264(HW: QSV)");
 				}
-				else if (XXXXtring == ("hevc_qsv"))
+				else if (codecName == ("hevc_qsv"))
 				{
 					return ("HEVC(HW: QSV)");
 				}
-				else if (XXXXtring == ("av1_qsv"))
+				else if (codecName == ("av1_qsv"))
 				{
 					return ("AV1(HW: QSV)");
 				}
-				else if (XXXXtring == ("h264_amf"))
+				else if (codecName == ("h264_amf"))
 				{
 					return ("H264(HW: AMF)");
 				}
-				else if (XXXXtring == ("hevc_amf"))
+				else if (codecName == ("hevc_amf"))
 				{
 					return ("HEVC(HW: AMF)");
 				}
-				else if (XXXXtring == ("av1_amf"))
+				else if (codecName == ("av1_amf"))
 				{
 					return ("AV1(HW: AMF)");
 				}
-				else if (XXXXtring == ("libvpx"))
+				else if (codecName == ("libvpx"))
 				{
 					return ("VP8");
 				}
-				else if (XXXXtring == ("libvpx-vp9"))
+				else if (codecName == ("libvpx-vp9"))
 				{
 					return ("VP9");
 				}
-				else if (XXXXtring == ("libaom-av1"))
+				else if (codecName == ("libaom-av1"))
 				{
 					return ("AV1(SW: aom)");
 				}
-				else if (XXXXtring == ("librav1e"))
+				else if (codecName == ("librav1e"))
 				{
 					return ("AV1(SW: rav1e)");
 				}
-				else if (XXXXtring == ("libsvtav1"))
+				else if (codecName == ("libsvtav1"))
 				{
 					return ("AV1(SW: SVT-AV1)");
 				}
-				else if (XXXXtring == ("libx265"))
+				else if (codecName == ("libx265"))
 				{
 					return ("HEVC(SW: x265)");
 				}
-				else if (XXXXtring == ("wmv1"))
+				else if (codecName == ("wmv1"))
 				{
 					return ("WMV7");
 				}
-				else if (XXXXtring == ("wmv2"))
+				else if (codecName == ("wmv2"))
 				{
 					return ("WMV8");
 				}
-				else if (XXXXtring == ("flv1"))
+				else if (codecName == ("flv1"))
 				{
 					return ("Flash Video");
 				}
-				else if (XXXXtring == ("libtheora"))
+				else if (codecName == ("libtheora"))
 				{
 					return ("THEORA");
 				}
-				else if (XXXXtring == ("rawvideo"))
+				else if (codecName == ("rawvideo"))
 				{
 					return ("Raw Video");
 				}
-				else if (XXXXtring == ("libwebp_anim"))
+				else if (codecName == ("libwebp_anim"))
 				{
 					return ("WEBP(ANIM)");
 				}
-				else if (XXXXtring == ("libwebp"))
+				else if (codecName == ("libwebp"))
 				{
 					return ("WEBP");
 				}
-				else if (XXXXtring == ("mpeg1video"))
+				else if (codecName == ("mpeg1video"))
 				{
 					return ("MPEG1");
 				}
-				else if (XXXXtring == ("mpeg2video"))
+				else if (codecName == ("mpeg2video"))
 				{
 					return ("MPEG2");
 				}
-				else if (XXXXtring == ("libxvid"))
+				else if (codecName == ("libxvid"))
 				{
 					return ("XVID(CORE)");
 				}
-				else if (XXXXtring == ("msmpeg4v2"))
+				else if (codecName == ("msmpeg4v2"))
 				{
 					return ("MPEG4v2");
 				}
-				else if (XXXXtring == ("copy"))
+				else if (codecName == ("copy"))
 				{
 					return ("* " + ZenroDor.GarbetiaLang.Garbetia.edit_copy);
 				}
-				else if (XXXXtring == ("none"))
+				else if (codecName == ("none"))
 				{
 					return ("* " + ZenroDor.GarbetiaLang.Garbetia.edit_none);
 				}
-				else if (XXXXtring != string.Empty)
+				else if (codecName != string.Empty)
 				{
-					return ("[" + XXXXtring + "]");
+					return ("[" + codecName + "]");
 				}
 				else
 				{
@@ -158,143 +158,143 @@ namespace ZenroDor
 			/// was chosen survives only in the display text, and UpdateVideoTag reads that text to
 			/// pick the FourCC.
 			/// </summary>
-			private string ParseVideoCodecName(string XXXXtring)
+			private string ParseVideoCodecName(string codecName)
 			{
-				if (XXXXtring == ("H263"))
+				if (codecName == ("H263"))
 				{
 					return ("h263p");
 				}
-				else if (XXXXtring == ("H264(SW: x264)"))
+				else if (codecName == ("H264(SW: x264)"))
 				{
 					return ("libx264");
 				}
-				else if (XXXXtring == ("H264(SW: x264rgb)"))
+				else if (codecName == ("H264(SW: x264rgb)"))
 				{
 					return ("libx264rgb");
 				}
-				else if (XXXXtring == ("H264(HW: NVENC)"))
+				else if (codecName == ("H264(HW: NVENC)"))
 				{
 					return ("h264_nvenc");
 				}
-				else if (XXXXtring == ("HEVC(HW: NVENC)"))
+				else if (codecName == ("HEVC(HW: NVENC)"))
 				{
 					return ("hevc_nvenc");
 				}
-				else if (XXXXtring == ("AV1(HW: NVENC)"))
+				else if (codecName == ("AV1(HW: NVENC)"))
 				{
 					return ("av1_nvenc");
 				}
-				else if (XXXXtring == ("H264(HW: QSV)"))
+				else if (codecName == ("H264(HW: QSV)"))
 				{
 					return ("h264_qsv");
 				}
-				else if (XXXXtring == ("HEVC(HW: QSV)"))
+				else if (codecName == ("HEVC(HW: QSV)"))
 				{
 					return ("hevc_qsv");
 				}
-				else if (XXXXtring == ("AV1(HW: QSV)"))
+				else if (codecName == ("AV1(HW: QSV)"))
 				{
 					return ("av1_qsv");
 				}
-				else if (XXXXtring == ("H264(HW: AMF)"))
+				else if (codecName == ("H264(HW: AMF)"))
 				{
 					return ("h264_amf");
 				}
-				else if (XXXXtring == ("HEVC(HW: AMF)"))
+				else if (codecName == ("HEVC(HW: AMF)"))
 				{
 					return ("hevc_amf");
 				}
-				else if (XXXXtring == ("AV1(HW: AMF)"))
+				else if (codecName == ("AV1(HW: AMF)"))
 				{
 					return ("av1_amf");
 				}
-				else if (XXXXtring == ("VP8"))
+				else if (codecName == ("VP8"))
 				{
 					return ("libvpx");
 				}
-				else if (XXXXtring == ("VP9"))
+				else if (codecName == ("VP9"))
 				{
 					return ("libvpx-vp9");
 				}
-				else if (XXXXtring == ("AV1(SW: aom)"))
+				else if (codecName == ("AV1(SW: aom)"))
 				{
 					return ("libaom-av1");
 				}
-				else if (XXXXtring == ("AV1(SW: rav1e)"))
+				else if (codecName == ("AV1(SW: rav1e)"))
 				{
 					return ("librav1e");
 				}
-				else if (XXXXtring == ("AV1(SW: SVT-AV1)"))
+				else if (codecName == ("AV1(SW: SVT-AV1)"))
 				{
 					return ("libsvtav1");
 				}
-				else if ((XXXXtring == ("HEVC(SW: x265)")))
+				else if ((codecName == ("HEVC(SW: x265)")))
 				{
 					return ("libx265");
 				}
-				else if (XXXXtring == ("WMV7"))
+				else if (codecName == ("WMV7"))
 				{
 					return ("wmv1");
 				}
-				else if (XXXXtring == ("WMV8"))
+				else if (codecName == ("WMV8"))
 				{
 					return ("wmv2");
 				}
-				else if (XXXXtring == ("Flash Video"))
+				else if (codecName == ("Flash Video"))
 				{
 					return ("flv1");
 				}
-				else if (XXXXtring == ("THEORA"))
+				else if (codecName == ("THEORA"))
 				{
 					return ("libtheora");
 				}
-				else if (XXXXtring == ("Raw Video"))
+				else if (codecName == ("Raw Video"))
 				{
 					return ("rawvideo");
 				}
-				else if (XXXXtring == ("WEBP(ANIM)"))
+				else if (codecName == ("WEBP(ANIM)"))
 				{
 					return ("libwebp_anim");
 				}
-				else if (XXXXtring == ("WEBP"))
+				else if (codecName == ("WEBP"))
 				{
 					return ("libwebp");
 				}
-				else if ((XXXXtring == ("MPEG1")))
+				else if ((codecName == ("MPEG1")))
 				{
 					return ("mpeg1video");
 				}
-				else if ((XXXXtring == ("MPEG2")))
+				else if ((codecName == ("MPEG2")))
 				{
 					return ("mpeg2video");
 				}
-				else if (XXXXtring == ("XVID(CORE)"))
+				else if (codecName == ("XVID(CORE)"))
 				{
 					return ("libxvid");
 				}
-				else if (XXXXtring == ("DIVX4") || XXXXtring == ("DIVX5") || XXXXtring == ("XVID") || XXXXtring == ("MPEG4"))
+				else if (codecName == ("DIVX4") || codecName == ("DIVX5") || codecName == ("XVID") || codecName == ("MPEG4"))
 				{
 					return ("mpeg4");
 				}
-				else if (XXXXtring == ("DIVX3") || XXXXtring == ("MPEG4v3"))
+				else if (codecName == ("DIVX3") || codecName == ("MPEG4v3"))
 				{
 					return ("msmpeg4");
 				}
-				else if (XXXXtring == ("MPEG4v2"))
+				else if (codecName == ("MPEG4v2"))
 				{
 					return ("msmpeg4v2");
 				}
-				else if (XXXXtring == ("* " + ZenroDor.GarbetiaLang.Garbetia.edit_copy))
+				else if (codecName == ("* " + ZenroDor.GarbetiaLang.Garbetia.edit_copy))
 				{
 					return ("copy");
 				}
-				else if (XXXXtring == ("* " + ZenroDor.GarbetiaLang.Garbetia.edit_none))
+				else if (codecName == ("* " + ZenroDor.GarbetiaLang.Garbetia.edit_none))
 				{
 					return ("none");
 				}
-				else if (XXXXtring.Length > 2)
+				else if (codecName.Length > 2)
 				{
-					return (XXXXtring.Substring(1, XXXXtring.Length - 2));
+					return (codecName.Substring(1, codecName.Length - 2));
 				}
 				else
 				{
@@ -400,111 +400,111 @@ namespace ZenroDor
 			/// Display names for audio encoders; ParseAudioCodecName must mirror every pair here.
 			/// Unknown identifiers are bracketed, and an empty one stays empty.
 			/// </summary>
-			private string FormatAudioCodecName(string XXXXtring)
+			private string FormatAudioCodecName(string codecName)
 			{
-				if (XXXXtring == ("libtwolame"))
+				if (codecName == ("libtwolame"))
 				{
 					return ("MP2");
 				}
-				else if (XXXXtring == ("libmp3lame"))
+				else if (codecName == ("libmp3lame"))
 				{
 					return ("MP3");
 				}
-				else if (XXXXtring == ("ac3"))
+				else if (codecName == ("ac3"))
 				{
 					return ("AC3");
 				}
-				else if (XXXXtring == ("eac3"))
+				else if (codecName == ("eac3"))
 				{
 					return ("EAC3");
 				}
-				else if (XXXXtring == ("pcm_alaw"))
+				else if (codecName == ("pcm_alaw"))
 				{
 					return ("PCM(alaw)");
 				}
-				else if (XXXXtring == ("pcm_mulaw"))
+				else if (codecName == ("pcm_mulaw"))
 				{
 					return ("PCM(mulaw)");
 				}
-				else if (XXXXtring == ("pcm_u8"))
+				else if (codecName == ("pcm_u8"))
 				{
 					return ("PCM(u8)");
 				}
-				else if (XXXXtring == ("pcm_s16le"))
+				else if (codecName == ("pcm_s16le"))
 				{
 					return ("PCM(s16le)");
 				}
-				else if (XXXXtring == ("pcm_s24le"))
+				else if (codecName == ("pcm_s24le"))
 				{
 					return ("PCM(s24le)");
 				}
-				else if (XXXXtring == ("pcm_s32le"))
+				else if (codecName == ("pcm_s32le"))
 				{
 					return ("PCM(s32le)");
 				}
-				else if (XXXXtring == ("pcm_s64le"))
+				else if (codecName == ("pcm_s64le"))
 				{
 					return ("PCM(s64le)");
 				}
-				else if (XXXXtring == ("pcm_f32le"))
+				else if (codecName == ("pcm_f32le"))
 				{
 					return ("PCM(f32le)");
 				}
-				else if (XXXXtring == ("pcm_f64le"))
+				else if (codecName == ("pcm_f64le"))
 				{
 					return ("PCM(f64le)");
 				}
-				else if (XXXXtring == ("libfdk_aac"))
+				else if (codecName == ("libfdk_aac"))
 				{
 					return ("AAC");
 				}
-				else if (XXXXtring == ("libvorbis"))
+				else if (codecName == ("libvorbis"))
 				{
 					return ("VORBIS");
 				}
-				else if (XXXXtring == ("flac"))
+				else if (codecName == ("flac"))
 				{
 					return ("FLAC");
 				}
-				else if (XXXXtring == ("libopus"))
+				else if (codecName == ("libopus"))
 				{
 					return ("OPUS");
 				}
-				else if (XXXXtring == ("wmav1"))
+				else if (codecName == ("wmav1"))
 				{
 					return ("WMA1");
 				}
-				else if (XXXXtring == ("wmav2"))
+				else if (codecName == ("wmav2"))
 				{
 					return ("WMA2");
 				}
-				else if (XXXXtring == ("libspeex"))
+				else if (codecName == ("libspeex"))
 				{
 					return ("SPEEX");
 				}
-				else if (XXXXtring == ("libopencore_amrnb"))
+				else if (codecName == ("libopencore_amrnb"))
 				{
 					return ("AMRNB");
 				}
-				else if (XXXXtring == ("libvo_amrwbenc"))
+				else if (codecName == ("libvo_amrwbenc"))
 				{
 					return ("AMRWB");
 				}
-				else if (XXXXtring == ("libgsm"))
+				else if (codecName == ("libgsm"))
 				{
 					return ("GSM");
 				}
-				else if (XXXXtring == ("copy"))
+				else if (codecName == ("copy"))
 				{
 					return ("* " + ZenroDor.GarbetiaLang.Garbetia.edit_copy);
 				}
-				else if (XXXXtring == ("none"))
+				else if (codecName == ("none"))
 				{
 					return ("* " + ZenroDor.GarbetiaLang.Garbetia.edit_none);
 				}
-				else if (XXXXtring != string.Empty)
+				else if (codecName != string.Empty)
 				{
-					return ("[" + XXXXtring + "]");
+					return ("[" + codecName + "]");
 				}
 				else
 				{
@@ -512,111 +512,111 @@ namespace ZenroDor
 				}
 			}
 
-			private string ParseAudioCodecName(string XXXXtring)
+			private string ParseAudioCodecName(string codecName)
 			{
-				if (XXXXtring == ("MP2"))
+				if (codecName == ("MP2"))
 				{
 					return ("libtwolame");
 				}
-				else if (XXXXtring == ("MP3"))
+				else if (codecName == ("MP3"))
 				{
 					return ("libmp3lame");
 				}
-				else if (XXXXtring == ("AC3"))
+				else if (codecName == ("AC3"))
 				{
 					return ("ac3");
 				}
-				else if (XXXXtring == ("EAC3"))
+				else if (codecName == ("EAC3"))
 				{
 					return ("eac3");
 				}
-				else if (XXXXtring == ("PCM(alaw)"))
+				else if (codecName == ("PCM(alaw)"))
 				{
 					return ("pcm_alaw");
 				}
-				else if (XXXXtring == ("PCM(mulaw)"))
+				else if (codecName == ("PCM(mulaw)"))
 				{
 					return ("pcm_mulaw");
 				}
-				else if (XXXXtring == ("PCM(u8)"))
+				else if (codecName == ("PCM(u8)"))
 				{
 					return ("pcm_u8");
 				}
-				else if (XXXXtring == ("PCM(s16le)"))
+				else if (codecName == ("PCM(s16le)"))
 				{
 					return ("pcm_s16le");
 				}
-				else if (XXXXtring == ("PCM(s24le)"))
+				else if (codecName == ("PCM(s24le)"))
 				{
 					return ("pcm_s24le");
 				}
-				else if (XXXXtring == ("PCM(s32le)"))
+				else if (codecName == ("PCM(s32le)"))
 				{
 					return ("pcm_s32le");
 				}
-				else if (XXXXtring == ("PCM(s64le)"))
+				else if (codecName == ("PCM(s64le)"))
 				{
 					return ("pcm_s64le");
 				}
-				else if (XXXXtring == ("PCM(f32le)"))
+				else if (codecName == ("PCM(f32le)"))
 				{
 					return ("pcm_f32le");
 				}
-				else if (XXXXtring == ("PCM(f64le)"))
+				else if (codecName == ("PCM(f64le)"))
 				{
 					return ("pcm_f64le");
 				}
-				else if (XXXXtring == ("AAC"))
+				else if (codecName == ("AAC"))
 				{
 					return ("libfdk_aac");
 				}
-				else if (XXXXtring == ("VORBIS"))
+				else if (codecName == ("VORBIS"))
 				{
 					return ("libvorbis");
 				}
-				else if (XXXXtring == ("FLAC"))
+				else if (codecName == ("FLAC"))
 				{
 					return ("flac");
 				}
-				else if (XXXXtring == ("OPUS"))
+				else if (codecName == ("OPUS"))
 				{
 					return ("libopus");
 				}
-				else if (XXXXtring == ("WMA1"))
+				else if (codecName == ("WMA1"))
 				{
 					return ("wmav1");
 				}
-				else if (XXXXtring == ("WMA2"))
+				else if (codecName == ("WMA2"))
 				{
 					return ("wmav2");
 				}
-				else if (XXXXtring == ("SPEEX"))
+				else if (codecName == ("SPEEX"))
 				{
 					return ("libspeex");
 				}
-				else if (XXXXtring == ("AMRNB"))
+				else if (codecName == ("AMRNB"))
 				{
 					return ("libopencore_amrnb");
 				}
-				else if (XXXXtring == ("AMRWB"))
+				else if (codecName == ("AMRWB"))
 				{
 					return ("libvo_amrwbenc");
 				}
-				else if (XXXXtring == ("GSM"))
+				else if (codecName == ("GSM"))
 				{
 					return ("libgsm");
 				}
-				else if (XXXXtring == ("* " + ZenroDor.GarbetiaLang.Garbetia.edit_copy))
+				else if (codecName == ("* " + ZenroDor.GarbetiaLang.Garbetia.edit_copy))
 				{
 					return ("copy");
 				}
-				else if (XXXXtring == ("* " + ZenroDor.GarbetiaLang.Garbetia.edit_none))
+				else if (codecName == ("* " + ZenroDor.GarbetiaLang.Garbetia.edit_none))
 				{
 					return ("none");
 				}
-				else if (XXXXtring.Length > 2)
+				else if (codecName.Length > 2)
 				{
-					return (XXXXtring.Substring(1, XXXXtring.Length - 2));
+					return (codecName.Substring(1, codecName.Length - 2));
 				}
 				else
 				{

@@ -60,8 +60,8 @@ namespace ZenroDor.GarbetiaFrm
                                     // cases below that break without editing the text.
                                     isnotExistParameter = 1;
 
-                                    string debugStringOld = s;
-                                    string debugStringNew = s;
+                                    string updatedPiece = s;
+                                    string originalPiece = s;
 
                                     string trimString = s.Trim();
 
@@ -69,7 +69,7 @@ namespace ZenroDor.GarbetiaFrm
                                     // from trailing whitespace.
                                     if (trimString == Param)
                                     {
-                                        string[] debugSplit = debugStringNew.Split(' ');
+                                        string[] pieceWords = originalPiece.Split(' ');
 
                                         // An empty value leaves the bare option as it is. The flag
                                         // is already 1, so the removal steps further down can
@@ -89,23 +89,23 @@ namespace ZenroDor.GarbetiaFrm
                                             // Replace only acts when the name is followed by a
                                             // space. A piece such as "tune:v\r\n" ends in a line
                                             // break, so this leaves it unchanged.
-                                            debugStringOld = debugStringOld.Replace(trimString + " ", debugSplit[0] + " " + ParamValue);
+                                            updatedPiece = updatedPiece.Replace(trimString + " ", pieceWords[0] + " " + ParamValue);
                                         }
                                     }
                                     else
                                     {
-                                        string[] debugSplit = debugStringNew.Split(' ');
+                                        string[] pieceWords = originalPiece.Split(' ');
                                         // The whole trimmed piece, name and old value together,
-                                        // becomes the name plus ParamValue. Because debugSplit[0]
+                                        // becomes the name plus ParamValue. Because pieceWords[0]
                                         // is the text before the first space, a piece that begins
                                         // with a space or a line break would lose its option name.
                                         // An empty ParamValue leaves a trailing space.
-                                        debugStringOld = debugStringOld.Replace(trimString, debugSplit[0] + " " + ParamValue); //パラメータの最後に"-shanacc"とかがついている場合は"replace("trimstring"+" ","")"は回避できない
+                                        updatedPiece = updatedPiece.Replace(trimString, pieceWords[0] + " " + ParamValue); //パラメータの最後に"-shanacc"とかがついている場合は"replace("trimstring"+" ","")"は回避できない
                                     }
 
                                     // The change is made by rewriting only the piece found by
                                     // the loop and joining the pieces back together.
-                                    getParameters[i] = debugStringOld;
+                                    getParameters[i] = updatedPiece;
                                     OptionsText.Text = string.Join(" -", getParameters);
                                     OptionsText.SelectionStart = openFFmpegConsoleStringIndex;
                                     break;
@@ -156,21 +156,21 @@ namespace ZenroDor.GarbetiaFrm
                 // Each piece is tested by its leading text, and its line breaks are removed before
                 // the option is cut out. This lets a piece that ends with a line break still be
                 // found and cut as " -name value".
-                foreach (string debugInput in OptionsText.Text.Split(new string[] { " -" }, StringSplitOptions.None)) //-cqvのスペースつき回避用
+                foreach (string piece in OptionsText.Text.Split(new string[] { " -" }, StringSplitOptions.None)) //-cqvのスペースつき回避用
                 {
                     if (canSyncVideoCodec == true ||
                         ((isDefaultParamRemove == true) && (ParamValue != "libx264" &&
                         ParamValue != "libx264rgb" && ParamValue != "libx265" && ParamValue != "h264_nvenc" && ParamValue != "hevc_nvenc"
                         && ParamValue != "h264_qsv" && ParamValue != "hevc_qsv" & ParamValue != "av1_nvenc" & ParamValue != "av1_qsv" && ParamValue != "libsvtav1")))
                     {
-                        if (debugInput.Length >= 8)
+                        if (piece.Length >= 8)
                         {
-                            if (debugInput.Substring(0, 8) == "preset:v")
+                            if (piece.Substring(0, 8) == "preset:v")
                             {
                                 // If the command text wraps lines inside this option, the Replace
                                 // on the next line fails to find the option and leaves the text
                                 // unchanged.
-                                string deleteParameter = debugInput.Replace(Environment.NewLine, "");
+                                string deleteParameter = piece.Replace(Environment.NewLine, "");
                                 OptionsText.Text = OptionsText.Text.Replace(" -" + deleteParameter, "");
                                 OptionsText.SelectionStart = openFFmpegConsoleStringIndex;
                             }
@@ -181,11 +181,11 @@ namespace ZenroDor.GarbetiaFrm
                         ((isDefaultParamRemove == true) && (ParamValue != "libx264" &&
                         ParamValue != "libx264rgb" && ParamValue != "libx265" && ParamValue != "h264_nvenc" & ParamValue != "hevc_nvenc" & ParamValue != "av1_nvenc")))
                     {
-                        if (debugInput.Length >= 6)
+                        if (piece.Length >= 6)
                         {
-                            if (debugInput.Substring(0, 6) == "tune:v")
+                            if (piece.Substring(0, 6) == "tune:v")
                             {
-                                string deleteParameter = debugInput.Replace(Environment.NewLine, "");
+                                string deleteParameter = piece.Replace(Environment.NewLine, "");
                                 OptionsText.Text = OptionsText.Text.Replace(" -" + deleteParameter, "");
                                 OptionsText.SelectionStart = openFFmpegConsoleStringIndex;
                             }
@@ -197,11 +197,11 @@ namespace ZenroDor.GarbetiaFrm
                         ParamValue != "libx264rgb" && ParamValue != "h264_nvenc" && ParamValue != "hevc_nvenc" && ParamValue != "h264_qsv" && ParamValue != "hevc_qsv"
                         && ParamValue != "h264_amf" && ParamValue != "hevc_amf" && ParamValue != "av1_amf" && ParamValue != "av1_qsv")))
                     {
-                        if (debugInput.Length >= 9)
+                        if (piece.Length >= 9)
                         {
-                            if (debugInput.Substring(0, 9) == "profile:v")
+                            if (piece.Substring(0, 9) == "profile:v")
                             {
-                                string deleteParameter = debugInput.Replace(Environment.NewLine, "");
+                                string deleteParameter = piece.Replace(Environment.NewLine, "");
                                 OptionsText.Text = OptionsText.Text.Replace(" -" + deleteParameter, "");
                                 OptionsText.SelectionStart = openFFmpegConsoleStringIndex;
                             }
@@ -213,11 +213,11 @@ namespace ZenroDor.GarbetiaFrm
                         ParamValue != "libx264rgb" && ParamValue != "h264_nvenc" && ParamValue != "hevc_nvenc" && ParamValue != "h264_qsv" && ParamValue != "hevc_qsv"
                         && ParamValue != "h264_amf" && ParamValue != "hevc_amf" && ParamValue != "av1_nvenc" && ParamValue != "av1_amf")))
                     {
-                        if (debugInput.Length >= 7)
+                        if (piece.Length >= 7)
                         {
-                            if (debugInput.Substring(0, 7) == "level:v")
+                            if (piece.Substring(0, 7) == "level:v")
                             {
-                                string deleteParameter = debugInput.Replace(Environment.NewLine, "");
+                                string deleteParameter = piece.Replace(Environment.NewLine, "");
                                 OptionsText.Text = OptionsText.Text.Replace(" -" + deleteParameter, "");
                                 OptionsText.SelectionStart = openFFmpegConsoleStringIndex;
                             }
@@ -229,11 +229,11 @@ namespace ZenroDor.GarbetiaFrm
                     if (canSyncVideoCodec == true ||
                         ((isDefaultParamRemove == true) && (ParamValue != "h264_nvenc" && ParamValue != "hevc_nvenc" && ParamValue != "av1_nvenc")))
                     {
-                        if (debugInput.Length >= 11)
+                        if (piece.Length >= 11)
                         {
-                            if (debugInput.Substring(0, 11) == "shanarcmode")
+                            if (piece.Substring(0, 11) == "shanarcmode")
                             {
-                                string deleteParameter = debugInput.Replace(Environment.NewLine, "");
+                                string deleteParameter = piece.Replace(Environment.NewLine, "");
                                 OptionsText.Text = OptionsText.Text.Replace(" -" + deleteParameter, "");
                                 OptionsText.SelectionStart = openFFmpegConsoleStringIndex;
                             }
@@ -244,11 +244,11 @@ namespace ZenroDor.GarbetiaFrm
                     if (canSyncVideoCodec == true ||
                         ((isDefaultParamRemove == true) && (ParamValue != "h264_amf" && ParamValue != "hevc_amf" && ParamValue != "av1_amf")))
                     {
-                        if (debugInput.Length >= 9)
+                        if (piece.Length >= 9)
                         {
-                            if (debugInput.Substring(0, 9) == "quality:v")
+                            if (piece.Substring(0, 9) == "quality:v")
                             {
-                                string deleteParameter = debugInput.Replace(Environment.NewLine, "");
+                                string deleteParameter = piece.Replace(Environment.NewLine, "");
                                 OptionsText.Text = OptionsText.Text.Replace(" -" + deleteParameter, "");
                                 OptionsText.SelectionStart = openFFmpegConsoleStringIndex;
                             }
@@ -260,11 +260,11 @@ namespace ZenroDor.GarbetiaFrm
                         ((isDefaultParamRemove == true) && (ParamValue != "libvpx" &&
                         ParamValue != "libvpx-vp9" && ParamValue != "libaom-av1")))
                     {
-                        if (debugInput.Length >= 10)
+                        if (piece.Length >= 10)
                         {
-                            if (debugInput.Substring(0, 10) == "cpu-used:v")
+                            if (piece.Substring(0, 10) == "cpu-used:v")
                             {
-                                string deleteParameter = debugInput.Replace(Environment.NewLine, "");
+                                string deleteParameter = piece.Replace(Environment.NewLine, "");
                                 OptionsText.Text = OptionsText.Text.Replace(" -" + deleteParameter, "");
                                 OptionsText.SelectionStart = openFFmpegConsoleStringIndex;
                             }
@@ -275,11 +275,11 @@ namespace ZenroDor.GarbetiaFrm
                     if (canSyncVideoCodec == true ||
                         ((isDefaultParamRemove == true) && (ParamValue != "librav1e")))
                     {
-                        if (debugInput.Length >= 7)
+                        if (piece.Length >= 7)
                         {
-                            if (debugInput.Substring(0, 7) == "speed:v")
+                            if (piece.Substring(0, 7) == "speed:v")
                             {
-                                string deleteParameter = debugInput.Replace(Environment.NewLine, "");
+                                string deleteParameter = piece.Replace(Environment.NewLine, "");
                                 OptionsText.Text = OptionsText.Text.Replace(" -" + deleteParameter, "");
                                 OptionsText.SelectionStart = openFFmpegConsoleStringIndex;
                             }
@@ -623,17 +623,17 @@ namespace ZenroDor.GarbetiaFrm
                     // The pieces are taken from the text as it was before this loop. Earlier
                     // pieces rewritten in this loop are not seen again, so every matching piece
                     // gets rewritten.
-                    foreach (string debugInput in OptionsText.Text.Split(new string[] { " -" }, StringSplitOptions.None)) //-cqvのスペースつき回避用
+                    foreach (string piece in OptionsText.Text.Split(new string[] { " -" }, StringSplitOptions.None)) //-cqvのスペースつき回避用
                     {
                         string selectedKindParameter = "";
 
-                        if (debugInput.Length >= 4)
+                        if (piece.Length >= 4)
                         {
-                            if (debugInput.Substring(0, 4) == "qp:v")
+                            if (piece.Substring(0, 4) == "qp:v")
                             {
                                 selectedKindParameter = "qp:v";
                             }
-                            else if (debugInput.Substring(0, 4) == "cq:v")
+                            else if (piece.Substring(0, 4) == "cq:v")
                             {
                                 selectedKindParameter = "cq:v";
                             }
@@ -641,27 +641,27 @@ namespace ZenroDor.GarbetiaFrm
                         // The tests are not exclusive and a later match overwrites an earlier one.
                         // A piece that begins "cq:v" is never matched by the three-character
                         // tests, because "cq:" is not "q:v".
-                        if (debugInput.Length >= 5)
+                        if (piece.Length >= 5)
                         {
-                            if (debugInput.Substring(0, 5) == "crf:v")
+                            if (piece.Substring(0, 5) == "crf:v")
                             {
                                 selectedKindParameter = "crf:v";
                             }
                         }
-                        if (debugInput.Length >= 3)
+                        if (piece.Length >= 3)
                         {
-                            if (debugInput.Substring(0, 3) == "b:v")
+                            if (piece.Substring(0, 3) == "b:v")
                             {
                                 selectedKindParameter = "b:v";
                             }
-                            else if (debugInput.Substring(0, 3) == "q:v")
+                            else if (piece.Substring(0, 3) == "q:v")
                             {
                                 selectedKindParameter = "q:v";
                             }
                         }
-                        if (debugInput.Length >= 16)
+                        if (piece.Length >= 16)
                         {
-                            if (debugInput.Substring(0, 16) == "global_quality:v")
+                            if (piece.Substring(0, 16) == "global_quality:v")
                             {
                                 selectedKindParameter = "global_quality:v";
                             }
@@ -671,19 +671,19 @@ namespace ZenroDor.GarbetiaFrm
                         {
                             isnotExistParameter = 1;
 
-                            string debugStringOld = debugInput;
-                            string debugStringNew = debugInput;
+                            string updatedPiece = piece;
+                            string originalPiece = piece;
 
-                            string trimString = debugInput.Trim();
+                            string trimString = piece.Trim();
 
-                            string[] debugSplit = debugStringNew.Split(' ');
+                            string[] pieceWords = originalPiece.Split(' ');
                             // The whole trimmed piece is replaced, which also drops any line break
                             // inside it.
-                            debugStringOld = debugStringOld.Replace(trimString, Param + " " + ParamValue);
+                            updatedPiece = updatedPiece.Replace(trimString, Param + " " + ParamValue);
 
                             // Every occurrence of this piece's text is rewritten, not only this
                             // one.
-                            OptionsText.Text = OptionsText.Text.Replace(debugInput, debugStringOld);
+                            OptionsText.Text = OptionsText.Text.Replace(piece, updatedPiece);
                             OptionsText.SelectionStart = openFFmpegConsoleStringIndex;
                         }
                     }

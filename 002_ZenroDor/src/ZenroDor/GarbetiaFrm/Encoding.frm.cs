@@ -62,7 +62,7 @@ namespace ZenroDor.GarbetiaFrm
         #region CommonFunctions
 
         //DPI
-        private Font tx8verd;
+        private Font uiFont;
         private float AutoScaleDimensionsVal;
         private float CurrentAutoScaleDimensionsVal;
         private float ReSize_Multiply_Val = 1f;
@@ -992,18 +992,18 @@ namespace ZenroDor.GarbetiaFrm
                 // over absolute factor, so the size matches ApplyDpiChange.
                 if (this.onlyScaleValue == 1f)
                 {
-                    this.tx8verd = new Font(MainFrm.setUIFont.Name, MainFrm.setUIFont.Size);
+                    this.uiFont = new Font(MainFrm.setUIFont.Name, MainFrm.setUIFont.Size);
                 }
                 else
                 {
                     float subratio = this.onlyScaleValue / ReSize_Multiply_Val;
-                    this.tx8verd = new Font(MainFrm.setUIFont.Name, MainFrm.setUIFont.Size * subratio);
+                    this.uiFont = new Font(MainFrm.setUIFont.Name, MainFrm.setUIFont.Size * subratio);
                 }
             }
             catch
             {
-                // The fallback reads tx8verd, which stays null when the first assignment fails.
-                this.tx8verd = new Font(MainFrm.setUIFont.Name, this.tx8verd.Size);
+                // The fallback reads uiFont, which stays null when the first assignment fails.
+                this.uiFont = new Font(MainFrm.setUIFont.Name, this.uiFont.Size);
             }
 
             this.GarbetiaTheme.TextTop = MainFrm.SkinTitleBarTopPadding;
@@ -1034,7 +1034,7 @@ namespace ZenroDor.GarbetiaFrm
         /// </summary>
         private void ControlSkinApply()
         {
-            this.Font = this.GarbetiaTheme.Font = this.tx8verd;
+            this.Font = this.GarbetiaTheme.Font = this.uiFont;
             this.encodingpanel.Font = new Font(this.GarbetiaTheme.Font.Name, this.GarbetiaTheme.Font.Size);
             this.GarbetiaTheme.Invalidate();
 
@@ -1198,7 +1198,7 @@ namespace ZenroDor.GarbetiaFrm
             // Factor relative to 96 DPI. Example: 144 DPI gives 1.5.
             this.ReSize_Multiply_Val = this.CurrentAutoScaleDimensionsVal / 96.0f;
 
-            tx8verd = MainFrm.setUIFont;
+            uiFont = MainFrm.setUIFont;
 
             // DPI must be applied before the thread buttons are built, because their sizes use
             // ReSize_Multiply_Val.
@@ -1381,7 +1381,7 @@ namespace ZenroDor.GarbetiaFrm
                 // The helper updates the scale factor, font and both DPI values by reference.
                 // onlyScaleValue is the step from the previous DPI, while ReSize_Multiply_Val is
                 // relative to 96.
-                WindowDpiHelper.ApplyScaleFactor(ref ReSize_Multiply_Val, ref tx8verd, ref AutoScaleDimensionsVal, ref CurrentAutoScaleDimensionsVal, ref onlyScaleValue);
+                WindowDpiHelper.ApplyScaleFactor(ref ReSize_Multiply_Val, ref uiFont, ref AutoScaleDimensionsVal, ref CurrentAutoScaleDimensionsVal, ref onlyScaleValue);
 
                 this.GarbetiaTheme.HeaderHeight = DisplayHelper.RoundToInt(22f * ReSize_Multiply_Val);
                 this.GarbetiaTheme.TextTop = MainFrm.SkinTitleBarTopPadding;
