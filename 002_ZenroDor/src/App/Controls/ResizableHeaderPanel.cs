@@ -167,15 +167,15 @@ namespace App.Controls
                     // Resize the parent
                     try
                     {
-                        // Clears 0x80000 in the window long at index -16 for the duration of the
+                        // Clears WS_SYSMENU in the window style (index -16) for the duration of the
                         // resize and sets it again afterwards; this runs only when ResizeEnabled
                         // is on.
                         if (resizeEnabled)
                         {
                             if (Parent != null)
                             {
-                                int getExStyle = DisplayHelper.NativeMethods.GetWindowLong(Parent.Handle, -16);
-                                int setExStyle = DisplayHelper.NativeMethods.SetWindowLong(Parent.Handle, -16, getExStyle & ~0x80000);
+                                int windowStyle = DisplayHelper.NativeMethods.GetWindowLong(Parent.Handle, -16);
+                                DisplayHelper.NativeMethods.SetWindowLong(Parent.Handle, -16, windowStyle & ~DisplayHelper.WS_SYSMENU);
                             }
                         }
                     }
@@ -207,8 +207,8 @@ namespace App.Controls
                         {
                             if (Parent != null)
                             {
-                                int getExStyle = DisplayHelper.NativeMethods.GetWindowLong(Parent.Handle, -16);
-                                int setExStyle = DisplayHelper.NativeMethods.SetWindowLong(Parent.Handle, -16, getExStyle | 0x80000);
+                                int windowStyle = DisplayHelper.NativeMethods.GetWindowLong(Parent.Handle, -16);
+                                DisplayHelper.NativeMethods.SetWindowLong(Parent.Handle, -16, windowStyle | DisplayHelper.WS_SYSMENU);
                             }
                         }
                     }
