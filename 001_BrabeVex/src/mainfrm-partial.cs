@@ -199,7 +199,6 @@ namespace BrabeVex
                     tabControl1.TabPages.RemoveAt(i);
                     oldTab.Dispose();
                 }
-                tabControl1.TabPages.Clear();
 
                 int fileRealLength = 0;
                 foreach (string tmpx in openFileDialog1.FileNames)
