@@ -385,23 +385,6 @@ using System.Resources;
 																}
 															}
 														}
-														// If '=' was added to a bare name, the entry is
-														// replaced at the position where it was found,
-														// whether it ends the list or not.
-														if (entry.IndexOf("=") == -1)
-																{
-															if (updated.IndexOf("=") != -1)
-																	{
-																if (entry.Substring(entry.Length - 1, 1) == "\"")
-																		{
-																	return commandLine.Substring(0, entryStart) + updated + commandLine.Substring(entryStart + entry.Length);
-																}
-																else
-																		{
-																	return commandLine.Substring(0, entryStart) + updated + commandLine.Substring(entryStart + entry.Length);
-																}
-															}
-														}
 														// Only the entry that was found is rewritten, at its
 														// own position in the command line.
 														return commandLine.Substring(0, entryStart) + updated + commandLine.Substring(entryStart + entry.Length);
