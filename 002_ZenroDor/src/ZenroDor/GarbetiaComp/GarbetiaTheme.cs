@@ -97,7 +97,7 @@ class GarbetiaThemeResize : Control {
 					// asked.
 					if (chg_sysmenu) {
 						int winstyle = App.Controls.DisplayHelper.NativeMethods.GetWindowLong(Parent.Handle, -16);
-						App.Controls.DisplayHelper.NativeMethods.SetWindowLong(Parent.Handle, -16, winstyle & ~0x80000);
+						App.Controls.DisplayHelper.NativeMethods.SetWindowLong(Parent.Handle, -16, winstyle & ~App.Controls.DisplayHelper.WS_SYSMENU);
 					}
 				} catch { }
 				
@@ -119,7 +119,7 @@ class GarbetiaThemeResize : Control {
 				try {
 					if (chg_sysmenu) {
 						int winstyle = App.Controls.DisplayHelper.NativeMethods.GetWindowLong(Parent.Handle, -16);
-						App.Controls.DisplayHelper.NativeMethods.SetWindowLong(Parent.Handle, -16, winstyle | 0x80000);
+						App.Controls.DisplayHelper.NativeMethods.SetWindowLong(Parent.Handle, -16, winstyle | App.Controls.DisplayHelper.WS_SYSMENU);
 					}
 				} catch { }
 				
