@@ -889,14 +889,14 @@ namespace ZenroDor
         {
             // Reused for every option. It is reset to "" before each read, because encopen leaves
             // it unchanged when the option is absent.
-            string hoge = "";
+            string optionValue = "";
 
             // Each control is shown only when its option is in the text, and hidden when the
             // option is absent.
-            encopen("c:v", ref hoge);
-            if (hoge != "")
+            encopen("c:v", ref optionValue);
+            if (optionValue != "")
             {
-                vcodeccomboBox.Text = hoge;
+                vcodeccomboBox.Text = optionValue;
                 vcodeccomboBox.Visible = true;
                 vcodeclabel.Visible = true;
             }
@@ -909,17 +909,17 @@ namespace ZenroDor
             #region オーディオ
 
             //文字列変数初期化
-            hoge = "";
+            optionValue = "";
 
             //オーディオ設定
-            string hoge2 = "";
-            encopen("c:a", ref hoge);
-            // The audio codec is kept for the LAME panel check further down, because hoge is
+            string audioCodec = "";
+            encopen("c:a", ref optionValue);
+            // The audio codec is kept for the LAME panel check further down, because optionValue is
             // overwritten by later reads.
-            hoge2 = hoge;
-            if (hoge != "")
+            audioCodec = optionValue;
+            if (optionValue != "")
             {
-                acodeccomboBox.Text = hoge;
+                acodeccomboBox.Text = optionValue;
                 acodeccomboBox.Visible = true;
                 acodeclabel.Visible = true;
             }
@@ -929,42 +929,42 @@ namespace ZenroDor
                 acodeclabel.Visible = false;
             }
 
-            hoge = "";
-            encopen("ac", ref hoge);
+            optionValue = "";
+            encopen("ac", ref optionValue);
 
             // Only 1, 2 and 6 channels map to a radio button. Any other non-empty value leaves the
             // panel visibility as it was.
-            if (hoge == "1")
+            if (optionValue == "1")
             {
                 monoradioButton.Checked = true;
                 chpanel.Visible = true;
             }
-            else if (hoge == "2")
+            else if (optionValue == "2")
             {
                 stereoradioButton.Checked = true;
                 chpanel.Visible = true;
             }
-            else if (hoge == "6")
+            else if (optionValue == "6")
             {
                 fivedotoneradioButton.Checked = true;
                 chpanel.Visible = true;
             }
-            else if (hoge == "")
+            else if (optionValue == "")
             {
                 chpanel.Visible = false;
             }
 
-            hoge = "";
-            encopen("b:a", ref hoge);
+            optionValue = "";
+            encopen("b:a", ref optionValue);
             // "k" alone means the value had no digits. For "128k", removing "k" gives 128.
-            if (hoge != "" && hoge != "k")
+            if (optionValue != "" && optionValue != "k")
             {
                 try
                 {
                     // A value outside the control's Minimum and Maximum throws
                     // ArgumentOutOfRangeException. Text that is not a number throws
                     // FormatException. Either way the catch hides the control.
-                    audiobitratenumericUpDown.Value = Convert.ToDecimal(hoge.Replace("k", ""));
+                    audiobitratenumericUpDown.Value = Convert.ToDecimal(optionValue.Replace("k", ""));
                     audiobitratenumericUpDown.Visible = true;
                     audiobitratelabel.Visible = true;
                 }
@@ -982,11 +982,11 @@ namespace ZenroDor
 
             #endregion
 
-            hoge = "";
-            encopen("f", ref hoge);
-            if (hoge != "")
+            optionValue = "";
+            encopen("f", ref optionValue);
+            if (optionValue != "")
             {
-                formatcomboBox.Text = hoge;
+                formatcomboBox.Text = optionValue;
                 formatcomboBox.Visible = true;
                 formatlabel.Visible = true;
             }
@@ -996,11 +996,11 @@ namespace ZenroDor
                 formatlabel.Visible = false;
             }
 
-            hoge = "";
-            encopen("sws_flags", ref  hoge);
-            if (hoge != "")
+            optionValue = "";
+            encopen("sws_flags", ref  optionValue);
+            if (optionValue != "")
             {
-                swscomboBox.Text = hoge;
+                swscomboBox.Text = optionValue;
                 swscomboBox.Visible = true;
                 resizelabel.Visible = true;
                 swslabel.Visible = true;
@@ -1012,11 +1012,11 @@ namespace ZenroDor
                 swslabel.Visible = false;
             }
 
-            hoge = "";
-            encopen("r", ref hoge);
-            if (hoge != "")
+            optionValue = "";
+            encopen("r", ref optionValue);
+            if (optionValue != "")
             {
-                fpscomboBox.Text = hoge;
+                fpscomboBox.Text = optionValue;
                 fpscheckBox.Checked = true;
                 fpscomboBox.Enabled = true;
                 fpscomboBox.Visible = true;
@@ -1031,11 +1031,11 @@ namespace ZenroDor
                 fpscomboBox.Visible = false;
             }
 
-            hoge = "";
-            encopen("vtag", ref hoge);
-            if (hoge != "")
+            optionValue = "";
+            encopen("vtag", ref optionValue);
+            if (optionValue != "")
             {
-                vtagcomboBox.Text = hoge;
+                vtagcomboBox.Text = optionValue;
                 vtagcheckBox.Checked = true;
                 vtagcomboBox.Enabled = true;
                 vtagcomboBox.Visible = true;
@@ -1135,7 +1135,7 @@ namespace ZenroDor
             else
             {
                 lamecbrradioButton.Checked = false;
-                if (hoge2 != "libmp3lame")
+                if (audioCodec != "libmp3lame")
                 {
                     lamebtmodepanel.Visible = false;
                 }
@@ -1152,21 +1152,21 @@ namespace ZenroDor
             else
             {
                 lameabrradioButton.Checked = false;
-                if (hoge2 != "libmp3lame" && !lamecbrradioButton.Checked)
+                if (audioCodec != "libmp3lame" && !lamecbrradioButton.Checked)
                 {
                     lamebtmodepanel.Visible = false;
                 }
             }
 
-            hoge = "";
-            encopen("shanakeyframe", ref hoge);
-            if (hoge != "")
+            optionValue = "";
+            encopen("shanakeyframe", ref optionValue);
+            if (optionValue != "")
             {
                 try
                 {
                     // A value the control cannot accept, whether out of range or not a number,
                     // falls back to 5. The option still counts as enabled.
-                    keyframenumericUpDown.Value = Convert.ToDecimal(hoge);
+                    keyframenumericUpDown.Value = Convert.ToDecimal(optionValue);
                 }
                 catch
                 {
@@ -1182,15 +1182,15 @@ namespace ZenroDor
                 keyframenumericUpDown.Visible = false;
             }
 
-            hoge = "";
-            encopen("shanaspeed", ref hoge);
-            if (hoge != "")
+            optionValue = "";
+            encopen("shanaspeed", ref optionValue);
+            if (optionValue != "")
             {
                 try
                 {
                     // A value that cannot be parsed or is out of range falls back to 1.0, and the
                     // checkbox stays on.
-                    speednumericUpDown.Value = Convert.ToDecimal(hoge);
+                    speednumericUpDown.Value = Convert.ToDecimal(optionValue);
                 }
                 catch
                 {
