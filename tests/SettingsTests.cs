@@ -229,16 +229,22 @@ namespace Tests
                 {
                     if (!(f is ParameterFrm)) return false;
                     F<TextBox>(f, "prefixTextBox").Text = "p_";
-                    F<TextBox>(f, "encParamTextBox").Text = " -f matroska -c:v libx264 -crf:v 40.0";
+                    F<TextBox>(f, "encParamTextBox").Text = " -f matroska -c:v libx264 -crf:v 40.0 -shanacc";
+                    F<TextBox>(f, "extensionTextBox").Text = "mkv";
                     Media.Call(f, "okButton_Click", f, EventArgs.Empty);
                     return true;
                 });
                 F<ListView>(form, "fileListView").Items[0].Selected = true;
                 Dialogs(() => Media.Call(form, "setchangeToolStripMenuItem_Click", form, EventArgs.Empty), MessageBox);
                 Media.Call(form, "OnPresetNameSelected", DefaultPreset);
+                // The row's subtitle, converted for soft muxing, goes into the Matroska output.
+                string ass = Path.Combine(Application.StartupPath, "settings", "encoding" + F<ListView>(form, "fileListView").Items[0].SubItems[6].Text + ".ass");
+                File.WriteAllText(ass, "");
                 info = Build(form);
+                File.Delete(ass);
             });
             Assert.Contains("-f matroska -c:v libx264 -crf:v 40.0", info.EncProcess.StartInfo.Arguments);
+            Assert.Contains("-scodec ass -map 1:0", info.EncProcess.StartInfo.Arguments);
             Assert.Equal("p_video.mkv", info.EncInfo.savefilename);
         }
     }
