@@ -54,6 +54,10 @@ namespace Tests
             Assert.Contains("Dialogue: 0,0:00:01.00,0:00:03.50,Default,,0000,0000,0000,,First {\\b1}line{\\b0}\\Nsecond", text);
             Assert.Contains("0:00:04.00,0:00:05.00", text);
 
+            // Text before the first of several tags on a line stays with the cue before it.
+            File.WriteAllText(Path.Combine(dir, "movie.smi"), "<SAMI><BODY>\n<SYNC Start=1000><P Class=KRCC>One\ntwo<SYNC Start=2000><P Class=KRCC>Three<SYNC Start=3000><P Class=KRCC>&nbsp;\n</BODY></SAMI>\n", Encoding.UTF8);
+            Mux(input, "smi", ass, "KRCC");
+            Assert.Contains("0:00:01.00,0:00:02.00,Default,,0000,0000,0000,,Onetwo\n", File.ReadAllText(ass).Replace("\r", ""));
             Mux(input, "srt", ass, "");
             Assert.Contains("Dialogue: 0,0:00:01.50,0:00:03.00,Default,,0000,0000,0000,,First {\\i1}line{\\i0}\\NSecond line", File.ReadAllText(ass));
         }
