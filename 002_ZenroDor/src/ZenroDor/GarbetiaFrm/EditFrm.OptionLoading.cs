@@ -580,7 +580,7 @@ namespace ZenroDor.GarbetiaFrm
 			{
 				try
 				{
-					GarbetiaPitch.Value = Convert.ToDecimal(text);
+					GarbetiaPitch.Value = Convert.ToDecimal(text, CultureInfo.InvariantCulture);
 				}
 				catch
 				{
