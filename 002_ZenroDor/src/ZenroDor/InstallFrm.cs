@@ -419,6 +419,7 @@ namespace ZenroDor
 					if (storeSizeHeight > 0)
 					{
 						Size = new Size(Util.Round(storeSizeWidth * scaleFactor), Util.Round(storeSizeHeight * scaleFactor));
+						storeSizeWidth = storeSizeHeight = 0;
 					}
 				}
 			}

@@ -279,6 +279,7 @@ namespace ZenroDor.GarbetiaFrm
 					if(savedBeforeResizeHeight > 0)
 						this.Size = new Size(DisplayHelper.RoundToInt(savedBeforeResizeWidth * COEF), DisplayHelper.RoundToInt(savedBeforeResizeHeight * COEF));
 				}
+				savedBeforeResizeWidth = savedBeforeResizeHeight = 0;
 				//--------------------------------------------------------
 				resizeOption_Right();	// Control 팝업옵션 우측으로 정렬
 				//--------------------------------------------------------

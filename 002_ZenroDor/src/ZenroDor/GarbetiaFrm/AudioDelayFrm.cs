@@ -403,6 +403,7 @@ namespace ZenroDor.GarbetiaFrm
                         // The recorded drag size is scaled by the same ratio, e.g. 403 × 361 at
                         // 1.5 is 604.5 × 541.5 before rounding.
                         this.Size = new Size(DisplayHelper.RoundToInt(resizeMoveRackSizeX * resizeRatio), DisplayHelper.RoundToInt(resizeMoveRackSizeY * resizeRatio));
+                        resizeMoveRackSizeX = resizeMoveRackSizeY = 0;
                     }
                 }
 

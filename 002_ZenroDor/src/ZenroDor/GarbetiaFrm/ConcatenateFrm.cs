@@ -43,6 +43,7 @@ namespace ZenroDor.GarbetiaFrm
                     if (this.resizeheght > 0)
                         this.Size = new Size(DisplayHelper.RoundToInt(this.resizewidth * this.resizefontsize), DisplayHelper.RoundToInt(this.resizeheght * this.resizefontsize));
                 }
+                this.resizewidth = this.resizeheght = 0;
                 mVisibleChangeFont();
             }
             catch { }

@@ -1083,6 +1083,7 @@ namespace ZenroDor.GarbetiaFrm
                     if (curHeight > 0)
                         this.Size = new Size(DisplayHelper.RoundToInt(curWidth * pscale), DisplayHelper.RoundToInt(curHeight * pscale));
                 }
+                curWidth = curHeight = 0;
 
                 roundedForm();
 

@@ -395,6 +395,7 @@ public class OpenCLFrm : Form
             if (savedWidth > 0 && savedHeight > 0)
             {
                 base.Size = new Size(DisplayHelper.RoundToInt((float)savedWidth * dpiScale), DisplayHelper.RoundToInt((float)savedHeight * dpiScale));
+                savedWidth = savedHeight = 0;
             }
             UpdateCloseButton();
         }

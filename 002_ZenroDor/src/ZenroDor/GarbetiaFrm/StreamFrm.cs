@@ -570,12 +570,12 @@ namespace ZenroDor.GarbetiaFrm
 				this.ApplyUIFont();
 				// Scales the form and its children by dpiScale relative to their current bounds.
 				this.Scale(new SizeF(this.dpiScale, this.dpiScale));
-				// savedWidth/savedHeight stay 0 until a change is deferred and are never reset.
-				// After that, every call sizes the form from them: 600x400 with dpiScale 1.5 gives
-				// 900x600.
+				// savedWidth/savedHeight stay 0 until a change is deferred, and are cleared once
+				// used: 600x400 with dpiScale 1.5 gives 900x600.
 				if (this.savedWidth > 0 && this.savedHeight > 0)
 				{
 					base.Size = new Size(DisplayHelper.RoundToInt((float)this.savedWidth * this.dpiScale), DisplayHelper.RoundToInt((float)this.savedHeight * this.dpiScale));
+					this.savedWidth = this.savedHeight = 0;
 				}
 				this.UpdateCloseButton();
 			}

@@ -398,6 +398,7 @@ namespace ZenroDor.GarbetiaFrm
 					if (savedHeight > 0)
 						this.Size = new System.Drawing.Size(DisplayHelper.RoundToInt(savedWidth * dpiScale), DisplayHelper.RoundToInt(savedHeight * dpiScale));
 				}
+				savedWidth = savedHeight = 0;
 				ScalingItem();
 			}
 			catch
